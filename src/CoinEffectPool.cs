@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using UnityEngine;
+using DG.Tweening;
+
+public class CoinEffectPool : MonoBehaviour
+{
+    public static CoinEffectPool instance;
+
+    public List<GameObject> poolGameObjects;
+    void Awake()
+    {
+        instance = this;
+    }
+
+    public GameObject GetPoorObject()
+    {
+        for (int i = 0; i < 6; i++)
+        {
+            if (poolGameObjects[i].activeInHierarchy == false)
+            {
+                poolGameObjects[i].SetActive(true);
+                return poolGameObjects[i];
+            }
+        }
+
+        return null;
+    }
+}

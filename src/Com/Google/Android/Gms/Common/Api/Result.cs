@@ -1,0 +1,10 @@
+/*
+ * Any API result that reports its Status through getStatus.
+ */
+namespace Com.Google.Android.Gms.Common.Api
+{
+    public interface Result
+    {
+        Status getStatus();
+    }
+}

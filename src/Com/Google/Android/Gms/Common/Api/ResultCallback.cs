@@ -1,0 +1,10 @@
+/*
+ * Receives a single result, restricted to Result types, through onResult.
+ */
+namespace Com.Google.Android.Gms.Common.Api
+{
+    public interface ResultCallback<R> where R : Result
+    {
+        void onResult(R arg_Result_1);
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class EVNENIAPosition : MonoBehaviour
+{
+
+	void Start()
+	{
+	}
+
+	void Update()
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class LifeCamera : MonoBehaviour {	
+	void Start () {
+
+	}
+	void LateUpdate () {	
+	
+	}
+}

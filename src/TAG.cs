@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class TAG : MonoBehaviour {
+    public int ID;
+}

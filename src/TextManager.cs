@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public partial class TextManager : MonoBehaviour {
+
+    static TextManager() {
+    }
+}
