@@ -1,0 +1,180 @@
+// Stand-in for the Google Mobile Ads plugin (GoogleMobileAds.Api): an ad loads on the next frame and, shown, opens on the next frame and plays for one second (60 frames, whatever Time.timeScale) to its end. The setting "Ads.Fail" = "true" makes every load fail. Events are raised on the engine's frames.
+using System;
+using System.Collections;
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+    public class AdRequest
+    {
+        public class Builder
+        {
+            public AdRequest Build()
+            {
+                return new AdRequest();
+            }
+        }
+    }
+
+    public class AdSize
+    {
+    }
+
+    public enum AdPosition
+    {
+        Top,
+        Bottom,
+        Center
+    }
+
+    public class CustomNativeEventArgs : EventArgs
+    {
+    }
+
+    public class Reward : EventArgs
+    {
+        public string Type { get; set; }
+        public double Amount { get; set; }
+    }
+
+    public class InterstitialAd
+    {
+        readonly string adUnitId;
+        bool loaded, destroyed;
+
+        public event EventHandler<EventArgs> OnAdLoaded;
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+        public event EventHandler<EventArgs> OnAdOpening;
+        public event EventHandler<EventArgs> OnAdClosed;
+
+        public InterstitialAd(string adUnitId)
+        {
+            this.adUnitId = adUnitId;
+        }
+
+        public void LoadAd(AdRequest request)
+        {
+            AdRunner.Later(1, () =>
+            {
+                if (destroyed)
+                    return;
+                if (AdRunner.Fails)
+                {
+                    OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No fill" });
+                    return;
+                }
+                loaded = true;
+                OnAdLoaded?.Invoke(this, EventArgs.Empty);
+            });
+        }
+
+        public bool IsLoaded()
+        {
+            return loaded;
+        }
+
+        // A loaded ad is shown once.
+        public void Show()
+        {
+            if (!loaded)
+            {
+                Debug.Log("AdMob: interstitial " + adUnitId + " is not loaded");
+                return;
+            }
+            loaded = false;
+            Debug.Log("AdMob: showing interstitial " + adUnitId);
+            AdRunner.Later(1, () =>
+            {
+                if (destroyed)
+                    return;
+                OnAdOpening?.Invoke(this, EventArgs.Empty);
+                AdRunner.Later(AdRunner.PlayFrames, () =>
+                {
+                    if (!destroyed)
+                        OnAdClosed?.Invoke(this, EventArgs.Empty);
+                });
+            });
+        }
+
+        public void Destroy()
+        {
+            destroyed = true;
+            loaded = false;
+        }
+    }
+
+    // A rewarded video: played to its end it raises OnAdRewarded (one "reward"), then OnAdClosed. A failed load is silent.
+    public class RewardBasedVideoAd
+    {
+        static RewardBasedVideoAd instance;
+        bool loaded;
+
+        public static RewardBasedVideoAd Instance
+        {
+            get { return instance ?? (instance = new RewardBasedVideoAd()); }
+        }
+
+        public event EventHandler<EventArgs> OnAdLoaded;
+        public event EventHandler<Reward> OnAdRewarded;
+        public event EventHandler<EventArgs> OnAdClosed;
+
+        public void LoadAd(AdRequest request, string adUnitId)
+        {
+            AdRunner.Later(1, () =>
+            {
+                if (AdRunner.Fails)
+                    return;
+                loaded = true;
+                OnAdLoaded?.Invoke(this, EventArgs.Empty);
+            });
+        }
+
+        public bool IsLoaded()
+        {
+            return loaded;
+        }
+
+        public void Show()
+        {
+            if (!loaded)
+                return;
+            loaded = false;
+            Debug.Log("AdMob: showing rewarded video");
+            AdRunner.Later(AdRunner.PlayFrames, () =>
+            {
+                OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
+                OnAdClosed?.Invoke(this, EventArgs.Empty);
+            });
+        }
+    }
+
+    // The hidden object on whose frames the ads' events are raised, as the plugin raises them on Unity's main thread.
+    internal class AdRunner : MonoBehaviour
+    {
+        internal const int PlayFrames = 60;
+        static AdRunner ins;
+
+        internal static bool Fails
+        {
+            get { return EngineHost.Setting("Ads.Fail", "false") == "true"; }
+        }
+
+        internal static void Later(int frames, Action action)
+        {
+            if (ins == null)
+            {
+                GameObject go = new GameObject("[GoogleMobileAds]");
+                DontDestroyOnLoad(go);
+                ins = go.AddComponent<AdRunner>();
+            }
+            ins.StartCoroutine(Wait(frames, action));
+        }
+
+        static IEnumerator Wait(int frames, Action action)
+        {
+            for (int i = 0; i < frames; i++)
+                yield return null;
+            action();
+        }
+    }
+}
