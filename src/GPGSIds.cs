@@ -75,5 +75,15 @@ public static class GPGSIds
     public const string achievement_3 = "ACHIEVEMENT_3";
     public const string achievement_4 = "ACHIEVEMENT_4";
     public const string achievement_5 = "ACHIEVEMENT_5";
+    public const string achievement_1 = "ACHIEVEMENT_1";
+    public const string achievement_45 = "ACHIEVEMENT_45";
+    public const string achievement_46 = "ACHIEVEMENT_46";
+    public const string achievement_47 = "ACHIEVEMENT_47";
+    public const string achievement_48 = "ACHIEVEMENT_48";
+    public const string achievement_49 = "ACHIEVEMENT_49";
+    public const string achievement_50 = "ACHIEVEMENT_50";
+    public const string achievement_56 = "ACHIEVEMENT_56";
+    public const string achievement_57 = "ACHIEVEMENT_57";
+    public const string achievement_59 = "ACHIEVEMENT_59";
 
 }

@@ -6,6 +6,7 @@ public class InteractionObject : MonoBehaviour
 {
     public UI2DSprite[] childObjects;
     public int state;
+    public enum STATE { NORMAL = 0, SUCCESS = 1, FAIL = 2, MALFAIL = 3, MALMALFAIL = 4 }
     public int state_;
     public int interactionID;
     public bool isInterActive;

@@ -64,3 +64,50 @@ public struct EntireMovement
 		return movementType;
 	}
 }
+
+/// <summary>
+/// The old map's pattern, read by ScenesManager: per map step (VariableManager.mapStep) how many
+/// tiles it lasts and their sprite, one tile prefab, and event objects each put on the tile whose
+/// entire count (VariableManager.entireCount when it is made) is its index.
+/// </summary>
+public class MapPatternManager : MonoBehaviour
+{
+	public GameObject tileType;
+	public int[] lenghIndexCounts;
+	public Sprite[] spriteResources;
+	public GameObject[] eventObjects;
+	public int[] eventIndexes;
+
+	int GetStep()
+	{
+		int step = VariableManager.Instance.mapStep;
+		return step < lenghIndexCounts.Length ? step : lenghIndexCounts.Length - 1;
+	}
+
+	public int GetLenghIndexCount()
+	{
+		return lenghIndexCounts[GetStep()];
+	}
+
+	public GameObject GetTileType()
+	{
+		return tileType;
+	}
+
+	public Sprite GetSpriteResource()
+	{
+		return spriteResources[GetStep()];
+	}
+
+	public GameObject GetGameObject()
+	{
+		for(int i = 0; i < eventIndexes.Length; i++)
+		{
+			if(eventIndexes[i] == VariableManager.Instance.entireCount)
+			{
+				return eventObjects[i];
+			}
+		}
+		return null;
+	}
+}

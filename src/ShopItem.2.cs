@@ -4,10 +4,9 @@
  */
 using UnityEngine;
 
-public class ShopItem : MonoBehaviour {
+public partial class ShopItem : MonoBehaviour {
 
 
-    public GameObject List_no;
     public GameObject List_yes;
     public GameObject Sold_out;
 

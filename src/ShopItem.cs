@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ShopItem : MonoBehaviour {
+public partial class ShopItem : MonoBehaviour {
 	
 	public int ItemNo;
 	public GameObject List_no;

@@ -1,0 +1,5 @@
+// PlayerData.myCharacter values.
+public enum MyCharacterState
+{
+    smoke = 0
+}

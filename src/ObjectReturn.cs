@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ObjectReturn : MonoBehaviour
+{
+    public GameObject stairObj;
+}

@@ -1,0 +1,5 @@
+// PlayerObjectManager.playerActiveState values.
+public enum PLAYER_STATE
+{
+    WALK = 1
+}

@@ -1,0 +1,5 @@
+// PlayerData.state values.
+public enum PlayerState
+{
+    Younth = 0
+}
