@@ -33,8 +33,6 @@ namespace GoogleMobileAds.Api
 
     public class Reward : EventArgs
     {
-        public string Type { get; set; }
-        public double Amount { get; set; }
     }
 
     public class InterstitialAd
@@ -103,20 +101,12 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    // A rewarded video: played to its end it raises OnAdRewarded (one "reward"), then OnAdClosed. A failed load is silent.
+    // A rewarded video: it loads on the next frame (OnAdLoaded) and, shown, plays. A failed load is silent.
     public class RewardBasedVideoAd
     {
-        static RewardBasedVideoAd instance;
         bool loaded;
 
-        public static RewardBasedVideoAd Instance
-        {
-            get { return instance ?? (instance = new RewardBasedVideoAd()); }
-        }
-
         public event EventHandler<EventArgs> OnAdLoaded;
-        public event EventHandler<Reward> OnAdRewarded;
-        public event EventHandler<EventArgs> OnAdClosed;
 
         public void LoadAd(AdRequest request, string adUnitId)
         {
@@ -140,11 +130,6 @@ namespace GoogleMobileAds.Api
                 return;
             loaded = false;
             Debug.Log("AdMob: showing rewarded video");
-            AdRunner.Later(AdRunner.PlayFrames, () =>
-            {
-                OnAdRewarded?.Invoke(this, new Reward { Type = "reward", Amount = 1 });
-                OnAdClosed?.Invoke(this, EventArgs.Empty);
-            });
         }
     }
 
