@@ -1,9 +1,26 @@
 // Test helpers of the game-class, map/text and language tests: the few objects of the Main scene that
 // those jobs touch, wired as the scene wires them (the scene files are not in the repository).
+using System.IO;
+using System.Reflection;
+using System.Text.Json;
 using UnityEngine;
 
 static class Scene
 {
+    public static readonly string[] Personalities = { "기본", "외향", "내향", "분석", "감정" };
+    public static readonly string[] PersonalityFiles = { "A", "B", "C", "E", "D" }; // Analyst is E, Emotion is D
+
+    /// <summary>The string of key in the data file Resources/file.json.</summary>
+    public static string FileText(string file, string key) =>
+        JsonDocument.Parse(File.ReadAllText(Path.Combine(EngineHost.ResourcesFolder, file + ".json"))).RootElement.GetProperty(key).GetString();
+
+    /// <summary>RewindManager.LoadTextFromJson, which Rewind() runs first, for the personality character.</summary>
+    public static void LoadRewindTexts(int character)
+    {
+        PlayerStateManager.playerCharacterType = character;
+        typeof(RewindManager).GetMethod("LoadTextFromJson", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Add<RewindManager>("RewindManager"), null);
+    }
+
     /// <summary>A UIButton on go whose onClick calls target.method with args, as the scene's buttons do.</summary>
     public static GameObject Button(GameObject go, MonoBehaviour target, string method, params object[] args)
     {
@@ -135,5 +152,48 @@ static class Scene
         lobbyGo.SetActive(true);
         store.initProductList();
         return menu;
+    }
+
+    /// <summary>RewindManager with the objects Rewind() switches (skill buttons, black canvas, label) and the
+    /// companions' SubObjectManager; the player gets the body and box it meets events with.</summary>
+    public static RewindManager Rewinder(PlayerObjectManager player)
+    {
+        var body = player.gameObject.AddComponent<Rigidbody2D>();
+        body.gravityScale = 0f;
+        player.GetComponentInChildren<PlayerObjects>().gameObject.AddComponent<BoxCollider2D>().size = new Vector2(1f, 1f);
+        Add<SubObjectManager>("SubObjectManager").subObjects = new SubObject[0];
+        Add<JumpStateCtl>("JumpStateCtl");
+        var ui = Go("Rewind UI");
+        var rewind = Add<RewindManager>("RewindManager");
+        rewind.RewindLabel = Add<UILabel>("RewindLabel", ui);
+        rewind.RewindLabel.gameObject.SetActive(false);
+        rewind.buttons = Children(ui, 2, "Button");
+        rewind.ownerDeadObj = Go("OwnerDead", ui, active: false);
+        rewind.fadeBlack = Go("FadeBlack", ui, active: false);
+        rewind.activeSkill = Go("ActiveSkill", ui, active: false).AddComponent<ActiveSkill>();
+        rewind.friendSkill = Go("FriendSkill", ui, active: false).AddComponent<FreindSkill>();
+        rewind.familySkill = Go("FamilySkill", ui, active: false).AddComponent<FamliySkill>();
+        rewind.BlackCanvas = Go("BlackCanvas", ui, active: false);
+        rewind.blackTop = Go("BlackTop", ui, active: false);
+        rewind.blackBottom = Go("BlackBottom", ui, active: false);
+        return rewind;
+    }
+
+    /// <summary>An event object of the map, named after its id as the map's are (InteractionObject reads the id
+    /// from the name), with a trigger box and three state animations, met during the run and kept for the rewind
+    /// (isRewindObject) far ahead of the player.</summary>
+    public static InteractionObject Event(int id)
+    {
+        var ev = Add<InteractionObject>(id + "_event");
+        ev.transform.position = new Vector3(50f, 0f, 0f);
+        var box = ev.gameObject.AddComponent<BoxCollider2D>();
+        box.isTrigger = true;
+        for (int i = 0; i < 3; i++)
+        {
+            var state = Add<UI2DSprite>("State" + i, ev.gameObject);
+            state.gameObject.AddComponent<UI2DSpriteAnimation>().frames = new[] { new Sprite { name = "frame" } };
+        }
+        ev.isRewindObject = true;
+        return ev;
     }
 }
