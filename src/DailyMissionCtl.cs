@@ -21,6 +21,7 @@ public class DailyMissionCtl : MonoBehaviour {
     
     public void OpenDailyWindow()
     {
+        GoalContentManager.instance.CheckTime();
         GoalContentManager.instance.SettingData();
         items = itemsParent.GetComponentsInChildren<DailyItem>();
         if(items == null)

@@ -519,6 +519,18 @@ public class RewindManager : MonoBehaviour
 			SoundManager.PlayMusic("37_bgm_Rewind3");
 		}
 		this.newEventStack = this.stack.ToArray();
+		GoalContentManager.instance.CheckTime();
+		for (int i = 0; i < GoalContentManager.instance.dailyMissionisAble.Length && ServerManager.instance.dailyMissonClearTime == 0; i++)
+		{
+			if (GoalContentManager.instance.dailyMissionisAble[i] && string.IsNullOrEmpty(GoalContentManager.instance.dailyMissionClearTime[i]) && this.SettingDailyMissionClear(i))
+			{
+				GoalContentManager.instance.dailyMissionClearTime[i] = MainMenuManager.Instance.serverTime;
+				if (i + 1 < GoalContentManager.instance.dailyMissionisAble.Length) GoalContentManager.instance.dailyMissionisAble[i + 1] = true;
+				ServerManager.instance.dailyMissonClearTime++;
+				this.dailyCtl.gameObject.SetActive(true);
+				base.StartCoroutine(this.CloseDailyMissionComplete());
+			}
+		}
 		EVNENIADataManager.instance.SaveVELDEZADataToLocal();
 	}
 
