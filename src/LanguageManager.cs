@@ -15,7 +15,7 @@ public class LanguageManager : MonoBehaviour
 
     public void SettingMainMenuLangauge(int index)
     {
-        string fileName = null;
+        string fileName = index + "_MAINMENUTEXT";
 
         foreach (var obj in textObjs)
         {

@@ -311,7 +311,7 @@ public class PlayCloudDataManager : MonoBehaviour
 
     byte[] StringToBytes(string stringToConvert)
     {
-        return Encoding.UTF8.GetBytes(stringToConvert);
+        return Encoding.UTF8.GetBytes(Convert.ToBase64String(Encoding.UTF8.GetBytes(stringToConvert)));
     }
 
     string BytesToString(byte[] bytes)

@@ -1319,10 +1319,8 @@ public class ServerManager : MonoBehaviour
         if (File.Exists(EVNENIADataManager.instance.filePath))
         {
             /// Load Data
-            FileStream stream = File.Open(EVNENIADataManager.instance.filePath, FileMode.Open);
-            string JsonData = ReadSavedString(stream);
-            SeperateDataFromLocal(JsonData);
-            stream.Close();
+            EVNENIADataManager.instance.LoadVELDEZADataFromLocal();
+            GoogleManager.instance.stateText3.GetComponent<UILabel>().text = MainMenuManager.Instance.Jewelry.ToString();
         }
         else
         {

@@ -157,7 +157,7 @@ public class VELDEZADataClass{
 
 
             //뉴마켓로드
-            for (int i = 0; i < NewMarketDataManager.instance.newMarketDatas.Length; i++)
+            for (int i = 0; i < NewMarketDataManager.instance.newMarketDatas.Length && i < newMarketDataSold.Length; i++)
             {
                 NewMarketDataManager.instance.newMarketDatas[i].isSoldout = newMarketDataSold[i];
                 NewMarketDataManager.instance.newMarketDatas[i].isUsing = newMarketDataUse[i];
