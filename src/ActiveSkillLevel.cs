@@ -10,7 +10,7 @@ public class ActiveSkillLevel : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(mySpr.sprite2D != levelSprites[PlayerSkillManager.instance.activeSkillLevel])
+		if(PlayerSkillManager.instance.activeSkillLevel < 8 && mySpr.sprite2D != levelSprites[PlayerSkillManager.instance.activeSkillLevel])
         {
             if (PlayerSkillManager.instance.activeSkillLevel < 8)
                 mySpr.sprite2D = levelSprites[PlayerSkillManager.instance.activeSkillLevel];

@@ -22,7 +22,7 @@ public class DeadSpriteController : MonoBehaviour
 
     private void InitSetting()
     {
-        PlayerStateManager.Instance.fame = PlayerStateManager.Instance.fame / 3;
+        PlayerStateManager.Instance.fame = (int)(PlayerStateManager.Instance.fame / 3);
         if (PlayerStateManager.Instance.fame >= 8)
         {
             mySpr.sprite2D = joMoonGakSprite[0];

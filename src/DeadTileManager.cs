@@ -42,7 +42,7 @@ public class DeadTileManager : MonoBehaviour
     {
         // Integer division drops the remainder: fame 11 becomes 3, which later selects
         // jomoonObject[0]. Each call divides again.
-        PlayerStateManager.Instance.fame = PlayerStateManager.Instance.fame / 3;
+        PlayerStateManager.Instance.fame = (int)(PlayerStateManager.Instance.fame / 3);
         ClearDieManager.Instance.EndingCommon();
     }
 

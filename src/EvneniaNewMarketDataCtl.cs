@@ -7,7 +7,7 @@ public class EvneniaNewMarketDataCtl : MonoBehaviour
 
     void Start()
     {
-        dataPath = Application.persistentDataPath + "MTdata.gd";
+        dataPath = Application.persistentDataPath + "/MTdata.gd";
 
         if (CheckDataPath())
         {

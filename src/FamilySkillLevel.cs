@@ -10,7 +10,7 @@ public class FamilySkillLevel : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(mySpr.sprite2D != levelSprites[PlayerSkillManager.instance.familySkillLevel])
+		if(PlayerSkillManager.instance.familySkillLevel < 8 && mySpr.sprite2D != levelSprites[PlayerSkillManager.instance.familySkillLevel])
         {
             if(PlayerSkillManager.instance.familySkillLevel < 8)
                 mySpr.sprite2D = levelSprites[PlayerSkillManager.instance.familySkillLevel];

@@ -10,7 +10,7 @@ public class FriendSkillLevel : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(mySpr.sprite2D != levelSprites[PlayerSkillManager.instance.friendSkillLevel])
+		if(PlayerSkillManager.instance.friendSkillLevel < 8 && mySpr.sprite2D != levelSprites[PlayerSkillManager.instance.friendSkillLevel])
         {
             if(PlayerSkillManager.instance.friendSkillLevel < 8)
                 mySpr.sprite2D = levelSprites[PlayerSkillManager.instance.friendSkillLevel];

@@ -156,7 +156,7 @@ public class LobyAdCtl : MonoBehaviour
     //PURCHASE
     public void StartGame()
     {
-        StopCoroutine(Switch());
+        StopAllCoroutines();
 
         // Deactivates every banner so none stays visible once the game starts.
         foreach (GameObject g in targets)

@@ -1029,7 +1029,7 @@ public class MainButtonManager : MonoBehaviour {
 	public void PurchasePolice(GameObject policeObj) {
 		policeObj.GetComponent<PolicePopupManager>().SetFalse();
 
-		InAppPurchaser.Instance.clickBuyBtn(5, shop_button_lilst);
+		InAppPurchaser.Instance.clickBuyBtn(4, shop_button_lilst);
 	}
 	public void PurchasePolice() {
 		InAppPurchaser.Instance.clickBuyBtn(4);

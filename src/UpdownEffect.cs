@@ -964,10 +964,10 @@ public class UpdownEffect : MonoBehaviour
                     break;
 
                 //===================
-                // 직업(축구)
+                // 직업(노동자)
                 //===================
                 case 60048:
-                    int socResult = PlayerStateManager.Instance.isSoccerSuccess;
+                    int socResult = PlayerStateManager.Instance.isWorkerSuccess;
                     if (socResult == 1)
                     {
                         CreateEffect(1, 0, 10011);
@@ -1092,7 +1092,8 @@ public class UpdownEffect : MonoBehaviour
                 {
                     Die_Manager.Instance.Dying("담배중년뚱뚱");
                 }
-                Die_Manager.Instance.Dying("담배중년마름");
+                else
+                    Die_Manager.Instance.Dying("담배중년마름");
             }
         }
 
