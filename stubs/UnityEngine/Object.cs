@@ -16,7 +16,8 @@ namespace UnityEngine
         public int GetInstanceID() => id;
         public override string ToString() => destroyed ? "null" : name + " (" + GetType().FullName + ")";
 
-        internal static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
+        /// <summary>A component made with new, never on a GameObject, has no engine object behind it and equals null too.</summary>
+        internal static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed || (o is Component c && c.go is null);
         public static bool operator ==(Object x, Object y) { bool a = IsNull(x), b = IsNull(y); return a || b ? a && b : ReferenceEquals(x, y); }
         public static bool operator !=(Object x, Object y) => !(x == y);
         public static implicit operator bool(Object exists) => !IsNull(exists);
