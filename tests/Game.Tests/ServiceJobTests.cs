@@ -304,4 +304,198 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(shown, EngineHost.Log.Count(l => l.StartsWith("AdMob: showing interstitial")));
         Assert.True(EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 100));
     }
+
+    GameObject JewelryShop()
+    {
+        GameObject shop = Go("JewelryShop", Menu);
+        GameObject grid = Go("Grid", Go("List", shop));
+        for (int i = 1; i < 6; i++) Go("Part" + i, shop);
+        GameObject confirm = Go("Confirm", shop, false);
+        Kids(Go("Box", confirm), 4)[2].AddComponent<UILabel>();
+        Go("J_60_Money", grid);
+        return shop;
+    }
+
+    // S8: a gem pack bought in the shop, paid for at the store: the gems, no more interstitials, saved and
+    // backed up.
+    [Fact]
+    public void GemPackPaidAtTheStoreGivesItsGems()
+    {
+        UnityEngine.Purchasing.UnityPurchasing.PaymentHandler = id => true;
+        Boot();
+        TapTitle();
+        GameObject shop = JewelryShop(), confirm = shop.transform.GetChild(6).gameObject;
+        Click(Button(Buttons, "Jewelry_Price_Button", GameObject.Find("J_60_Money")));
+        Assert.True(confirm.activeSelf);
+        Click(Button(Buttons, "Jewelry_In_Button_Yes", confirm, Gems.gameObject));
+        Assert.False(confirm.activeSelf);
+        Assert.Equal(60, Main.Jewelry);
+        Assert.Equal("60", Gems.text);
+        Assert.True(Buttons.noInterstitialAd);
+        Assert.Equal(60, (int)Saved()["jewelry"]);
+        Assert.Equal(60, (int)Backup(Player)["jewelry"]);
+        NoErrors();
+    }
+
+    // S8: the store refuses an unpaid purchase (the default) and nothing is granted; a paid police pack from
+    // the lobby banner grants its gems, job and skip tickets.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void LobbyBannerPackFollowsThePayment(bool paid)
+    {
+        if (paid) UnityEngine.Purchasing.UnityPurchasing.PaymentHandler = id => id == "package_police";
+        Boot();
+        Main.isFireWork = true;   // the fireman pack is owned, so the banner offers the police pack
+        TapTitle();
+        Click(Button(LobbyAd, "OpenPurchaseAlert"));
+        Assert.StartsWith("루비 150개, 경찰관", LobbyAd.uILabel.text);
+        Click(Button(LobbyAd, "PurchasePackage"));
+        Assert.False(LobbyAd.purchaseAlert.activeSelf);
+        Assert.False(Server.purchaseProcessPopup.gameObject.activeSelf);
+        Assert.Equal(paid ? 150 : 0, Main.Jewelry);
+        Assert.Equal(paid ? 1 : 0, Main.police_buy);
+        Assert.Equal(paid ? 20 : 0, Main.movie_skip_count);
+        Assert.Equal(paid, Main.buy_State_2[24]);
+        Assert.Equal(paid, Buttons.noInterstitialAd);
+    }
+
+    // S9: in an EU region the consent window opens three seconds after the title tap; accepting closes it
+    // and saves the agreement.
+    [Fact]
+    public void ConsentWindowInTheEuSavesTheAgreement()
+    {
+        EngineHost.Settings["Locale.Region"] = "DE";
+        Boot();
+        TapTitle();
+        Assert.False(Gdpr.window.activeSelf);
+        EngineHost.RunSeconds(3f);
+        Assert.True(Gdpr.window.activeSelf);
+        Click(Button(Gdpr, "CheckAccept"));
+        Assert.True(Gdpr.checkButtonObj.activeSelf);
+        EngineHost.RunSeconds(1f);
+        Assert.False(Gdpr.window.activeSelf);
+        Assert.True((bool)Saved()["isGPGRAgree"]);
+        NoErrors();
+    }
+
+    // S9: no window outside the listed regions, nor once the player has agreed.
+    [Theory]
+    [InlineData("US", false)]
+    [InlineData("FR", true)]
+    public void ConsentWindowNotShown(string region, bool agreed)
+    {
+        EngineHost.Settings["Locale.Region"] = region;
+        Boot();
+        Buttons.isGPGRAgree = agreed;
+        TapTitle();
+        EngineHost.RunSeconds(7f);
+        Assert.False(Gdpr.window.activeSelf);
+    }
+
+    // S10: signing in from the options moves the player to the Play Games account, and the next press
+    // syncs the achievements earned in the game to it.
+    [Fact]
+    public void SignInFromOptionsThenSyncAchievements()
+    {
+        Boot(signIn: false);
+        English();
+        Pause.SetActive(true);
+        Click(Button(Options, "ShowRewardUI"));
+        Assert.True(Social.localUser.authenticated);
+        Assert.Equal("USER ID : " + Player, Server.userId.text);
+        Assert.NotNull(Backup(Player));
+
+        Main.list_state[0] = true;
+        Social.ReportProgress(GPGSIds.achievement_1, 0, null);   // known to Play Games, not yet earned there
+        Click(Button(Options, "ShowRewardUI"));
+        UnityEngine.SocialPlatforms.IAchievement[] list = null;
+        Social.LoadAchievements(a => list = a);
+        Assert.True(list.Single(a => a.id == GPGSIds.achievement_1).completed);
+        NoErrors();
+    }
+
+    // S10: a refused sign-in keeps the device id; signed in, the cloud load finds no saved game; signed out,
+    // it is refused.
+    [Fact]
+    public void PlayGamesRefusedSignInCloudAndSignOut()
+    {
+        Boot(signIn: false);
+        English();
+        EngineHost.Settings["PlayGames.SignIn"] = "fail";
+        Click(Button(Options, "ShowRewardUI"));
+        Assert.False(Social.localUser.authenticated);
+        Assert.Equal("Login is required.", Notice.text);
+        Assert.Equal("USER ID : " + Device, Server.userId.text);
+
+        EngineHost.Settings.Remove("PlayGames.SignIn");
+        Click(Button(Options, "ShowRewardUI"));
+        Click(Button(Server, "CallDataFromGoogleDrive"));
+        Assert.Equal("No data.", Notice.text);
+
+        Click(Button(Options, "GameLogout"));
+        Assert.False(Social.localUser.authenticated);
+        Click(Button(Server, "CallDataFromGoogleDrive"));
+        Assert.Equal("Google login failed.", Notice.text);
+    }
+
+    // S11: the start registers the player with LiveOps and its notice pops up; background and foreground
+    // end and resume the session. Offline, nothing is sent.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void LiveOpsNoticeAtStart(bool online)
+    {
+        if (!online) EngineHost.Settings["InternetReachability"] = "NotReachable";
+        Boot(signIn: online);
+        Assert.Equal(online, EngineHost.Log.Contains("IGAWorks: setUserId " + Player));
+        Assert.Equal(online, EngineHost.Log.Contains("IGAWorks: LiveOps.showPopUp notice"));
+        EngineHost.ApplicationPause(true);
+        EngineHost.ApplicationPause(false);
+        Assert.Equal(new[] { "IGAWorks: endSession", "IGAWorks: startSession", "IGAWorks: LiveOps.resume" },
+            EngineHost.Log.Where(l => l.StartsWith("IGAWorks:")).TakeLast(3));
+    }
+
+    // S12: the back key closes the popup on top, but not a panel whose sub-panel is open.
+    [Fact]
+    public void BackKeyClosesThePopup()
+    {
+        Boot();
+        SetUpBack popup = Go("Popup", Menu).AddComponent<SetUpBack>();
+        SetUpBack panel = Go("Panel", Menu).AddComponent<SetUpBack>();
+        panel.id = 1;
+        panel.a = Go("SubPanel", Menu);
+        panel.b = Go("Other", Menu, false);
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Step(2);
+        Assert.False(popup.gameObject.activeSelf);
+        Assert.True(panel.gameObject.activeSelf);
+        NoErrors();
+    }
+
+    // S12: in the lobby the back key closes the coupon input (clearing it) and otherwise asks to quit.
+    [Fact]
+    public void BackKeyInTheLobby()
+    {
+        Boot();
+        UserInputBackkey lobby = Go("Lobby", Menu).AddComponent<UserInputBackkey>();
+        GameObject input = Go("CouponInput", Menu), back = Go("CouponBg", Menu);
+        lobby.type = 6;
+        lobby.homeExitObj = new[] { input };
+        lobby.exitPanel = Options.exitPanel;
+        input.AddComponent<UIInput>().value = "ABC";
+        UserInputBackkey coupon = input.AddComponent<UserInputBackkey>();
+        coupon.type = 4;
+        coupon.couponObj = new[] { input, back };
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Step(2);
+        Assert.False(input.activeSelf);
+        Assert.False(back.activeSelf);
+        Assert.Equal("", input.GetComponent<UIInput>().value);
+        Assert.False(Options.exitPanel.activeSelf);
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Step(2);
+        Assert.True(Options.exitPanel.activeSelf);
+        NoErrors();
+    }
 }
