@@ -239,7 +239,9 @@ public static class Scenes
         Add<InAppPurchaser>(managers, "InAppPurchaser").j_text = Label(lobbyUI, "Jewelry").gameObject;
         Add<TestLiveOps>(managers, "TestLiveOps");
         Add<GoogleAdMobManager>(managers, "GoogleAdMobManager");
-        Add<GoalContentManager>(managers, "GoalContentManager");
+        var goals = Add<GoalContentManager>(managers, "GoalContentManager");
+        goals.dailyMissionClearTime = new string[15];
+        goals.dailyMissionisAble = new bool[15];
         var market = Add<NewMarketDataManager>(managers, "NewMarketDataManager");
         market.newMarketDatas = new NewMarketData[6];
         for (int i = 0; i < market.newMarketDatas.Length; i++) market.newMarketDatas[i] = new NewMarketData();

@@ -146,7 +146,9 @@ static class Scene
         var market = Add<NewMarketDataManager>("NewMarketDataManager");
         market.newMarketDatas = new NewMarketData[6];
         for (int i = 0; i < 6; i++) market.newMarketDatas[i] = new NewMarketData();
-        Add<GoalContentManager>("GoalContentManager");
+        var goals = Add<GoalContentManager>("GoalContentManager");
+        goals.dailyMissionClearTime = new string[15];
+        goals.dailyMissionisAble = new bool[15];
         var store = Add<InAppPurchaser>("InAppPurchaser");
         store.j_text = Add<UILabel>("Jewelry", root).gameObject;
         lobbyGo.SetActive(true);
