@@ -1,0 +1,75 @@
+using UnityEngine;
+using Xunit;
+
+// R12-R15: early death, the old-age ending, the rewind of the life with its texts, the end of the run and the restart.
+public class LifeEndTests : LifeWorld
+{
+    Die_Manager BuildDeath()
+    {
+        Die_Manager death = Add<Die_Manager>(uiRoot, "Die");
+        Go("Black", death.gameObject, false);
+        for (int i = 1; i <= 3; i++)
+        {
+            GameObject smoker = Go("Smoker" + i, death.gameObject, false);
+            smoker.AddComponent<TweenAlpha>();
+            smoker.AddComponent<BoxCollider>().enabled = false;
+        }
+        Anim(death.gameObject, "Suicide", 20, false, false).gameObject.AddComponent<BoxCollider>().enabled = false;
+        Go("OnDuty", death.gameObject, false).AddComponent<TweenAlpha>();
+        death.fade = Go("Fade", uiRoot);
+        death.fade.AddComponent<UI2DSprite>();
+        TweenAlpha fade = death.fade.AddComponent<TweenAlpha>();
+        fade.from = 0; fade.to = 1; fade.enabled = false;
+        return death;
+    }
+
+    [Fact]
+    public void HappinessAtZeroEndsTheLifeAndSavesTheRunsJewels()
+    {
+        BuildRun();
+        Die_Manager death = BuildDeath();
+        EngineHost.Step();
+        life.playerAgeState = "Adult";
+        menu.Jewelry = 5;
+        menu.jewelryCount = 2;
+        life.playerHappy = 0.02f;
+
+        UpdownEffect.ins.HappyDecreatment(0.05f);
+        UpdownEffect.ins.OccurEffect(60037);
+        Assert.True(death.transform.GetChild(0).gameObject.activeSelf);
+        EngineHost.RunSeconds(1.2f);
+
+        Assert.True(death.transform.GetChild(4).gameObject.activeSelf, Errors());
+        Assert.False(game.isGameStart);
+        Assert.Equal(0f, game.entireMapSpeed.x);
+        Assert.Equal(1, menu.list_data[26]);
+        Assert.Equal(25, menu.Jewelry);
+        Assert.Equal(25, Saved().jewelry);
+    }
+
+    [Fact]
+    public void HappinessBackBeforeTheFadeCancelsTheDeathAndOldAgeIsNotEndedByIt()
+    {
+        BuildRun();
+        Die_Manager death = BuildDeath();
+        EngineHost.Step();
+        life.playerAgeState = "Middle";
+        life.playerHappy = 0f;
+        UpdownEffect.ins.OccurEffect(60037);
+        EngineHost.RunSeconds(0.5f);
+        UpdownEffect.ins.HappyIncreament(0.1f);
+        UpdownEffect.ins.OccurEffect(60037);
+        EngineHost.RunSeconds(1.5f);
+        Assert.False(death.die);
+        Assert.False(death.transform.GetChild(0).gameObject.activeSelf);
+        Assert.False(death.transform.GetChild(4).gameObject.activeSelf);
+        Assert.True(game.isGameStart);
+
+        life.playerAgeState = "Old";
+        life.playerHappy = 0f;
+        UpdownEffect.ins.OccurEffect(60037);
+        EngineHost.RunSeconds(1.5f);
+        Assert.False(death.die);
+        Assert.True(game.isGameStart);
+    }
+}
