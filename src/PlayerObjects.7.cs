@@ -34,12 +34,19 @@ public partial class PlayerObjects : MonoBehaviour
     }
 
     // The funeral: its animation ends in DeadTileManager.SettingData (state 2), then the ending follows.
+    // The wait runs on the player's body: hiding this look (PlayerInvisible) stops the look's own coroutines.
     IEnumerator PlayingEnd(InteractionObject target)
     {
         PlayerStateManager.Instance.isEnding = true;
-        DeadTileManager deadTileManager = target.GetComponentInParent<DeadTileManager>();
+        parentsObject.StartCoroutine(WaitFuneralEnd(target));
         PlayerInvisible();
         InterActiveObjectStateChange(target, (int)InteractionObject.STATE.SUCCESS, true);
+        yield break;
+    }
+
+    IEnumerator WaitFuneralEnd(InteractionObject target)
+    {
+        DeadTileManager deadTileManager = target.GetComponentInParent<DeadTileManager>();
         while (target.state != 2)
         {
             yield return new WaitForSeconds(0.1f);

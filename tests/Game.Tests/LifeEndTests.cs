@@ -72,4 +72,53 @@ public class LifeEndTests : LifeWorld
         Assert.False(death.die);
         Assert.True(game.isGameStart);
     }
+
+    // The funeral tile: eight markers, the funeral (60107) and the three wreaths by fame; the ending screen with its cards.
+    (DeadTileManager, InteractionObject, ClearDieManager) BuildFuneral()
+    {
+        DeadTileManager tile = Add<DeadTileManager>(map, "DeadTile");
+        for (int i = 0; i < 8; i++) Add<AdultObjectPosition>(tile.gameObject, "Marker" + i);
+        tile.jomoonObject = new[] { Go("WreathPoor", null, false), Go("WreathPlain", null, false), Go("WreathGrand", null, false) };
+        tile.friendObjects = new GameObject[5];
+        InteractionObject funeral = Interaction(60107, 1.5f, 3, false, tile.gameObject);
+
+        ClearDieManager ending = Add<ClearDieManager>(uiRoot, "Ending");
+        ending.ga_Obj = Go("EndingCards", uiRoot, false);
+        ending.ga_Obj.AddComponent<TweenAlpha>().enabled = false;
+        for (int i = 0; i < 53; i++)
+        {
+            GameObject card = Go("Card" + i, ending.ga_Obj, false);
+            card.AddComponent<UIButton>();
+            card.AddComponent<TweenAlpha>().enabled = false;
+            Add<UILabel>(card, "Text");
+        }
+        return (tile, funeral, ending);
+    }
+
+    [Fact]
+    public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
+    {
+        BuildRun();
+        var (tile, funeral, ending) = BuildFuneral();
+        ending.common_eng[3] = "Doctor to the end";
+        ending.job = "Doctor";
+        life.playerAgeState = "Old";
+        life.playerJobName = "Doctor";
+        life.fame = 30;
+
+        Assert.True(EngineHost.RunUntil(() => tile.isEnd, 600), Errors());
+
+        GameObject card = ending.ga_Obj.transform.GetChild(31).gameObject;
+        Assert.True(ending.ga_Obj.activeSelf);
+        Assert.True(card.activeSelf);
+        Assert.Equal("Doctor to the end", card.GetComponentInChildren<UILabel>().text);
+        Assert.True(menu.ga_State[31]);
+        Assert.Single(tile.GetComponentsInChildren<AdultObjectPosition>()[7].GetComponentsInChildren<Transform>(), t => t.name == "WreathGrand(Clone)");
+        Assert.Equal(2, funeral.state);
+
+        EngineHost.Click(card);
+        EngineHost.RunSeconds(1.5f);
+        Assert.False(card.activeSelf);
+        Assert.True(ending.ga_Obj.transform.GetChild(7).gameObject.activeSelf);
+    }
 }
