@@ -4,30 +4,10 @@ using Xunit;
 // R12-R15: early death, the old-age ending, the rewind of the life with its texts, the end of the run and the restart.
 public class LifeEndTests : LifeWorld
 {
-    Die_Manager BuildDeath()
-    {
-        Die_Manager death = Add<Die_Manager>(uiRoot, "Die");
-        Go("Black", death.gameObject, false);
-        for (int i = 1; i <= 3; i++)
-        {
-            GameObject smoker = Go("Smoker" + i, death.gameObject, false);
-            smoker.AddComponent<TweenAlpha>();
-            smoker.AddComponent<BoxCollider>().enabled = false;
-        }
-        Anim(death.gameObject, "Suicide", 20, false, false).gameObject.AddComponent<BoxCollider>().enabled = false;
-        Go("OnDuty", death.gameObject, false).AddComponent<TweenAlpha>();
-        death.fade = Go("Fade", uiRoot);
-        death.fade.AddComponent<UI2DSprite>();
-        TweenAlpha fade = death.fade.AddComponent<TweenAlpha>();
-        fade.from = 0; fade.to = 1; fade.enabled = false;
-        return death;
-    }
-
     [Fact]
     public void HappinessAtZeroEndsTheLifeAndSavesTheRunsJewels()
     {
         BuildRun();
-        Die_Manager death = BuildDeath();
         EngineHost.Step();
         life.playerAgeState = "Adult";
         menu.Jewelry = 5;
@@ -51,7 +31,6 @@ public class LifeEndTests : LifeWorld
     public void HappinessBackBeforeTheFadeCancelsTheDeathAndOldAgeIsNotEndedByIt()
     {
         BuildRun();
-        Die_Manager death = BuildDeath();
         EngineHost.Step();
         life.playerAgeState = "Middle";
         life.playerHappy = 0f;
@@ -80,7 +59,7 @@ public class LifeEndTests : LifeWorld
         for (int i = 0; i < 8; i++) Add<AdultObjectPosition>(tile.gameObject, "Marker" + i);
         tile.jomoonObject = new[] { Go("WreathPoor", null, false), Go("WreathPlain", null, false), Go("WreathGrand", null, false) };
         tile.friendObjects = new GameObject[5];
-        InteractionObject funeral = Interaction(60107, 1.5f, 3, false, tile.gameObject);
+        InteractionObject funeral = Interaction(60107, 150, 3, false, tile.gameObject);
 
         ClearDieManager ending = Add<ClearDieManager>(uiRoot, "Ending");
         ending.ga_Obj = Go("EndingCards", uiRoot, false);
@@ -120,5 +99,50 @@ public class LifeEndTests : LifeWorld
         EngineHost.RunSeconds(1.5f);
         Assert.False(card.activeSelf);
         Assert.True(ending.ga_Obj.transform.GetChild(7).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TheRewindStopsAtTheEventThePlayerPlayedWithItsTextUntilATap()
+    {
+        BuildRun();
+        InteractionObject dog = Interaction(60002, 150, 4);
+        life.playerAgeState = "Child";
+        Assert.True(Choose(dog), Errors());
+        Assert.True(EngineHost.RunUntil(() => dog.state == 3, 300));
+        EngineHost.RunSeconds(1f);
+
+        rewind.Rewind();
+        Assert.True(EngineHost.RunUntil(() => rewind.RewindLabel.gameObject.activeSelf, 600), Errors());
+        Assert.NotEmpty(TextManager.Ins.기본_강아지_행복상_한국);
+        Assert.Equal(TextManager.Ins.기본_강아지_행복상_한국, rewind.RewindLabel.text);
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(game.IsPausedDuringRewind);
+
+        EngineHost.Tap();
+        EngineHost.Step(2);
+        Assert.False(rewind.RewindLabel.gameObject.activeSelf);
+        Assert.False(game.IsPausedDuringRewind);
+        Assert.Equal(3f, Time.timeScale);
+        Assert.Equal(GameStateManager.mapSpeedX_Rewind, game.entireMapSpeed.x);
+    }
+
+    [Fact]
+    public void TheRewindTellsAChoiceThePlayerMadeAndPassesTheOnesHeLeft()
+    {
+        BuildRun();
+        InteractionObject parents = Interaction(60000, 150);
+        InteractionObject hobby = Interaction(60005, 450);
+        life.playerHappy = 0.7f;
+        PlayerSkillManager.instance.familySkillLevel = 2;
+        Assert.True(Choose(parents), Errors());
+        Assert.Equal(5, player.playerAppearance);
+        EngineHost.RunSeconds(2.5f);
+
+        rewind.Rewind();
+        Assert.True(EngineHost.RunUntil(() => rewind.RewindLabel.gameObject.activeSelf, 600), Errors());
+        Assert.Equal(TextManager.Ins.기본_임신했을때_스킬하_행복상_한국, rewind.RewindLabel.text);
+        Assert.Equal(0, player.playerAppearance);
+        Assert.Empty(rewind.stack);
+        Assert.Equal(0, hobby.state);
     }
 }

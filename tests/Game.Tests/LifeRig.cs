@@ -9,7 +9,7 @@ using Xunit;
 
 public abstract class LifeWorld : World
 {
-    protected GameObject uiRoot, map;
+    protected GameObject uiRoot, map, choiceButton;
     protected GameStateManager game;
     protected PlayerStateManager life;
     protected MainMenuManager menu;
@@ -18,6 +18,7 @@ public abstract class LifeWorld : World
     protected PlayerObjectManager player;
     protected OptionButtonManager options;
     protected PopUpManager popups;
+    protected Die_Manager death;
 
     protected LifeWorld()
     {
@@ -31,7 +32,7 @@ public abstract class LifeWorld : World
     {
         var go = new GameObject(name);
         if (!active) go.SetActive(false);
-        if (parent != null) go.transform.SetParent(parent.transform);
+        if (parent != null) go.transform.SetParent(parent.transform, false);
         return go;
     }
 
@@ -52,6 +53,7 @@ public abstract class LifeWorld : World
     protected void BuildRun(int looks = 40)
     {
         uiRoot = Go("UI Root");
+        uiRoot.transform.localScale = Vector3.one / 360f;   // NGUI's root: positions and boxes below are in pixels
         Add<TweenAlpha>(uiRoot, "Title_Logo").enabled = false;
         Add<TweenAlpha>(uiRoot, "Tap_Start").enabled = false;
 
@@ -100,6 +102,7 @@ public abstract class LifeWorld : World
         services.AddComponent<NewMarketDataManager>().newMarketDatas = new NewMarketData[0];
         services.AddComponent<GoalContentManager>();
         services.AddComponent<GoogleAdMobManager>();
+        services.AddComponent<MoreMountains.NiceVibrations.NiceVibrationsDemoManager>();
 
         GameObject run = Go("Run", uiRoot);
         game = run.AddComponent<GameStateManager>();
@@ -122,6 +125,8 @@ public abstract class LifeWorld : World
             effect.AddComponent<UpdownEffectDestroyer>();
             updown.updownPrefabs[i] = effect;
         }
+        run.AddComponent<FontEffectManager>().fontEffects = new[] { Go("Font0", run, false), Go("Font1", run, false), Go("Font2", run, false) };
+        run.AddComponent<HearEffectManager>().targetObject = Go("Heart", run, false);
         popups = Add<PopUpManager>(uiRoot, "PopUps");
         popups.target = popups.transform;
         GameObject popup = Go("PopUp", null, false);
@@ -132,6 +137,8 @@ public abstract class LifeWorld : World
 
         ChoiceButtonManager choice = Add<ChoiceButtonManager>(uiRoot, "ChoiceButton");
         choice.gameObject.AddComponent<UI2DSprite>();
+        choiceButton = choice.gameObject;
+        choiceButton.AddComponent<UIButton>().onClick.Add(new EventDelegate(choice, "ActChoice"));
         Add<UI2DSprite>(choice.gameObject, "ChoiceLabel");
 
         GameObject optionsGo = Go("Options", uiRoot, false);
@@ -177,6 +184,7 @@ public abstract class LifeWorld : World
         rewind.advertisementWindow = Go("PlusAd", uiRoot, false);
         rewind.tmpJewrlyText = Add<UILabel>(rewind.advertisementWindow, "Jewels");
 
+        BuildDeath();
         map = Go("Map", uiRoot);
         map.AddComponent<MapObject>();
 
@@ -189,7 +197,7 @@ public abstract class LifeWorld : World
         for (int i = 0; i < looks; i++)
         {
             GameObject look = Go("Look" + i, body);
-            look.AddComponent<BoxCollider2D>().size = new Vector2(1, 1);
+            look.AddComponent<BoxCollider2D>().size = new Vector2(50, 100);
             PlayerObjects p = look.AddComponent<PlayerObjects>();
             p.stateAnimations = new UI2DSpriteAnimation[21];
             for (int s = 0; s < 21; s++) p.stateAnimations[s] = Anim(look, "State" + s, 6, false);
@@ -205,10 +213,38 @@ public abstract class LifeWorld : World
         go.transform.localPosition = new Vector3(x, 0, 0);
         BoxCollider2D box = go.AddComponent<BoxCollider2D>();
         box.isTrigger = true;
-        box.size = new Vector2(1, 1);
+        box.size = new Vector2(50, 100);
         for (int s = 0; s < states; s++) Anim(go, "State" + s, frames, false);
         Add<UI2DSprite>(go, choice ? "Choice" : "Mark");
         return go.AddComponent<InteractionObject>();
+    }
+
+    /// <summary>Runs until the player stands in target's box, then presses the choice button; false if it never got there.</summary>
+    protected bool Choose(InteractionObject target)
+    {
+        if (!EngineHost.RunUntil(() => Body.isTriggerEnter, 300)) return false;
+        EngineHost.Click(choiceButton);
+        EngineHost.Step(3);
+        return true;
+    }
+
+    // The death screens: black, three smokers' screens, the end by unhappiness (animated), the death on duty; the fade before them.
+    void BuildDeath()
+    {
+        death = Add<Die_Manager>(uiRoot, "Die");
+        Go("Black", death.gameObject, false);
+        for (int i = 1; i <= 3; i++)
+        {
+            GameObject smoker = Go("Smoker" + i, death.gameObject, false);
+            smoker.AddComponent<TweenAlpha>();
+            smoker.AddComponent<BoxCollider>().enabled = false;
+        }
+        Anim(death.gameObject, "Suicide", 20, false, false).gameObject.AddComponent<BoxCollider>().enabled = false;
+        Go("OnDuty", death.gameObject, false).AddComponent<TweenAlpha>();
+        death.fade = Go("Fade", uiRoot);
+        death.fade.AddComponent<UI2DSprite>();
+        TweenAlpha fade = death.fade.AddComponent<TweenAlpha>();
+        fade.from = 0; fade.to = 1; fade.enabled = false;
     }
 
     protected PlayerObjects Body => player.GetComponentInChildren<PlayerObjects>();
