@@ -145,4 +145,36 @@ public class LifeEndTests : LifeWorld
         Assert.Empty(rewind.stack);
         Assert.Equal(0, hobby.state);
     }
+
+    [Fact]
+    public void TheRewindsLastGateClosesTheCurtainAndReloadsMain()
+    {
+        EngineHost.Settings["InternetReachability"] = "NotReachable";
+        int reloads = 0;
+        EngineHost.RegisterScene(2, "Main", () => reloads++);
+        BuildRun();
+        Interaction(70007, -200, 2, false);
+        EngineHost.Step();
+
+        rewind.Rewind();
+        Assert.True(EngineHost.RunUntil(() => rewind.curtain.activeSelf, 300), Errors());
+        Assert.False(rewind.touchPress.activeSelf);
+        Assert.Equal(0f, game.entireMapSpeed.x);
+        Assert.True(EngineHost.RunUntil(() => reloads == 1, 600), Errors());
+        Assert.True(player == null);
+        Assert.True(SoundManager.Instance.loadState);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void OnlineWithAnAdReadyTheCurtainOffersTheRunsJewelsForAnAd()
+    {
+        BuildRun();
+        Interaction(70007, -200, 2, false);
+        EngineHost.Step(2);
+
+        rewind.Rewind();
+        Assert.True(EngineHost.RunUntil(() => rewind.advertisementWindow.activeSelf, 600), Errors());
+        Assert.Equal("3", rewind.tmpJewrlyText.text);
+    }
 }

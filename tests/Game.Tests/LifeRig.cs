@@ -103,6 +103,8 @@ public abstract class LifeWorld : World
         services.AddComponent<GoalContentManager>();
         services.AddComponent<GoogleAdMobManager>();
         services.AddComponent<MoreMountains.NiceVibrations.NiceVibrationsDemoManager>();
+        services.AddComponent<NewVariableManager>();
+        services.AddComponent<UnityAdManager>();
 
         GameObject run = Go("Run", uiRoot);
         game = run.AddComponent<GameStateManager>();
@@ -152,6 +154,8 @@ public abstract class LifeWorld : World
         options.black = Go("Black", optionsGo, false);
         options.b = Go("B", optionsGo, false);
         options.objs = new GameObject[0];
+        options.gameDoingPauseUI = Go("GamePause", uiRoot, false);
+        options.gameDoingPauseUI.AddComponent<PauseTimeScaler>();
         optionsGo.SetActive(true);
 
         SubObjectManager companions = Add<SubObjectManager>(uiRoot, "SubObjects");
