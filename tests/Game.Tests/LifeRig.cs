@@ -10,6 +10,8 @@ using Xunit;
 public abstract class LifeWorld : World
 {
     protected GameObject uiRoot, map, choiceButton;
+    /// <summary>Holds prefabs: active objects under an inactive holder, so they sleep as assets do while their copies run.</summary>
+    protected GameObject prefabs;
     protected GameStateManager game;
     protected PlayerStateManager life;
     protected MainMenuManager menu;
@@ -52,6 +54,7 @@ public abstract class LifeWorld : World
     /// <summary>The run's managers, the player with its looks, and the scrolling map, a run already started (Start_Button done).</summary>
     protected void BuildRun(int looks = 40)
     {
+        prefabs = Go("Prefabs", null, false);
         uiRoot = Go("UI Root");
         uiRoot.transform.localScale = Vector3.one / 360f;   // NGUI's root: positions and boxes below are in pixels
         Add<TweenAlpha>(uiRoot, "Title_Logo").enabled = false;
@@ -131,7 +134,7 @@ public abstract class LifeWorld : World
         run.AddComponent<HearEffectManager>().targetObject = Go("Heart", run, false);
         popups = Add<PopUpManager>(uiRoot, "PopUps");
         popups.target = popups.transform;
-        GameObject popup = Go("PopUp", null, false);
+        GameObject popup = Go("PopUp", prefabs);
         popup.AddComponent<UI2DSpriteAnimation>().enabled = false;
         popup.AddComponent<PopUpUiCtl>();
         Add<UILabel>(popup, "Title");

@@ -1,3 +1,5 @@
+using System.Linq;
+using GooglePlayGames;
 using UnityEngine;
 using Xunit;
 
@@ -20,5 +22,63 @@ public class RunTests : LifeWorld
         Assert.True(life.isDogWith);
         Assert.Equal(1, menu.list_data[30]);
         Assert.Equal(0.54f, life.playerHappy, 3);
+    }
+
+    // A signed-in player whose achievements Play Games records.
+    void SignIn()
+    {
+        PlayGamesPlatform.Activate();
+        Social.localUser.Authenticate((bool ok) => Assert.True(ok));
+    }
+
+    static double Reported(string id)
+    {
+        double progress = 0;
+        Social.LoadAchievements(all => progress = all.Where(a => a.id == id).Select(a => a.percentCompleted).DefaultIfEmpty(0).First());
+        return progress;
+    }
+
+    [Fact]
+    public void TheEndOfARichLifeReportsTheMiserAchievementWithItsToast()
+    {
+        SignIn();
+        BuildRun();
+        life.playerAgeState = "Old";
+        life.money = 6000;
+        life.playerHappy = 0.9f;
+        game.noJump_Ac36 = game.noChoice_Ac37 = game.noCoin_Ac41 = true;
+        Interaction(60110, 150, 2, false);
+
+        Assert.True(EngineHost.RunUntil(() => menu.list_state[27], 300), Errors());
+        EngineHost.Step(2);
+        Assert.Equal(100, Reported("ACHIEVEMENT_ID_27"));
+        Assert.Equal("Miser", popups.GetComponentInChildren<PopUpUiCtl>().GetComponentInChildren<UILabel>().text);
+        Assert.True(player.isPlayermapEnd);
+        Assert.False(options.GetComponent<UIButton>().enabled);
+        Assert.Equal(2, menu.jewelryCount);
+        Assert.Equal(1, game.clearCount);
+    }
+
+    [Fact]
+    public void AQuietLifeEarnsTheNoJumpNoChoiceNoCoinAchievementsWithoutJewels()
+    {
+        SignIn();
+        BuildRun();
+        life.money = 2222;
+        life.playerHappy = 0.5f;
+        PlayerSkillManager skills = PlayerSkillManager.instance;
+        skills.activeSkillLevel = skills.friendSkillLevel = skills.familySkillLevel = 5;
+        Interaction(60110, 150, 2, false);
+
+        Assert.True(EngineHost.RunUntil(() => game.clearCount == 1, 300), Errors());
+        foreach (int i in new[] { 36, 37, 41, 42, 0 })
+        {
+            Assert.True(menu.list_state[i], "achievement " + i);
+            Assert.Equal(100, Reported("ACHIEVEMENT_ID_" + i));
+        }
+        Assert.False(menu.list_state[27]);
+        Assert.False(menu.list_state[1]);
+        Assert.Equal(1, menu.list_data[1]);
+        Assert.Equal(1, menu.jewelryCount);
     }
 }
