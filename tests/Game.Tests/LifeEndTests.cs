@@ -52,33 +52,22 @@ public class LifeEndTests : LifeWorld
         Assert.True(game.isGameStart);
     }
 
-    // The funeral tile: eight markers, the funeral (60107) and the three wreaths by fame; the ending screen with its cards.
-    (DeadTileManager, InteractionObject, ClearDieManager) BuildFuneral()
+    // The funeral tile: eight markers, the funeral (60107) and the three wreaths by fame.
+    (DeadTileManager, InteractionObject) BuildFuneral()
     {
         DeadTileManager tile = Add<DeadTileManager>(map, "DeadTile");
         for (int i = 0; i < 8; i++) Add<AdultObjectPosition>(tile.gameObject, "Marker" + i);
         tile.jomoonObject = new[] { Go("WreathPoor", null, false), Go("WreathPlain", null, false), Go("WreathGrand", null, false) };
         tile.friendObjects = new GameObject[5];
         InteractionObject funeral = Interaction(60107, 150, 3, false, tile.gameObject);
-
-        ClearDieManager ending = Add<ClearDieManager>(uiRoot, "Ending");
-        ending.ga_Obj = Go("EndingCards", uiRoot, false);
-        ending.ga_Obj.AddComponent<TweenAlpha>().enabled = false;
-        for (int i = 0; i < 53; i++)
-        {
-            GameObject card = Go("Card" + i, ending.ga_Obj, false);
-            card.AddComponent<UIButton>();
-            card.AddComponent<TweenAlpha>().enabled = false;
-            Add<UILabel>(card, "Text");
-        }
-        return (tile, funeral, ending);
+        return (tile, funeral);
     }
 
     [Fact]
     public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
     {
         BuildRun();
-        var (tile, funeral, ending) = BuildFuneral();
+        var (tile, funeral) = BuildFuneral();
         ending.common_eng[3] = "Doctor to the end";
         ending.job = "Doctor";
         life.playerAgeState = "Old";

@@ -21,6 +21,7 @@ public abstract class LifeWorld : World
     protected OptionButtonManager options;
     protected PopUpManager popups;
     protected Die_Manager death;
+    protected ClearDieManager ending;
 
     protected LifeWorld()
     {
@@ -192,6 +193,17 @@ public abstract class LifeWorld : World
         rewind.tmpJewrlyText = Add<UILabel>(rewind.advertisementWindow, "Jewels");
 
         BuildDeath();
+        // The ending screen: a card per ending (job by house, hobby, friends, family, fame, happiness), each a button that fades.
+        ending = Add<ClearDieManager>(uiRoot, "Ending");
+        ending.ga_Obj = Go("EndingCards", uiRoot, false);
+        ending.ga_Obj.AddComponent<TweenAlpha>().enabled = false;
+        for (int i = 0; i < 53; i++)
+        {
+            GameObject card = Go("Card" + i, ending.ga_Obj, false);
+            card.AddComponent<UIButton>();
+            card.AddComponent<TweenAlpha>().enabled = false;
+            Add<UILabel>(card, "Text");
+        }
         map = Go("Map", uiRoot);
         map.AddComponent<MapObject>();
 

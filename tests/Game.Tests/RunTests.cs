@@ -81,4 +81,60 @@ public class RunTests : LifeWorld
         Assert.Equal(1, menu.list_data[1]);
         Assert.Equal(1, menu.jewelryCount);
     }
+
+    static readonly int[] Hobbies = { 60008, 60005, 60007, 60006 };   // dance, game, exercise, fishing
+
+    // The hobby tile: four slots, filled at its Start from the four hobby prefabs.
+    ChoiceHobbyManager BuildHobbyTile()
+    {
+        ChoiceHobbyManager tile = Add<ChoiceHobbyManager>(map, "HobbyTile");
+        for (int i = 0; i < 4; i++) Add<EVNENIAPosition>(tile.gameObject, "Slot" + i).transform.localPosition = new Vector3(100 + 150 * i, 0, 0);
+        tile.choiceHobbyObject = Hobbies.Select(id => Interaction(id, 0, 2, true, prefabs).gameObject).ToArray();
+        return tile;
+    }
+
+    static int HobbyOf(InteractionObject o) => System.Array.IndexOf(Hobbies, o.interactionID) switch { 0 => 1, 1 => 2, 2 => 3, _ => 4 };
+
+    [Fact]
+    public void ChoosingTheHobbyInReachTakesItAndClosesTheOtherOffers()
+    {
+        BuildRun();
+        life.playerAgeState = "Student";
+        ChoiceHobbyManager tile = BuildHobbyTile();
+        EngineHost.Step();
+        InteractionObject[] offered = tile.GetComponentsInChildren<InteractionObject>();
+        Assert.Equal(3, offered.Length);
+        Assert.DoesNotContain(offered, o => o.interactionID == Hobbies[3]);
+
+        Assert.True(Choose(offered[0]), Errors());
+        Assert.Equal(HobbyOf(offered[0]), life.playerHobby);
+        Assert.Equal(life.playerHobby, PlayerSkillManager.instance.playerHobby);
+        Assert.True(PlayerSkillManager.instance.isActiveSkill);
+        Assert.Equal(1, menu.list_data[19]);
+        EngineHost.Step();
+        Assert.All(offered, o => Assert.False(o.transform.GetChild(o.transform.childCount - 1).gameObject.activeSelf));
+
+        Assert.True(EngineHost.RunUntil(() => !Body.isGetSkill, 300));
+        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
+        Assert.True(player.isJumpAble);
+    }
+
+    [Fact]
+    public void AfterTheNewHobbyAchievementAllFourAreOfferedAndAFourthNewOneMakesTheTalented()
+    {
+        BuildRun();
+        menu.list_state[0] = true;
+        menu.list_data[19] = 3;
+        ChoiceHobbyManager tile = BuildHobbyTile();
+        EngineHost.Step();
+        InteractionObject[] offered = tile.GetComponentsInChildren<InteractionObject>();
+        Assert.Equal(4, offered.Length);
+
+        Assert.True(Choose(offered[0]), Errors());
+        Assert.True(menu.list_state[19]);
+        Assert.Equal(1, menu.jewelryCount);
+        Assert.Equal("Talented in everything", popups.list_str[0]);
+        EngineHost.Step();
+        Assert.All(offered, o => Assert.False(o.isChoiceActive));
+    }
 }
