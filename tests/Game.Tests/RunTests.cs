@@ -137,4 +137,70 @@ public class RunTests : LifeWorld
         EngineHost.Step();
         Assert.All(offered, o => Assert.False(o.isChoiceActive));
     }
+
+    [Fact]
+    public void ThePauseButtonFreezesTheRunUntilThePauseScreenCloses()
+    {
+        BuildRun();
+        var click = new EventDelegate(options, "Option_Button");
+        click.parameters[0] = new EventDelegate.Parameter { value = Go("OptionPanel", uiRoot, false) };
+        options.GetComponent<UIButton>().onClick.Add(click);
+        EngineHost.Step(5);
+
+        EngineHost.Click(options.gameObject);
+        EngineHost.Step();
+        Assert.True(options.gameDoingPauseUI.activeSelf);
+        Assert.True(options.isGamePause);
+        Assert.Equal(5, game.gameState);
+        Assert.Equal(RigidbodyConstraints2D.FreezeRotation, player.GetComponent<Rigidbody2D>().constraints);
+        float x = map.transform.position.x;
+        EngineHost.Step(30);
+        Assert.Equal(x, map.transform.position.x);
+
+        options.OffActiveGameDoingPause();
+        EngineHost.Step(2);
+        Assert.False(options.isGamePause);
+        Assert.Equal(2, game.gameState);
+        Assert.True(map.transform.position.x < x);
+    }
+
+    [Fact]
+    public void HoldingTheScreenFastForwardsWithTheCouponButNotDuringTheRewind()
+    {
+        BuildRun();
+        TouchPressCtl touch = life.timeScaleTouch.AddComponent<TouchPressCtl>();
+        menu.localCoupon[0] = true;
+        EngineHost.Step();
+
+        touch.OnPressedTouchSection();
+        EngineHost.Step();
+        Assert.Equal(2f, Time.timeScale);
+        touch.OnUpTouchSection();
+        EngineHost.Step();
+        Assert.Equal(1f, Time.timeScale);
+
+        rewind.Rewind();
+        touch.OnPressedTouchSection();
+        EngineHost.Step();
+        Assert.Equal(0, player.playStyle);
+        Assert.Equal(3f, Time.timeScale);
+    }
+
+    [Fact]
+    public void TheMoneyAndGemCountersCatchUpWithTheirValues()
+    {
+        BuildRun();
+        UILabel money = Add<UILabel>(uiRoot, "Money");
+        money.gameObject.AddComponent<MoneyControll>();
+        UILabel gems = Add<UILabel>(uiRoot, "Gems");
+        gems.gameObject.AddComponent<CashControll>();
+        EngineHost.Step();
+
+        life.money = 120;
+        menu.Jewelry = 35;
+        EngineHost.Step(10);
+        Assert.Equal("120", money.text);
+        Assert.Equal("35", gems.text);
+        Assert.Equal(24, money.fontSize);
+    }
 }
