@@ -17,7 +17,7 @@ public class TileMove : MonoBehaviour
 	public int tileID;
 
     // Use this for initialization
-    void Start ()
+    void Awake ()
     {
 		mySpr = GetComponent<UI2DSprite>();
 	}
