@@ -33,6 +33,7 @@ public class EventObject : MonoBehaviour
         mySqr = GetComponent<UI2DSprite>();
 
         eventDoingState = 0;
+        StartCoroutine(TimeSetSprite());
     }
 
     /// <summary>

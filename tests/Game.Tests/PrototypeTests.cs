@@ -100,4 +100,119 @@ public class PrototypeTests : LifeWorld
         EngineHost.Step(100);
         Assert.Equal(4, scenes.GetComponentsInChildren<TileMove>().Length);
     }
+
+    Character manager;
+    RuntimeAnimatorController[] looks;
+
+    // The prototype's character: CharacterManager, the Player that makes the baby (tagged Character, falling onto the Ground).
+    GameObject BuildCharacter()
+    {
+        prefabs = Go("Prefabs", null, false);
+        vars = Make<VariableManager>("Variables");
+        uiRoot = Go("UI Root");
+        manager = Make<Character>("CharacterManager");
+        looks = new[] { new RuntimeAnimatorController(), new RuntimeAnimatorController(), new RuntimeAnimatorController() };
+        manager.characterTypeAnimator = looks;
+        GameObject baby = Go("Baby", prefabs);
+        baby.tag = "Character";
+        baby.AddComponent<UI2DSprite>();
+        baby.AddComponent<Animator>().runtimeAnimatorController = looks[0];
+        baby.AddComponent<Rigidbody2D>().gravityScale = 50;
+        baby.AddComponent<BoxCollider2D>().size = new Vector2(40, 40);
+        baby.AddComponent<TweenAlpha>().enabled = false;
+        baby.AddComponent<Baby>();
+        Player player = Make<Player>("Player");
+        player.UI_ROOT = uiRoot;
+        player.nowCharacterPrerfab = baby;
+        GameObject ground = Go("Ground", uiRoot);
+        ground.tag = "Ground";
+        ground.transform.localPosition = new Vector3(-270, -105, 0);
+        ground.AddComponent<BoxCollider2D>().size = new Vector2(2000, 40);
+        EngineHost.Step();
+        return player.nowCharacter;
+    }
+
+    GameObject ChoiceButton()
+    {
+        GameObject choice = Go("Menu_Choice", uiRoot);
+        choice.AddComponent<ButtonManager>();
+        choice.AddComponent<UIButton>().onClick.Add(new EventDelegate(manager, "ChoiceCheck"));
+        return choice;
+    }
+
+    [Fact]
+    public void ThePrototypesBabyIsMadeAtStartAndTakesALifeEventWhenTheChoiceIsPressed()
+    {
+        GameObject baby = BuildCharacter();
+        Assert.Equal("Player_Character", baby.name);
+        Assert.Same(uiRoot.transform, baby.transform.parent);
+        Assert.Equal(-270f, baby.transform.localPosition.x);
+        GameObject choice = ChoiceButton();
+        LifeEvent nurse = Add<LifeEvent>(uiRoot, "Nurse");
+        nurse.transform.localPosition = baby.transform.localPosition;
+        nurse.gameObject.AddComponent<UI2DSprite>();
+        nurse.gameObject.AddComponent<Animator>();
+        BoxCollider2D box = nurse.gameObject.AddComponent<BoxCollider2D>();
+        box.isTrigger = true;
+        box.size = new Vector2(60, 60);
+        EngineHost.Step(5);
+        Assert.True(nurse.GetComponent<Animator>().GetBool("state"));
+
+        EngineHost.Click(choice);
+        EngineHost.Step(3);
+        Assert.True(nurse == null);
+        Assert.Same(looks[2], baby.GetComponent<Animator>().runtimeAnimatorController);
+        Assert.Equal(2, baby.GetComponent<Baby>().myAnimationNumber);
+        Assert.True(baby.GetComponent<TweenAlpha>().enabled);
+        Assert.False(manager.check);
+    }
+
+    [Fact]
+    public void TheBabyJumpsAndLandsAndAChoicePressedAwayFromAnEventLapses()
+    {
+        GameObject baby = BuildCharacter();
+        GameObject choice = ChoiceButton();
+        EngineHost.RunSeconds(1f);
+        float floor = baby.transform.position.y;
+        Animator anim = baby.GetComponent<Animator>();
+
+        manager.characterInfo.nowState = "Jump";
+        EngineHost.Step(3);
+        Assert.Equal(2, anim.GetInteger("state"));
+        Assert.True(baby.transform.position.y > floor);
+        Assert.True(EngineHost.RunUntil(() => manager.characterInfo.nowState == "Walk", 120));
+        EngineHost.Step();
+        Assert.Equal(1, anim.GetInteger("state"));
+
+        EngineHost.Click(choice);
+        Assert.True(manager.check);
+        EngineHost.RunSeconds(0.4f);
+        Assert.False(manager.check);
+
+        baby.transform.localPosition = new Vector3(-110, baby.transform.localPosition.y, 0);
+        EngineHost.Step(2);
+        Assert.Equal(2, vars.sceneState);
+        Assert.Equal(-2f, vars.mapSpeedX);
+    }
+
+    [Fact]
+    public void AnEventObjectPlaysItsFramesWhileItsStateShowsIt()
+    {
+        vars = Make<VariableManager>("Variables");
+        EventObjectManager events = Make<EventObjectManager>("Event");
+        events.eventObjectType = 1;
+        events.tmpA = new[] { EventSprite(events.gameObject, 1, 4), EventSprite(events.gameObject, 2, 3) };
+        UI2DSprite first = events.tmpA[0].GetComponent<UI2DSprite>(), second = events.tmpA[1].GetComponent<UI2DSprite>();
+        Sprite[] firstFrames = events.tmpA[0].GetComponent<ResourceManager>().skillResource;
+        Sprite[] secondFrames = events.tmpA[1].GetComponent<ResourceManager>().skillResource;
+
+        EngineHost.RunSeconds(1f);
+        Assert.Same(firstFrames[3], first.sprite2D);
+        Assert.Null(second.sprite2D);
+
+        events.state = 1;
+        EngineHost.RunSeconds(0.35f);
+        Assert.Null(first.sprite2D);
+        Assert.Contains(second.sprite2D, secondFrames);
+    }
 }
