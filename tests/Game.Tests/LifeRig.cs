@@ -53,7 +53,7 @@ public abstract class LifeWorld : World
     }
 
     /// <summary>The run's managers, the player with its looks, and the scrolling map, a run already started (Start_Button done).</summary>
-    protected void BuildRun(int looks = 40)
+    protected void BuildRun()
     {
         prefabs = Go("Prefabs", null, false);
         uiRoot = Go("UI Root");
@@ -61,7 +61,8 @@ public abstract class LifeWorld : World
         Add<TweenAlpha>(uiRoot, "Title_Logo").enabled = false;
         Add<TweenAlpha>(uiRoot, "Tap_Start").enabled = false;
 
-        // The lobby: MainMenuManager and MainButtonManager share one object whose parent holds the lobby's panels.
+        // The lobby: MainMenuManager and MainButtonManager share one object whose parent holds the lobby's panels. Its Start asks
+        // ServerManager for the lobby's data init (S2), which is not built here: that call stops (logged) at its first line.
         GameObject lobby = Go("Lobby", uiRoot);
         GameObject managers = Go("Managers", lobby, false);
         for (int i = 1; i < 9; i++) Go("Panel" + i, lobby);
@@ -99,7 +100,8 @@ public abstract class LifeWorld : World
         menu.buy_State_2 = new bool[60];
         menu.startstate = true; // Start_Button
 
-        // The server side of the save (S3), the market and the daily missions that the save reads.
+        // The server side of the save (S3), the market and the daily missions that the save reads; the ads. GoogleAdMobManager's
+        // ad set-up online stops (logged) where it reads the boot scene's ServerDataWithLogin, which is not built here.
         GameObject services = Go("Services");
         ServerManager server = services.AddComponent<ServerManager>();
         server.RestartPopupObject = Go("RestartPopup", services, false);
@@ -213,7 +215,7 @@ public abstract class LifeWorld : World
         rb.gravityScale = 0;
         body.AddComponent<TweenPosition>().enabled = false;
         player = body.AddComponent<PlayerObjectManager>();
-        for (int i = 0; i < looks; i++)
+        for (int i = 0; i < 40; i++)
         {
             GameObject look = Go("Look" + i, body);
             look.AddComponent<BoxCollider2D>().size = new Vector2(50, 100);
