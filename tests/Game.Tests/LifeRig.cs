@@ -106,7 +106,9 @@ public abstract class LifeWorld : World
         ServerManager server = services.AddComponent<ServerManager>();
         server.RestartPopupObject = Go("RestartPopup", services, false);
         services.AddComponent<NewMarketDataManager>().newMarketDatas = new NewMarketData[0];
-        services.AddComponent<GoalContentManager>();
+        GoalContentManager goals = services.AddComponent<GoalContentManager>();
+        goals.dailyMissionClearTime = new string[15];
+        goals.dailyMissionisAble = new bool[15];
         services.AddComponent<GoogleAdMobManager>();
         services.AddComponent<MoreMountains.NiceVibrations.NiceVibrationsDemoManager>();
         services.AddComponent<NewVariableManager>();
