@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>Base of every engine object. A destroyed object compares equal to null (Unity's fake null).</summary>
+    /// <summary>Base of every engine object. A destroyed object, or a component made with new (on no GameObject), compares equal to null (Unity's fake null).</summary>
     public class Object
     {
         static int nextId;
@@ -16,7 +16,7 @@ namespace UnityEngine
         public int GetInstanceID() => id;
         public override string ToString() => destroyed ? "null" : name + " (" + GetType().FullName + ")";
 
-        internal static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
+        internal static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed || (o is Component c && c.go is null);
         public static bool operator ==(Object x, Object y) { bool a = IsNull(x), b = IsNull(y); return a || b ? a && b : ReferenceEquals(x, y); }
         public static bool operator !=(Object x, Object y) => !(x == y);
         public static implicit operator bool(Object exists) => !IsNull(exists);
