@@ -2957,6 +2957,7 @@ public class ServerManager : MonoBehaviour
         }
         else
         {
+            SettingFirstLangaugeSetting();
             DataRestoreLogic();
         }
     }
