@@ -1,0 +1,309 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The lobby jobs L1-L13, each called the way its button, tap or message calls it on the lobby built by LobbyKit.
+public class LobbyJobTests : LobbyWorld
+{
+    [Fact]
+    public void L1_TapOnTitleOpensTheLobby()
+    {
+        Ready();
+        Assert.False(Buttons.lobyUI.activeSelf);
+        EnterLobby();
+        Assert.True(Menu.mainStart);
+        Assert.True(Buttons.lobyUI.activeSelf);
+        Assert.True(Menu.uiPause.GetComponent<UI2DSprite>().enabled);
+        Assert.Equal("10", Menu.uILabelShareReward.text);
+        Assert.True(Lobby.transform.GetChild(1).gameObject.activeSelf);
+        EngineHost.RunSeconds(1);
+        Assert.Equal(0f, Title.GetComponent<TweenAlpha>().value, 3);
+    }
+
+    [Fact]
+    public void L2_AchievementButtonShowsEachAchievementsProgress()
+    {
+        Ready();
+        EnterLobby();
+        Menu.list_data[4] = 2;   // 2 of 5
+        Menu.list_data[9] = 7;   // past its 5
+        Press(Button("AchievementButton", Buttons, "Achievement_Button"));
+        GameObject list = AcGallery.transform.GetChild(1).gameObject;
+        Assert.True(list.activeInHierarchy);
+        Assert.False(AcGallery.transform.GetChild(0).gameObject.activeSelf);
+        Assert.Equal("2/5", Count(4).text);
+        Assert.Equal(0.4f, Count(4).transform.parent.GetChild(0).GetComponent<UI2DSprite>().fillAmount, 3);
+        Assert.Equal("5/5", Count(9).text);
+        Assert.True(Menu.list_obj[9].transform.GetChild(1).gameObject.activeSelf);
+        Assert.False(Menu.list_obj[9].transform.GetChild(0).gameObject.activeSelf);
+        string title = JsonUtility.FromJson<ARCHIEVEMENTText>(Resources.Load<TextAsset>("1_ARCHIEVEMENTText").text).title[4];
+        Assert.Equal(title, Menu.list_obj[4].GetComponentsInChildren<UILabel>()[0].text);
+        Assert.Equal("0/1", Buttons.firearchievement[0].archievementText.text);
+    }
+
+    UILabel Count(int i) => Menu.list_obj[i].transform.GetChild(3).GetChild(2).GetComponent<UILabel>();
+
+    [Fact]
+    public void L3_GalleryShowsUnlockedEndingsAndPlaysTheirFilm()
+    {
+        Ready();
+        EnterLobby();
+        Menu.ga_State[2] = true;
+        Press(Button("GalleryIn", Buttons, "Gallary_In_Button"));
+        GameObject photo = Menu.list_Ga_Obj[2];
+        Assert.True(photo.activeInHierarchy);
+        Assert.Same(Menu.spr_Gallary[2], photo.transform.GetChild(0).GetComponent<UI2DSprite>().sprite2D);
+        Assert.False(Menu.list_Ga_Obj[3].GetComponent<UIButton>().enabled);
+
+        Wire(photo, Buttons, "Gallary_Click_Photo", photo);
+        Press(photo);
+        Transform viewer = AcGallery.transform.GetChild(0).GetChild(3);
+        Assert.True(viewer.GetChild(0).gameObject.activeSelf);
+        Assert.Equal("[en]\r\n gallery 2", viewer.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
+
+        Press(Button("Yes", Buttons, "Gallary_Click_Yes"));
+        GameObject film = viewer.GetChild(1).GetChild(2).gameObject;
+        Assert.True(film.activeSelf);
+        Assert.False(viewer.GetChild(0).gameObject.activeSelf);
+        Assert.Equal(7, film.GetComponent<UI2DSpriteAnimation>().framesPerSecond);
+        Press(Button("Exit", Buttons, "Gallary_Yes_Exit"));
+        Assert.False(film.activeSelf);
+    }
+
+    [Fact]
+    public void L4_BuyingAShopItemWithGemsMarksItOwnedAndSavesIt()
+    {
+        Ready();
+        EnterLobby();
+        Menu.Jewelry = 100;
+        OpenShop();
+        Assert.Equal("100", ShopGems.text);
+        GameObject item = Item(5);
+        Assert.Equal("15", item.transform.GetChild(1).GetChild(0).GetComponent<UILabel>().text);
+
+        Press(item);
+        Transform buy = Content.transform.GetChild(2);
+        Assert.True(buy.gameObject.activeSelf);
+        Assert.Equal("[en] shop 5", buy.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
+        Press(Button("Yes", Buttons, "Shop_In_Yes_Button", ShopGems.gameObject, buy.GetChild(1).gameObject));
+        Assert.Equal(85, Menu.Jewelry);
+        Assert.Equal("85", ShopGems.text);
+        Press(Button("Ok", Buttons, "Shop_In_Bg_Button", buy.GetChild(2).gameObject));
+        Assert.False(buy.gameObject.activeSelf);
+        Assert.True(item.transform.GetChild(2).gameObject.activeSelf);
+        Assert.True(Menu.buy_State_2[5]);
+
+        Press(Button("ShopExit", Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
+        Assert.False(Shop.activeSelf);
+        VELDEZADataClass saved = Saved();
+        Assert.Equal(85, saved.jewelry);
+        Assert.True(saved.buyState1[5]);
+    }
+
+    [Fact]
+    public void L5_BuyingAPetInTheMarketShowsItSoldOutAndInUse()
+    {
+        Ready();
+        EnterLobby();
+        Menu.Jewelry = 500;
+        Press(Button("Husky", Market, "PurchasePopup", 0));
+        Assert.True(Market.newPurchaseCtl.purchaseObj.activeSelf);
+        Assert.Equal("en husky", Market.purchaseText.text);
+        Press(Button("BuyYes", Market, "PurchaseItem"));
+        Assert.Equal(400, Menu.Jewelry);
+        Assert.Equal("400", Market.jewrlyText.text);
+        Assert.True(Market.newPurchaseCtl.purchaseSuccessObj.activeSelf);
+        Assert.True(MarketItems[0].soldOutObj.activeSelf);
+        Assert.True(MarketItems[0].onObj.activeSelf);
+        Assert.False(MarketItems[1].soldOutObj.activeSelf);
+        Press(Button("Close", Market, "ClosePurchasePopup"));
+        Assert.False(Market.newPurchaseCtl.purchaseSuccessObj.activeSelf);
+
+        OpenShop();
+        Press(Button("ShopExit", Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
+        Assert.True(Saved().newMarketDataSold[0]);
+        Assert.True(Saved().newMarketDataUse[0]);
+    }
+
+    [Fact]
+    public void L6_PersonalityTestCostsThirtyGemsAndSavesTheResult()
+    {
+        Ready();
+        EnterLobby();
+        Menu.Jewelry = 40;
+        Press(Button("CharTest", Buttons, "Character_Button", CharPanel));
+        Transform start = CharPanel.transform.GetChild(0), questions = CharPanel.transform.GetChild(1);
+        Assert.True(CharPanel.activeSelf);
+        Assert.Equal("40", start.GetChild(1).GetChild(4).GetChild(0).GetComponent<UILabel>().text);
+        Press(Button("Begin", Buttons, "Char_Test_Start", start.gameObject, questions.gameObject));
+        Assert.Equal(10, Menu.Jewelry);
+        Transform list = questions.GetChild(2);
+        Assert.Equal("[en] char test question 0", list.GetChild(0).GetComponent<UILabel>().text);
+        GameObject next = Button("Next", Buttons, "Char_next_list", questions.gameObject);
+        for (int page = 0; page < 5; page++)
+        {
+            Assert.Equal("[en] char test answer " + page + "-1", list.GetChild(2).GetComponent<UILabel>().text);
+            Press(Wire(list.GetChild(2).gameObject, Buttons, "List_Sellect_Button", list.gameObject, list.GetChild(2).gameObject));
+            Press(next);
+        }
+        Transform result = CharPanel.transform.GetChild(2);
+        Assert.True(result.gameObject.activeSelf);
+        Assert.Equal("[en] char test result 1", result.GetChild(0).GetComponent<UILabel>().text);
+        Assert.Same(Menu.result_bg[1], result.GetComponent<UI2DSprite>().sprite2D);
+        Press(Button("End", Buttons, "Char_Test_End", CharPanel));
+        Assert.False(CharPanel.activeSelf);
+        Assert.Equal(4, Saved().charNum);
+        Assert.Equal(10, Saved().jewelry);
+    }
+
+    [Fact]
+    public void L7_SharingGivesTenGemsOnce()
+    {
+        Ready();
+        EnterLobby();
+        GameObject panel = Go("SharePanel", Go("ShareMenu", Lobby), false);
+        panel.transform.parent.gameObject.AddComponent<UI2DSprite>();
+        panel.AddComponent<MenuShareLanguageUI>().label = Label("Text", panel);
+        int gems = Menu.Jewelry;
+        Press(Button("Share", Buttons, "Share_Button", panel));
+        Assert.True(panel.activeSelf);
+        Assert.Equal("Share this post with 10 gems.", panel.GetComponent<MenuShareLanguageUI>().label.text);
+        Press(Button("ShareYes", Buttons, "Share_Yes", panel));
+        Assert.Contains("https://social.example/sharer/sharer.php?u=https://social.example/gamestudio/videos/1002", EngineHost.OpenedUrls);
+        Assert.True(Buttons.blackShareBlind.activeSelf);
+        EngineHost.RunSeconds(5.1f);
+        Assert.Equal(gems + 10, Menu.Jewelry);
+        Assert.Equal("-", Menu.uILabelShareReward.text);
+        Assert.Equal("Thank you for sharing. You got ten jewels.", Notice.text);
+        Assert.False(Buttons.blackShareBlind.activeSelf);
+        Assert.True(Saved().facebookReward);
+
+        Press(Button("ShareAgain", Buttons, "Share_Yes", panel));
+        EngineHost.RunSeconds(5.1f);
+        Assert.Equal(gems + 10, Menu.Jewelry);
+    }
+
+    [Fact]
+    public void L8_OptionsMuteSoundAndKeepTheSettings()
+    {
+        Ready();
+        EnterLobby();
+        GameObject panel = Go("OptionPanel", Lobby, false);
+        Press(Button("Option", Options, "Option_Button", panel));
+        Assert.True(panel.activeSelf);
+        Assert.Equal("local-player", Options.uILabel.text);
+        Assert.False(Options.checkingBox.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Press(Button("Mute", Options, "Sound_Check", Options.checkingBox));
+        Assert.True(Options.checkingBox.activeSelf);
+        Assert.True(SoundManager.GetMusicMuted() && SoundManager.GetSoundMuted());
+        Options.musicSlider.value = 0.3f;
+        Press(Button("MusicSlider", Options, "SetMusicVolume", Options.musicSlider));
+        Assert.Equal(0.3f, SoundManager.GetMusicVolume(), 3);
+        Press(Button("Vibrate", Options, "Vibrate_Check", Options.vibrateSpr));
+        Assert.Equal(1, PlayerPrefs.GetInt("VIBRATE"));
+        Press(Button("OptionExit", Options, "Option_Exit", panel));
+        Assert.False(panel.activeSelf);
+    }
+
+    [Fact]
+    public void L9_ReviewButtonOpensTheStorePageAndStopsAsking()
+    {
+        State.clearCount = 1;
+        Ready();
+        EnterLobby();
+        GameObject review = GoogleManager.instance.reviewPopup;
+        Assert.True(review.activeSelf);
+        Press(Button("Review", Options, "Review_Button"));
+        Assert.Contains("https://play.google.com/store/apps/details?id=com.dorterel.lifeisagame", EngineHost.OpenedUrls);
+        Assert.False(review.activeSelf);
+        Assert.Equal(2, State.reviewCount);
+        Press(Button("Cafe", Options, "Naver_Button"));
+        Assert.Contains("https://www.facebook.com/synorio", EngineHost.OpenedUrls);
+    }
+
+    [Fact]
+    public void L10_DailyMissionWindowShowsEachMissionsState()
+    {
+        Ready();
+        EnterLobby();
+        Goals.dailyMissionisAble[1] = true;
+        Goals.dailyMissionClearTime[1] = "1218";
+        Press(Button("Daily", Daily, "OpenDailyWindow"));
+        Assert.True(Daily.window.activeSelf);
+        DailyItem[] slots = Daily.itemsParent.GetComponentsInChildren<DailyItem>();
+        Assert.Equal("[en] daily mission 0", slots[0].uiLabel.text);
+        Assert.Same(Daily.isProcessSprite, slots[0].uI2DSprite.sprite2D);
+        Assert.Equal("완료된 미션", slots[1].uiLabel.text);
+        Assert.Same(Daily.isDoneSprite, slots[1].uI2DSprite.sprite2D);
+        Assert.Equal("?", slots[2].uiLabel.text);
+        Assert.Same(Daily.emptySprite, slots[2].uI2DSprite.sprite2D);
+        Press(Button("DailyClose", Daily, "CloseDailyWindow"));
+        Assert.False(Daily.window.activeSelf);
+    }
+
+    [Fact]
+    public void L11_MarathonTakesTheServerDayAndOpens()
+    {
+        EngineHost.Settings["Server.Now"] = "2026-12-18T10:00:00";
+        Ready();
+        EnterLobby();
+        EngineHost.Step(3);
+        Assert.Equal("1218", Server.marathonManager.localServerTime);
+        Press(Button("Marathon", Server.marathonManager, "OnMarathon"));
+        Assert.True(Server.marathonManager.marathon.activeSelf);
+    }
+
+    [Fact]
+    public void L12_BabyRoomOpensBehindTheCurtainAndABabyReactsToATap()
+    {
+        Ready();
+        EnterLobby();
+        Press(Button("Room", Buttons, "Gallary_Button", BabyRoom, AcGallery));
+        GameObject curtain = Lobby.transform.GetChild(7).gameObject;
+        Assert.True(curtain.activeSelf);
+        EngineHost.RunSeconds(0.8f);
+        Assert.True(BabyRoom.activeSelf);
+        Assert.False(Walls.transform.parent.parent.gameObject.activeSelf);
+        Assert.False(Buttons.uiStartButton.activeSelf);
+        Assert.Same(Buttons.homeSpr, Buttons.gallaryTarget.sprite2D);
+        EngineHost.RunSeconds(0.6f);
+        Assert.False(curtain.activeSelf);
+
+        GameObject baby = Babies.transform.GetChild(0).gameObject;
+        Vector3 at = baby.transform.localPosition;
+        EngineHost.Step(10);
+        Assert.NotEqual(at, baby.transform.localPosition);
+        Press(baby);
+        Assert.False(baby.GetComponent<TweenPosition>().enabled);
+        Assert.False(baby.GetComponent<BoxCollider>().enabled);
+        GameObject reaction = Enumerable.Range(0, 2).Select(i => baby.transform.GetChild(i).gameObject).Single(g => g.activeSelf);
+        EngineHost.RunSeconds(1.5f);
+        Assert.False(reaction.activeSelf);
+        Assert.True(baby.GetComponent<TweenPosition>().enabled);
+        Assert.True(baby.GetComponent<BoxCollider>().enabled);
+
+        Press(Button("Home", Buttons, "Home_Button", AcGallery, BabyRoom));
+        EngineHost.RunSeconds(0.8f);
+        Assert.False(BabyRoom.activeSelf);
+        Assert.True(Buttons.uiStartButton.activeSelf);
+    }
+
+    [Fact]
+    public void L13_ScreensShowTheSystemLanguageOnFirstStart()
+    {
+        EngineHost.Settings["SystemLanguage"] = "Japanese";
+        Ready();
+        Assert.Equal(2, Buttons.veldeza_language);
+        EnterLobby();
+        SingleTextManager single = Go("Single", Lobby, false).AddComponent<SingleTextManager>();
+        single.texts = new[] { "ko", "en", "ja", "zh-Hans", "zh-Hant", "pt", "es" };
+        single.text = Label("Text", single.gameObject);
+        single.gameObject.SetActive(true);
+        Assert.Equal("ja", single.text.text);
+        OpenShop();
+        Assert.Equal("[ja] shop 7", Menu.shop_text_list[7]);
+        Assert.Equal("購入しました。", Content.transform.GetChild(2).GetChild(2).GetChild(0).GetComponent<UILabel>().text);
+        Assert.Equal(2, Saved().LIGlanguage);
+    }
+}
