@@ -1,0 +1,336 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The rules, branches and error paths the lobby jobs rest on.
+public class LobbyRuleTests : LobbyWorld
+{
+    [Fact]
+    public void L1_TapWaitsForTheDataAndTheLobbyFrameShowsWallpapersAndTheRewardCountdown()
+    {
+        EngineHost.Step();
+        Assert.True(Server.ProcessPopupObj.activeSelf);
+        EnterLobby();
+        Assert.False(Menu.mainStart);
+        Ready();
+        EnterLobby();
+        Assert.True(Buttons.lobyUI.activeSelf);
+
+        Menu.buy_State_1[3] = true;
+        Buttons.movie_count = 2;
+        Menu.movie_State = true;
+        EngineHost.RunSeconds(4.5f);
+        Assert.True(Walls.transform.GetChild(3).gameObject.activeSelf);
+        Assert.False(Walls.transform.GetChild(4).gameObject.activeSelf);
+        Assert.True(Menu.gaugeBarBackground.activeSelf);
+        Assert.Equal("00:25", Menu.rewardTimeText.text);
+        Assert.Equal(4.5f / 30f, Menu.rewardSlider.value, 2);
+        EngineHost.RunSeconds(25.6f);
+        Assert.False(Menu.movie_State);
+        Assert.False(Menu.gaugeBarBackground.activeSelf);
+        Assert.Same(Menu.text_Num[2], Menu.rewardNumberTextSprite.sprite2D);
+    }
+
+    [Fact]
+    public void L2_ReachedAchievementsLightTheirIconsToastsQueueAndHintsFollowTheLanguage()
+    {
+        Ready();
+        EnterLobby();
+        Menu.list_data[4] = 5;
+        Buttons.fireArchievementData[1] = 7;
+        Press(Button("Home", Buttons, "Home_Button", AcGallery, BabyRoom));
+        Assert.True(Menu.list_state[4]);
+        Assert.True(Menu.icon.transform.GetChild(4).gameObject.activeSelf);
+        Assert.False(Menu.icon.transform.GetChild(5).gameObject.activeSelf);
+        Press(Button("AchievementButton", Buttons, "Achievement_Button"));
+        ArchievementCtl fire = Buttons.firearchievement[1];
+        Assert.Equal("7/5", fire.archievementText.text);
+        Assert.Equal(1f, fire.archievementImg.fillAmount);
+        Assert.True(fire.successobj.activeSelf && !fire.failObj.activeSelf);
+
+        Popups.PopUpCreate("first");
+        Popups.PopUpCreate("second");
+        EngineHost.RunSeconds(1);
+        UILabel[] shown() => Popups.GetComponentsInChildren<PopUpUiCtl>().Select(p => p.transform.GetChild(0).GetComponent<UILabel>()).ToArray();
+        Assert.Equal(new[] { "first" }, shown().Select(l => l.text));
+        EngineHost.RunSeconds(3);
+        Assert.Equal(new[] { "second" }, shown().Select(l => l.text));
+        EngineHost.RunSeconds(3.1f);
+        Assert.Empty(shown());
+        Assert.Empty(Popups.list_str);
+
+        ACposPopupManager hints = On<ACposPopupManager>(Lobby, "Hints");
+        hints.acPopupTextCtl = On<AcPopupTextCtl>(hints.gameObject, "Hint", false);
+        hints.acPopupTextCtl.gameObject.AddComponent<UI2DSprite>();
+        hints.acPopupTextCtl.gameObject.AddComponent<UI2DSpriteAnimation>().frames = Sprites("hint", 4);
+        hints.acPopupTextCtl.uILabel = Label("Text", hints.acPopupTextCtl.gameObject);
+        AC_Str str = On<AC_Str>(Lobby, "Ac4Hint");
+        str.korText = new[] { "ko title", "ko how" };
+        str.engText = new[] { "en title", "en how" };
+        GameObject press = Button("Ac4", hints, "OnPressPopup", str);
+        Press(press);
+        Assert.True(hints.acPopupTextCtl.gameObject.activeSelf);
+        Assert.Equal("en title\nen how", hints.acPopupTextCtl.uILabel.text);
+        Buttons.veldeza_language = 0;
+        Press(press);
+        Assert.Equal("ko title\nko how", hints.acPopupTextCtl.uILabel.text);
+        Press(Button("Release", hints, "OnReleasePopup"));
+        Assert.False(hints.acPopupTextCtl.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void L3_FireEndingsUnlockTheirPhotosAndExitResetsTheGallery()
+    {
+        Ready();
+        EnterLobby();
+        Buttons.fireEndCount[1] = 1;
+        Press(Button("GalleryIn", Buttons, "Gallary_In_Button"));
+        GameObject photo = Menu.list_Ga_Obj[51];
+        Assert.Same(Buttons.successSpr[1], photo.GetComponent<UI2DSprite>().sprite2D);
+        Assert.True(photo.GetComponent<UIButton>().enabled);
+        Assert.False(Menu.list_Ga_Obj[50].GetComponent<UIButton>().enabled);
+        photo.AddComponent<GallaryCtl>().checker = 1;
+        Press(Wire(photo, Buttons, "GallaryClickFireObj", photo));
+        Transform viewer = AcGallery.transform.GetChild(0).GetChild(3);
+        Assert.Equal(Menu.ga_str_text[51], viewer.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
+        Press(Button("Yes", Buttons, "Gallary_Click_Yes"));
+        Assert.True(viewer.GetChild(1).GetChild(51).gameObject.activeSelf);
+
+        AcGallery.transform.GetChild(2).GetComponent<UIScrollBar>().value = 0.6f;
+        Press(Button("Exit", Buttons, "UiExit"));
+        Assert.False(AcGallery.activeSelf);
+        Assert.Equal(0f, AcGallery.transform.GetChild(2).GetComponent<UIScrollBar>().value);
+    }
+
+    [Fact]
+    public void L4_TooFewGemsBuyNothingAndOwnedItemsSwitchOnAndOff()
+    {
+        Ready();
+        EnterLobby();
+        Menu.Jewelry = 20;
+        OpenShop();
+        Transform buy = Content.transform.GetChild(2);
+        Press(Item(35));
+        Press(Button("Yes", Buttons, "Shop_In_Yes_Button", ShopGems.gameObject, buy.GetChild(1).gameObject));
+        Assert.Equal(20, Menu.Jewelry);
+        Assert.True(buy.GetChild(1).gameObject.activeSelf);
+        Assert.Equal("There is not enough gems.", buy.GetChild(1).GetChild(0).GetComponent<UILabel>().text);
+        Press(Button("Ok", Buttons, "Shop_In_Bg_Button", buy.GetChild(1).gameObject));
+        Assert.False(Menu.buy_State_1[35]);
+        Assert.True(Item(35).transform.GetChild(1).gameObject.activeSelf);
+
+        Menu.buy_State_1[35] = Menu.buy_State_1[36] = Menu.buy_State_1[50] = true;
+        Menu.buy_State_2[35] = true;
+        Transform tabs = Content.transform.GetChild(3), place = Grids.transform.GetChild(3);
+        Press(Button("PlaceTab", Buttons, "Shop_Menu_Button", tabs.GetChild(3).gameObject));
+        Assert.True(place.gameObject.activeSelf && !Grids.transform.GetChild(0).gameObject.activeSelf);
+        Assert.True(tabs.GetChild(3).GetChild(0).gameObject.activeSelf);
+        Assert.Equal("43", place.GetChild(0).GetChild(1).GetChild(0).GetComponent<UILabel>().text);
+        Assert.True(place.GetChild(2).GetChild(2).gameObject.activeSelf);
+        Assert.False(place.GetChild(0).GetChild(2).gameObject.activeSelf);
+        OpenShop();
+        GameObject worn = Content.transform.GetChild(8).gameObject;
+        Press(Item(36));
+        Assert.True(worn.activeSelf);
+        Assert.Equal(Menu.shop_text_list[36], worn.GetComponentInChildren<UILabel>().text);
+        Assert.Equal(20, Menu.Jewelry);
+
+        GameObject switch36 = Switch(36), switch50 = Switch(50);
+        Press(switch36);
+        Assert.True(Menu.buy_State_2[36]);
+        Assert.False(Menu.buy_State_2[35]);
+        Assert.True(Item(36).transform.GetChild(2).GetChild(1).gameObject.activeSelf);
+        Assert.False(Item(35).transform.GetChild(2).GetChild(1).gameObject.activeSelf);
+        Press(switch36);
+        Assert.False(Menu.buy_State_2[36]);
+        Press(switch50);
+        Assert.Same(Menu.babyRoom_spr[2], Menu.babyRoom_bg.GetComponent<UI2DSprite>().sprite2D);
+        Press(switch50);
+        Assert.Same(Menu.babyRoom_spr[0], Menu.babyRoom_bg.GetComponent<UI2DSprite>().sprite2D);
+    }
+
+    GameObject Switch(int k) => Wire(Item(k).transform.GetChild(2).gameObject, Buttons, "Shop_OnOff_Change", Item(k).transform.GetChild(2).gameObject);
+
+    [Fact]
+    public void L5_MarketRefusesTooFewGemsShowsSoldOutAndSwitchesPets()
+    {
+        Ready();
+        EnterLobby();
+        Menu.Jewelry = 120;
+        GameObject buy = Button("BuyYes", Market, "PurchaseItem");
+        Press(Button("Retriever", Market, "PurchasePopup", 1));
+        Press(buy);
+        Assert.True(Market.newPurchaseCtl.purchaseFailObj.activeSelf);
+        Assert.Equal(120, Menu.Jewelry);
+        Assert.False(Market.newMarketDatas[1].isSoldout);
+
+        Menu.Jewelry = 1000;
+        Menu.buy_State_2[46] = true;
+        foreach (int pet in new[] { 0, 1, 3 })
+        {
+            Press(Button("Pet" + pet, Market, "PurchasePopup", pet));
+            Press(buy);
+        }
+        Assert.Equal(1000 - 100 - 150 - 250, Menu.Jewelry);
+        Assert.False(Menu.buy_State_2[46]);
+        Assert.Equal(new[] { false, true, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
+        Press(Button("Husky", Market, "PurchasePopup", 0));
+        Assert.True(Market.informationObj.activeSelf);
+        Assert.False(Market.newPurchaseCtl.purchaseObj.activeSelf);
+
+        Press(Button("HuskyOn", Market, "OnOffChange", 0));
+        Assert.Equal(new[] { true, false, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
+        Assert.True(MarketItems[0].onObj.activeSelf && MarketItems[1].offObj.activeSelf);
+        Press(Button("PenguinOff", Market, "OnOffChange", 3));
+        Assert.True(Market.newMarketDatas[3].isUsing);
+        Press(Button("Close", Market, "ClosePurchasePopup"));
+        Assert.True(Buttons.penguinObj.activeSelf);
+    }
+
+    [Fact]
+    public void L6_PersonalityTestNeedsThirtyGemsAnAnswerEachPageAndEmotionWins()
+    {
+        Ready();
+        EnterLobby();
+        Menu.Jewelry = 29;
+        Transform start = CharPanel.transform.GetChild(0), questions = CharPanel.transform.GetChild(1), list = questions.GetChild(2);
+        GameObject begin = Button("Begin", Buttons, "Char_Test_Start", start.gameObject, questions.gameObject);
+        Press(Button("CharTest", Buttons, "Character_Button", CharPanel));
+        Press(begin);
+        Assert.False(questions.gameObject.activeSelf);
+        Assert.Equal(29, Menu.Jewelry);
+
+        Menu.Jewelry = 30;
+        Press(begin);
+        GameObject next = Button("Next", Buttons, "Char_next_list", questions.gameObject);
+        Press(next);
+        Assert.Equal(1, Menu.page_count);
+        int[] answers = { 4, 4, 1, 1, 1 };
+        foreach (int a in answers)
+        {
+            Press(Wire(list.GetChild(a + 1).gameObject, Buttons, "List_Sellect_Button", list.gameObject, list.GetChild(a + 1).gameObject));
+            Press(next);
+        }
+        Assert.Equal(4, Buttons.char_num);
+        Press(Button("End", Buttons, "Char_Test_End", CharPanel));
+        Assert.Equal(0, Saved().charNum);
+    }
+
+    [Fact]
+    public void L7_ShareOpensTheLanguagesPageAndNoClosesWithoutGems()
+    {
+        EngineHost.Settings["SystemLanguage"] = "Japanese";
+        Ready();
+        EnterLobby();
+        GameObject panel = Go("SharePanel", Go("ShareMenu", Lobby), false);
+        int gems = Menu.Jewelry;
+        Press(Button("Share", Buttons, "Share_Button", panel));
+        Press(Button("ShareNo", Buttons, "Share_No", panel));
+        Assert.False(panel.activeSelf);
+        EngineHost.RunSeconds(6);
+        Assert.Equal(gems, Menu.Jewelry);
+        Assert.Empty(EngineHost.OpenedUrls);
+        panel.transform.parent.gameObject.AddComponent<UI2DSprite>();
+        Press(Button("ShareYes", Buttons, "Share_Yes", panel));
+        Assert.StartsWith("https://microblog.example/intent/tweet", EngineHost.OpenedUrls.Single());
+        EngineHost.RunSeconds(5.1f);
+        Assert.Equal("共有ありがとうございます。 あなたは宝石10個を受けました。", Notice.text);
+    }
+
+    [Fact]
+    public void L8_RestartReloadsMainPastTheTitleExitQuitsAndLoadAsks()
+    {
+        bool rebuilt = false;
+        EngineHost.RegisterScene(1, "Main", () => rebuilt = true);
+        Ready();
+        EnterLobby();
+        Press(Button("Load", Options, "Load_Button"));
+        Assert.True(GoogleManager.instance.alertLoad.activeSelf);
+        Press(Button("Mute", Options, "Sound_Check", Options.checkingBox));
+        Press(Button("Mute", Options, "Sound_Check", Options.checkingBox));
+        Assert.False(SoundManager.GetMusicMuted() || SoundManager.GetSoundMuted());
+        Assert.False(Options.checkingBox.activeSelf);
+        Press(Button("Exit", Options, "GameExit_Button"));
+        Assert.True(EngineHost.QuitRequested);
+
+        Buttons.noInterstitialAd = true;
+        Press(Button("Restart", Options, "Restart_Button"));
+        Assert.True(EngineHost.RunUntil(() => rebuilt, 60));
+        Assert.True(SoundManager.Instance.loadState);
+        Assert.True(Menu == null);
+    }
+
+    [Fact]
+    public void L9_LinksFollowTheLanguageAndTheStore()
+    {
+        EngineHost.Settings["SystemLanguage"] = "Korean";
+        Ready();
+        EnterLobby();
+        Assert.False(GoogleManager.instance.reviewPopup.activeSelf);
+        Press(Button("Cafe", Options, "Naver_Button"));
+        Press(Button("More", Options, "MoreGames_Button"));
+        Assert.Equal(new[] { "http://cafe.naver.com/alvovia", "https://play.google.com/store/apps/dev?id=YOUR_DEVELOPER_ID" }, EngineHost.OpenedUrls);
+        Assert.True(GoogleAdMobManager.Instance.isAdgoingBackground);
+    }
+
+    [Fact]
+    public void L10_MissionTextsFollowTheLanguage()
+    {
+        Ready();
+        EnterLobby();
+        GameObject open = Button("Daily", Daily, "OpenDailyWindow");
+        Press(open);
+        Buttons.veldeza_language = 6;
+        Press(open);
+        Assert.Equal("[es] daily mission 0", Daily.itemsParent.GetComponentInChildren<DailyItem>().uiLabel.text);
+        Buttons.veldeza_language = 9;
+        Press(open);
+        Assert.Equal("[es] daily mission 0", Daily.itemsParent.GetComponentInChildren<DailyItem>().uiLabel.text);
+    }
+
+    [Fact]
+    public void L12_BabiesSortByHeightPetsInUseShowAndBabiesLeaveWhenTheRunStarts()
+    {
+        Market.newMarketDatas[2].isUsing = true;
+        Ready();
+        EnterLobby();
+        Press(Button("Room", Buttons, "Gallary_Button", BabyRoom, AcGallery));
+        EngineHost.RunSeconds(0.8f);
+        Transform[] babies = Enumerable.Range(0, 3).Select(i => Babies.transform.GetChild(i)).ToArray();
+        foreach (Transform b in babies) b.GetComponent<TweenPosition>().enabled = false;
+        babies[0].localPosition = new Vector3(0, 0, 0);
+        babies[1].localPosition = new Vector3(0, -50, 0);
+        babies[2].localPosition = new Vector3(0, 20, 0);
+        EngineHost.Step();
+        Assert.Equal(new[] { -8, -7, -9 }, babies.Select(b => b.GetComponent<UI2DSprite>().depth));
+        Assert.Equal(new[] { false, false, true }, new[] { Dogs.husky, Dogs.retriever, Dogs.goldPig }.Select(d => d.activeSelf));
+        Menu.babystate = true;
+        EngineHost.Step();
+        Assert.All(babies, b => Assert.False(b.gameObject.activeSelf));
+    }
+
+    [Fact]
+    public void L13_ALanguageChangeRefreshesScreensOnTheirNextOpeningAndUnknownOnesFallBack()
+    {
+        Ready();
+        EnterLobby();
+        PauseLanguageUI pause = Go("PauseTexts", Lobby, false).AddComponent<PauseLanguageUI>();
+        pause.textObj = new[] { Label("T0", pause.gameObject) };
+        pause.individualObj = new[] { Label("I0", pause.gameObject) };
+        SingleTextManager single = Go("Single", Lobby, false).AddComponent<SingleTextManager>();
+        single.texts = new[] { "ko", "en", "ja", "zh-Hans", "zh-Hant", "pt", "es" };
+        single.text = Label("Text", single.gameObject);
+        GameObject[] screens = { pause.gameObject, single.gameObject, CharPanel, AcGallery };
+        void Reopen() { foreach (GameObject s in screens) { s.SetActive(false); s.SetActive(true); } }
+
+        Reopen();
+        Assert.Equal(new[] { "[en] pause 0", "[en] pause individual 0", "en" }, new[] { pause.textObj[0].text, pause.individualObj[0].text, single.text.text });
+        Buttons.veldeza_language = 5;
+        Reopen();
+        Assert.Equal(new[] { "[pt] pause 0", "pt", "[pt] char test question 0" }, new[] { pause.textObj[0].text, single.text.text, Menu.text01_list[0] });
+        Assert.StartsWith("[pt]", Menu.ga_str_text[0]);
+        Buttons.veldeza_language = 9;
+        Reopen();
+        Assert.Equal(new[] { "[ko] pause 0", "NONE", "[ko] char test question 0" }, new[] { pause.textObj[0].text, single.text.text, Menu.text01_list[0] });
+    }
+}
