@@ -183,8 +183,17 @@ public class LobbyRuleTests : LobbyWorld
         Assert.True(MarketItems[0].onObj.activeSelf && MarketItems[1].offObj.activeSelf);
         Press(Button("PenguinOff", Market, "OnOffChange", 3));
         Assert.True(Market.newMarketDatas[3].isUsing);
+        Menu.list_state[7] = true;
         Press(Button("Close", Market, "ClosePurchasePopup"));
         Assert.True(Buttons.penguinObj.activeSelf);
+        Assert.True(Buttons.gold_title.transform.GetChild(0).gameObject.activeSelf);
+
+        Menu.buy_State_1[46] = true;
+        OpenShop();
+        Press(Switch(46));
+        Assert.True(Menu.buy_State_2[46]);
+        Assert.False(Market.newMarketDatas[0].isUsing);
+        Assert.True(MarketItems[0].offObj.activeSelf);
     }
 
     [Fact]
