@@ -2955,6 +2955,7 @@ public class ServerManager : MonoBehaviour
         }
         else
         {
+            SettingFirstLangaugeSetting();
             DataRestoreLogic();
         }
     }
