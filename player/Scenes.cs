@@ -225,6 +225,8 @@ public static class Scenes
         // Managers
         var server = Add<ServerManager>(managers, "ServerManager");
         server.ProcessPopupObj = process;
+        server.processInitial = process.AddComponent<SimpleLanguageCtl>();
+        server.processInitial.labels = new[] { Label(process, "Text") };
         server.NoticePopupObject = notice;
         server.pauseObject = options;
         server.babys = babies;

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // The lobby jobs L1-L13, each called the way its button, tap or message calls it on the lobby built by LobbyKit.
-public class LobbyJobTests : LobbyWorld
+public class LobbyJobTests : LobbyKitWorld
 {
     [Fact]
     public void L1_TapOnTitleOpensTheLobby()

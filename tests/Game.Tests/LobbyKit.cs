@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 
-public abstract class LobbyWorld : World
+public abstract class LobbyKitWorld : World
 {
     protected GameObject UiRoot, Title, TapStart, Lobby, Shop, Content, Grids, AcGallery, Walls, BabyRoom;
     protected MainMenuManager Menu;
@@ -22,7 +22,7 @@ public abstract class LobbyWorld : World
     protected OptionButtonManager Options;
     protected DogCtl Dogs;
 
-    protected LobbyWorld()
+    protected LobbyKitWorld()
     {
         On<ServerDataWithLogin>(null, "Login");
         UiRoot = Go("UI Root", null, false);

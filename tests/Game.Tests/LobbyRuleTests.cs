@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // The rules, branches and error paths the lobby jobs rest on.
-public class LobbyRuleTests : LobbyWorld
+public class LobbyRuleTests : LobbyKitWorld
 {
     [Fact]
     public void L1_TapWaitsForTheDataAndTheLobbyFrameShowsWallpapersAndTheRewardCountdown()

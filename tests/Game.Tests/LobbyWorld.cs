@@ -54,6 +54,7 @@ public abstract class LobbyWorld : World
     protected void Boot(bool signIn = true, int frames = 3)
     {
         if (!signIn) EngineHost.Settings["PlayGames.SignIn"] = "fail";
+        EngineHost.Settings["SystemLanguage"] = "Korean";   // a first start takes the system's language
         new GameObject("ServerDataWithLogin").AddComponent<ServerDataWithLogin>();
         EngineHost.Step();
         EngineHost.Settings.Remove("PlayGames.SignIn");

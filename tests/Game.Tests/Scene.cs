@@ -8,6 +8,7 @@ using UnityEngine;
 static class Scene
 {
     public static readonly string[] Personalities = { "기본", "외향", "내향", "분석", "감정" };
+    public static readonly string[] Languages = { "Korean", "English", "Japanese", "ChineseSimplified", "ChineseTraditional", "Portuguese", "Spanish" };
     public static readonly string[] PersonalityFiles = { "A", "B", "C", "E", "D" }; // Analyst is E, Emotion is D
 
     /// <summary>The string of key in the data file Resources/file.json.</summary>
@@ -90,6 +91,7 @@ static class Scene
     public static MainMenuManager Lobby(int language = 0)
     {
         EngineHost.Settings["InternetReachability"] = "NotReachable";
+        EngineHost.Settings["SystemLanguage"] = Languages[language]; // a first start takes the system's language
         var root = Go("UI Root");
         Go("Title_Logo", root);
         Go("Tap_Start", root);
