@@ -1,0 +1,51 @@
+using UnityEngine;
+using Xunit;
+
+// R4 choices at events.
+public class RunChoiceTests : RunWorld
+{
+    InteractionObject ReachFriend()
+    {
+        StartRun();
+        InteractionObject friend = Interaction(60010, 120f);
+        Assert.True(EngineHost.RunUntil(() => Look.isTriggerEnter, 60));
+        return friend;
+    }
+
+    [Fact]
+    public void ChoosingAtAFriendWhoAcceptsMakesAFriendAndFame()
+    {
+        InteractionObject friend = ReachFriend();
+        EngineHost.Click(choiceButton);
+        SeedNextPercent(50f, true);
+        EngineHost.Step();
+
+        Assert.Equal(1, friend.state);
+        EngineHost.Step();
+        Assert.True(friend.childObjects[1].gameObject.activeSelf);
+        Assert.False(friend.childObjects[0].gameObject.activeSelf);
+        Assert.False(friend.childObjects[friend.childObjects.Length - 1].gameObject.activeSelf);
+        Assert.Equal(1f, state.fame);
+        Assert.True(skills.isFreindSkill);
+        Assert.Equal(new[] { 0 }, state.friendData.ToArray());
+        Assert.Same(friend, rewind.stack.Peek().interaction);
+    }
+
+    [Fact]
+    public void AFriendWhoRefusesCountsARejectionAndNoClickMeansNoChoice()
+    {
+        InteractionObject friend = ReachFriend();
+        EngineHost.Click(choiceButton);
+        SeedNextPercent(50f, false);
+        EngineHost.Step(2);
+        Assert.Equal(2, friend.state);
+        Assert.Equal(0f, state.fame);
+        Assert.False(skills.isFreindSkill);
+        Assert.Equal(1, game.friend_reject_Ac35);
+
+        InteractionObject passedBy = Interaction(60010, 120f);
+        EngineHost.RunSeconds(1.5f);
+        Assert.Equal(0, passedBy.state);
+        Assert.True(passedBy.isChoiceActive);
+    }
+}
