@@ -1,0 +1,71 @@
+using UnityEngine;
+using Xunit;
+
+// R5 automatic life events on contact.
+public class RunLifeEventTests : RunWorld
+{
+    [Fact]
+    public void BabyWalkingThroughTheDoorGrowsIntoAChild()
+    {
+        StartRun();
+        InteractionObject door = Interaction(70000, 100f, choice: false);
+        Assert.True(EngineHost.RunUntil(() => door.isEnter, 60));
+        EngineHost.Step();
+
+        Assert.Equal("Child", state.playerAgeState);
+        Assert.True(player.playerObjects[6].gameObject.activeSelf);
+        Assert.False(player.playerObjects[0].gameObject.activeSelf);
+        Assert.True(door.childObjects[1].gameObject.activeSelf);
+        Assert.True(MiddleStatusController.instance.statusObjects[0].activeSelf);
+        Assert.Same(door, rewind.stack.Peek().interaction);
+        Assert.Equal("Baby", rewind.stack.Peek().playerAgeState);
+    }
+
+    [Fact]
+    public void FireOnTheRoadBurnsAndFlashesTheFiremanUnlessItIsPutOut()
+    {
+        StartRun();
+        state.playerAgeState = "Adult";
+        state.playerJobName = "FireWorker";
+        player.playerAppearance = 56;
+        PlayerObjects fireman = player.playerObjects[56];
+        fireman.adultFireSpr = fireman.stateAnimations[1].GetComponent<UI2DSprite>();
+        fireman.adultFireSprJump = fireman.stateAnimations[2].GetComponent<UI2DSprite>();
+        InteractionObject burning = Interaction(60138, 2000f);
+        OnRoad("FIRSTFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
+
+        Assert.True(EngineHost.RunUntil(() => state.playerHp < 1f, 60));
+        Assert.Equal(0.92f, state.playerHp, 3);
+        Assert.Equal(Color.red, fireman.adultFireSpr.color);
+        EngineHost.RunSeconds(0.4f);
+        Assert.Equal(Color.white, fireman.adultFireSpr.color);
+
+        burning.state = 1;
+        OnRoad("SECONDFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
+        EngineHost.RunSeconds(0.6f);
+        Assert.Equal(0.92f, state.playerHp, 3);
+    }
+
+    [Fact]
+    public void OldAgeGateMakesAnOldManWhoseHealthRunsDownUntilHeCanNoLongerJump()
+    {
+        StartRun();
+        state.playerAgeState = "Middle";
+        state.oldHouseType = 1;
+        InteractionObject gate = Interaction(60102, 100f, choice: false);
+        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
+        EngineHost.Step();
+
+        Assert.Equal("Old", state.playerAgeState);
+        Assert.True(player.playerObjects[32].gameObject.activeSelf);
+        Assert.Contains("old1_0", map.transform.GetChild(map.transform.childCount - 1).name);
+        EngineHost.RunSeconds(1f);
+        Assert.InRange(state.playerHp, 1f - 6 * 0.009f, 1f - 4 * 0.009f); // 0.009 every quarter second
+
+        state.playerHp = 0.01f;
+        EngineHost.RunSeconds(1f);
+        Assert.False(player.isJumpAble);
+        Assert.False(player.isSkillAble);
+        Assert.Equal(3, player.playerActiveState);
+    }
+}
