@@ -194,12 +194,16 @@ public abstract class RunWorld : World
         }
 
         ground = Node(uiRoot, "Ground");
+        ground.tag = "Ground";
         ground.transform.localPosition = new Vector3(0f, -148.3f, 0f);
         ground.AddComponent<BoxCollider2D>().size = new Vector2(4000f, 100f);
         ground.AddComponent<JumpStateCtl>();
 
         var petals = Add<PetalSkillManager>("Petals", uiRoot);
         petals.petalObject = Node(prefabs, "Petal");
+        petals.petalObject.AddComponent<Rigidbody2D>();
+        petals.petalObject.AddComponent<BoxCollider2D>().isTrigger = true;
+        petals.petalObject.AddComponent<PetalFlowerObject>();
         petals.music_Icon_petal00 = Node(prefabs, "Horn0");
         petals.music_Icon_petal01 = Node(prefabs, "Horn1");
         petals.heart_petal = Node(prefabs, "Heart");
@@ -242,15 +246,39 @@ public abstract class RunWorld : World
         EngineHost.RunSeconds(5.2f);
     }
 
+    /// <summary>The map's local position distance units ahead of the player, at the player's height.</summary>
+    protected Vector3 Road(float distance) => new Vector3(player.transform.localPosition.x - map.transform.localPosition.x + distance, -68.3f, 0f);
+
     /// <summary>A map object with a trigger box, distance units ahead of the player on the scrolling map.</summary>
     protected GameObject OnRoad(string name, float distance)
     {
         var go = Node(map.gameObject, name);
-        go.transform.localPosition = new Vector3(player.transform.localPosition.x - map.transform.localPosition.x + distance, -68.3f, 0f);
+        go.transform.localPosition = Road(distance);
         var box = go.AddComponent<BoxCollider2D>();
         box.isTrigger = true;
         box.size = new Vector2(40f, 60f);
         return go;
+    }
+
+    /// <summary>An item prefab (Items with its trigger box) of that type.</summary>
+    protected GameObject ItemPrefab(int type)
+    {
+        var item = Node(prefabs, "item" + type);
+        item.AddComponent<UISpriteAnimation>();
+        var box = item.AddComponent<BoxCollider2D>();
+        box.isTrigger = true;
+        box.size = new Vector2(30f, 30f);
+        item.AddComponent<Items>().ownType = type;
+        return item;
+    }
+
+    /// <summary>An item of that type laid on the road, distance units ahead of the player.</summary>
+    protected Items ItemOnRoad(int type, float distance)
+    {
+        GameObject item = Object.Instantiate(ItemPrefab(type));
+        item.transform.SetParent(map.transform, false);
+        item.transform.localPosition = Road(distance);
+        return item.GetComponent<Items>();
     }
 
     /// <summary>An event object as the map's tiles hold it: named by its id, its state sprites, a choice mark last.</summary>

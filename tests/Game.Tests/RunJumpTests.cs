@@ -42,6 +42,10 @@ public class RunJumpTests : RunWorld
         state.isPetalsState = 1;
         EngineHost.Click(jumpButton);
         Assert.Equal(1, game.jumpCount);
-        Assert.Equal(1, PetalSkillManager.instance.transform.childCount);
+        Transform petal = PetalSkillManager.instance.transform.GetChild(0);
+        EngineHost.RunSeconds(1f);
+        Assert.Same(map.transform, petal.parent);
+        Assert.Equal(RigidbodyConstraints2D.FreezeAll, petal.GetComponent<Rigidbody2D>().constraints);
+        Assert.Equal(1, game.flower_Ac38);
     }
 }
