@@ -48,4 +48,27 @@ public class RunChoiceTests : RunWorld
         Assert.Equal(0, passedBy.state);
         Assert.True(passedBy.isChoiceActive);
     }
+
+    [Fact]
+    public void AnActedOutChoiceStopsTheRunUntilItsAnimationEnds()
+    {
+        StartRun();
+        InteractionObject oldMan = Interaction(60019, 120f);
+        Assert.True(EngineHost.RunUntil(() => Look.isTriggerEnter, 60));
+        EngineHost.Click(choiceButton);
+        SeedNextPercent(50f, true);
+        EngineHost.Step(2);
+
+        Assert.Equal(1, oldMan.state);
+        Assert.All(player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
+        Assert.Equal(0f, game.entireMapSpeed.x);
+        Assert.False(player.isJumpAble);
+
+        Assert.True(EngineHost.RunUntil(() => !oldMan.isInterActive, 60));
+        EngineHost.Step();
+        Assert.Equal(0, oldMan.state);
+        Assert.True(player.playerObjects[0].gameObject.activeSelf);
+        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
+        Assert.True(player.isJumpAble);
+    }
 }
