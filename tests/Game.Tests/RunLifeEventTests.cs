@@ -22,6 +22,38 @@ public class RunLifeEventTests : RunWorld
     }
 
     [Fact]
+    public void StudentDoorDressesThePersonalityAndOpensTheSchoolCoinsTheChildhoodEarned()
+    {
+        GameObject school = map.stages[2].tilePattern[0].gameObject;
+        var populator = school.AddComponent<SchoolTileManager>();
+        populator.friendObject = new[] { Node(prefabs, "friendA"), Node(prefabs, "friendB"), Node(prefabs, "friendC") };
+        populator.schoolTileObject = new GameObject[0];
+        for (int i = 0; i < 2; i++) Node(school, "friendPlace").AddComponent<FriendObject>();
+        var patterns = new StudentCoinPattern[8];
+        for (int i = 0; i < 8; i++)
+        {
+            patterns[i] = Add<StudentCoinPattern>("coins" + i, school);
+            patterns[i].coin = ItemPrefab(IndexManager.아이템_독서);
+            Node(patterns[i].gameObject, "place").AddComponent<ItemPosition>();
+        }
+        mainButtons.char_num = 2;
+        StartRun();
+        state.childTileBoot = 3;
+        state.childTileCoin = 9;
+        InteractionObject door = Interaction(70001, 100f, choice: false);
+        Assert.True(EngineHost.RunUntil(() => door.isEnter, 60));
+        EngineHost.Step();
+
+        Assert.Equal("Student", state.playerAgeState);
+        Assert.True(player.playerObjects[9].gameObject.activeSelf);
+        Assert.True(MiddleStatusController.instance.statusObjects[2].activeSelf);
+        patterns = map.GetComponentsInChildren<StudentCoinPattern>(true);
+        bool[] shown = System.Array.ConvertAll(patterns, p => p.gameObject.activeSelf);
+        Assert.Equal(new[] { false, true, false, true, false, true, true, true }, shown);
+        Assert.All(map.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
+    }
+
+    [Fact]
     public void FireOnTheRoadBurnsAndFlashesTheFiremanUnlessItIsPutOut()
     {
         StartRun();
