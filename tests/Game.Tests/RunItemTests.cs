@@ -4,17 +4,6 @@ using Xunit;
 // R7 coins and gems.
 public class RunItemTests : RunWorld
 {
-    GameObject Item(int type)
-    {
-        var item = Node(prefabs, "item" + type);
-        item.AddComponent<UISpriteAnimation>();
-        var box = item.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(30f, 30f);
-        item.AddComponent<Items>().ownType = type;
-        return item;
-    }
-
     /// <summary>A tile whose coin pattern starts at a mark on the road and lays coins at three places after it.</summary>
     CoinPatternManager CoinTile(float distance, GameObject coin)
     {
@@ -36,7 +25,7 @@ public class RunItemTests : RunWorld
         StartRun();
         state.playerAgeState = "Adult";
         state.moneyIncreasement = 40;
-        CoinPatternManager pattern = CoinTile(100f, Item(IndexManager.아이템_돈));
+        CoinPatternManager pattern = CoinTile(100f, ItemPrefab(IndexManager.아이템_돈));
 
         EngineHost.RunSeconds(0.6f);
         Assert.True(pattern.isCoinCreated);
@@ -54,16 +43,14 @@ public class RunItemTests : RunWorld
     public void GemsAddJewelsAndNothingIsPickedUpAfterTheStopMarkOrDuringRewind()
     {
         StartRun();
-        GameObject gem = Object.Instantiate(Item(IndexManager.아이템_보석));
-        gem.transform.SetParent(map.transform, false);
-        gem.transform.localPosition = OnRoad("gemPlace", 150f).transform.localPosition;
+        GameObject gem = ItemOnRoad(IndexManager.아이템_보석, 150f).gameObject;
         int jewels = menu.Jewelry;
         Assert.True(EngineHost.RunUntil(() => menu.Jewelry == jewels + 1, 40));
         Assert.Equal(1, NewVariableManager.instance.tmpJewerly);
         Assert.False(gem.activeSelf);
         Assert.True(CashEffectPool.instance.poolGameObjects.Exists(o => o.activeSelf));
 
-        CoinPatternManager pattern = CoinTile(100f, Item(IndexManager.아이템_돈));
+        CoinPatternManager pattern = CoinTile(100f, ItemPrefab(IndexManager.아이템_돈));
         GameObject stop = OnRoad("OverItem", 140f);
         stop.tag = "OverItem";
         stop.transform.SetParent(pattern.transform.parent, true);
@@ -71,9 +58,7 @@ public class RunItemTests : RunWorld
         Assert.Single(pattern.GetComponentsInChildren<Items>(true));
 
         game.IsRewind = true;
-        GameObject late = Object.Instantiate(Item(IndexManager.아이템_보석));
-        late.transform.SetParent(map.transform, false);
-        late.transform.localPosition = OnRoad("latePlace", 100f).transform.localPosition;
+        ItemOnRoad(IndexManager.아이템_보석, 100f);
         EngineHost.RunSeconds(0.6f);
         Assert.Equal(jewels + 1, menu.Jewelry);
     }
