@@ -282,9 +282,20 @@ public abstract class RunWorld : World
     }
 
     /// <summary>An event object as the map's tiles hold it: named by its id, its state sprites, a choice mark last.</summary>
-    protected InteractionObject Interaction(int id, float distance, bool choice = true, int states = 3)
+    protected InteractionObject Interaction(int id, float distance, bool choice = true, int states = 3) => EventObject(OnRoad(id + "_event", distance), choice, states);
+
+    /// <summary>An event prefab: the same object, off the map, for the tiles' populators to copy.</summary>
+    protected InteractionObject EventPrefab(int id, int states = 3)
     {
-        var go = OnRoad(id + "_event", distance);
+        var go = Node(prefabs, id + "_event");
+        var box = go.AddComponent<BoxCollider2D>();
+        box.isTrigger = true;
+        box.size = new Vector2(40f, 60f);
+        return EventObject(go, true, states);
+    }
+
+    static InteractionObject EventObject(GameObject go, bool choice, int states)
+    {
         for (int i = 0; i < states; i++) Animated(go, "State" + i);
         Add<UI2DSprite>("Choice", go);
         var interaction = go.AddComponent<InteractionObject>();

@@ -54,6 +54,35 @@ public class RunLifeEventTests : RunWorld
     }
 
     [Fact]
+    public void BusRideCarriesTheMapToItsStopAndChargesTheFare()
+    {
+        StartRun();
+        var city = Node(map.gameObject, "cityTile").AddComponent<ProposeTileManager>();
+        for (int i = 0; i < 9; i++) Node(city.gameObject, "place" + i).AddComponent<AdultObjectPosition>();
+        city.objects = new InteractionObject[6];
+        for (int i = 0; i < 6; i++) city.objects[i] = EventPrefab(60110 + i);
+        city.busstationObject = EventPrefab(60120);
+        city.marriedObjectTreeAndBike = new[] { Node(prefabs, "tree"), Node(prefabs, "bike") };
+        state.playerAgeState = "Adult";
+        state.money = 100;
+        InteractionObject bus = Interaction(60065, 100f, choice: false, states: 4);
+        Assert.True(EngineHost.RunUntil(() => bus.isEnter, 60));
+        EngineHost.Step();
+
+        Assert.Equal(90, state.money);
+        Assert.All(player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
+        Assert.Same(GameUISectionRoot.instance.transform, bus.transform.parent);
+        Assert.True(bus.childObjects[1].gameObject.activeSelf);
+        Assert.True(EngineHost.RunUntil(() => bus.transform.parent == map.transform, 900));
+
+        Assert.Equal(-20822f, map.transform.localPosition.x, 0);
+        Assert.True(bus.childObjects[0].gameObject.activeSelf);
+        Assert.True(Look.gameObject.activeSelf);
+        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
+        Assert.Equal(3, state.isPetalsState);
+    }
+
+    [Fact]
     public void FireOnTheRoadBurnsAndFlashesTheFiremanUnlessItIsPutOut()
     {
         StartRun();

@@ -21,6 +21,22 @@ public class RunStartTests : RunWorld
         EngineHost.RunSeconds(5.2f);
         Assert.Equal(-163f, player.transform.localPosition.x, 1);
         Assert.True(map.transform.GetChild(1).position.x < firstTile - 4f);
+        Assert.Equal(new Vector3(0f, -152f, 0f), mainButtons.bottomObj.localPosition);
+        Assert.Equal(new Vector3(0f, 166f, 0f), mainButtons.topObj.localPosition);
+    }
+
+    [Fact]
+    public void TheRichBabyBoughtInTheLobbyStartsInItsOwnLookWithFiveHundredCoins()
+    {
+        choiceBaby.lobbyBabys[0].SetActive(false);
+        choiceBaby.lobbyBabys[7].SetActive(true);
+        StartRun();
+
+        Assert.Equal((int)PLAYER_APPEARANCE.LOBBY_BABY_6, player.playerAppearance);
+        Assert.True(player.playerObjects[(int)PLAYER_APPEARANCE.LOBBY_BABY_6].gameObject.activeSelf);
+        Assert.False(player.playerObjects[0].gameObject.activeSelf);
+        Assert.Equal(500, state.money);
+        Assert.Equal(500, ClearDieManager.Instance.money_accumulate);
     }
 
     [Fact]
