@@ -1,6 +1,7 @@
 // The run's part of the Main scene, built as the scene wires it (blank art): the managers, the lobby
 // objects the start button touches, the map with its stage tiles, the player with all its appearances,
 // the ground it lands on and the run's buttons. Tests of the run jobs derive from RunWorld.
+// ServerManager (the lobby's data init, S2) is not built: MainMenuManager.Start logs its absence once.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -46,6 +47,9 @@ public abstract class RunWorld : World
         sprites.choiceSpr = Sprites(7, "choice");
         sprites.jumpSpr = Sprites(7, "jump");
         Add<TopUIRoot>("TopUIRoot", uiRoot);
+        var popups = Add<PopUpManager>("PopUps", uiRoot);
+        popups.popup_Ui = Node(prefabs, "AchievementPopup");
+        popups.target = popups.transform;
         Add<GameUISectionRoot>("GameUISection", uiRoot);
         var status = Add<MiddleStatusController>("MiddleStatus", uiRoot);
         status.statusObjects = new[] { Node(status.gameObject, "child"), Node(status.gameObject, "student"), Node(status.gameObject, "adult") };
@@ -157,7 +161,7 @@ public abstract class RunWorld : World
         mapObject.AddComponent<MapObject>();
         map = mapObject.AddComponent<NewMapPatternManager>();
         var nursery = Node(mapObject, "Nursery").AddComponent<BabyDepth>();
-        nursery.babyobj = new[] { Node(nursery.gameObject, "baby0"), Node(nursery.gameObject, "baby1") };
+        nursery.babyobj = new[] { Add<UI2DSprite>("baby0", nursery.gameObject).gameObject, Add<UI2DSprite>("baby1", nursery.gameObject).gameObject };
         nursery.etcs = new GameObject[0];
         map.stages = new[] { Stage("baby", 2), Stage("child", 1), Stage("school", 3), Stage("school2", 1), Stage("bridge", 9) };
         map.adultStages = new MapPatternStage[9];

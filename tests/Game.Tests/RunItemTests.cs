@@ -24,6 +24,7 @@ public class RunItemTests : RunWorld
     {
         StartRun();
         state.playerAgeState = "Adult";
+        state.playerJobName = "Doctor";
         state.moneyIncreasement = 40;
         CoinPatternManager pattern = CoinTile(100f, ItemPrefab(IndexManager.아이템_돈));
 

@@ -64,6 +64,7 @@ public class RunLifeEventTests : RunWorld
         city.busstationObject = EventPrefab(60120);
         city.marriedObjectTreeAndBike = new[] { Node(prefabs, "tree"), Node(prefabs, "bike") };
         state.playerAgeState = "Adult";
+        state.playerJobName = "Clerk";
         state.money = 100;
         InteractionObject bus = Interaction(60065, 100f, choice: false, states: 4);
         Assert.True(EngineHost.RunUntil(() => bus.isEnter, 60));
@@ -80,6 +81,29 @@ public class RunLifeEventTests : RunWorld
         Assert.True(Look.gameObject.activeSelf);
         Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
         Assert.Equal(3, state.isPetalsState);
+    }
+
+    [Fact]
+    public void MiddleAgeMakesTheSuccessfulClerkABossWithAnAchievementAndSlowlyWearsHimDown()
+    {
+        StartRun();
+        mainButtons.veldeza_language = 1;
+        state.playerAgeState = "Adult";
+        state.playerJobName = "Clerk";
+        state.isClerkBIgSuccess = 1;
+        InteractionObject gate = Interaction(60085, 100f, choice: false);
+        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
+        EngineHost.Step();
+
+        Assert.Equal("Middle", state.playerAgeState);
+        Assert.True(player.playerObjects[22].gameObject.activeSelf);
+        Assert.Equal(200, state.moneyIncreasement);
+        Assert.Equal(8, player.playerActiveState);
+        Assert.True(menu.list_state[17]);
+        Assert.Equal("From the bottom to the top", PopUpManager.Instance.list_str[0]);
+        Assert.Equal(1, menu.jewelryCount);
+        EngineHost.RunSeconds(2.1f);
+        Assert.Equal(1f - 3 * 0.008f, state.playerHp, 3);
     }
 
     [Fact]
