@@ -66,7 +66,6 @@ public class EVNENIADataManager : MonoBehaviour
     public void SaveVELDEZADataToLocal()
     {
         VELDEZADataClass veldezaDataClass = new VELDEZADataClass();
-        veldezaDataClass.SettingValues();
         ServerManager.instance.evneniaUserDeviceId = SystemInfo.deviceUniqueIdentifier;
         if (Social.localUser.authenticated)
         {
@@ -77,6 +76,7 @@ public class EVNENIADataManager : MonoBehaviour
         {
             ServerManager.instance.evneniaUserId = "noId";
         }
+        veldezaDataClass.SettingValues();
         string data = JsonUtility.ToJson(veldezaDataClass);
         SaveJsontoLocal(data);
         veldezaDataClass = null;
