@@ -1,64 +1,58 @@
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 using UnityEngine;
 using Xunit;
 
 // Loading the save back (issue 8): the local save after sign-in, an older save, the cloud save, the lobby texts.
-public class LoadSlipTests : World
+public class LoadSlipTests : LobbyWorld
 {
     [Fact]
     public void SignInLoadsTheLocalSaveEvenWhenTheMarketHasGrown()
     {
-        var rig = new SaveRig(marketItems: 2);
-        rig.menu.Jewelry = 42;
-        rig.market.newMarketDatas[1].isSoldout = true;
-        rig.goals.dailyMissionClearTime[0] = "1217";
-        rig.buttons.isGPGRAgree = true;
+        Ready();
+        Market.newMarketDatas = new[] { new NewMarketData(), new NewMarketData() };   // an older version with two market items
+        Menu.Jewelry = 42;
+        Market.newMarketDatas[1].isSoldout = true;
+        Goals.dailyMissionClearTime[0] = "1217";
+        Buttons.isGPGRAgree = true;
         EVNENIADataManager.instance.SaveVELDEZADataToLocal();
 
-        rig.menu.Jewelry = 0;                 // a newer version with four market items starts
-        rig.market.newMarketDatas = new[] { new NewMarketData(), new NewMarketData(), new NewMarketData(), new NewMarketData() };
-        rig.goals.dailyMissionClearTime = new string[15];
-        rig.buttons.isGPGRAgree = false;
-        rig.server.LoadUserData();            // as PlayCloudDataManager.Login does after sign-in
+        Menu.Jewelry = 0;                     // a newer version with four market items starts
+        Market.newMarketDatas = new[] { new NewMarketData(), new NewMarketData(), new NewMarketData(), new NewMarketData() };
+        Goals.dailyMissionClearTime = new string[15];
+        Buttons.isGPGRAgree = false;
+        Server.LoadUserData();                // as PlayCloudDataManager.Login does after sign-in
 
-        Assert.Equal("42", rig.gemLabel.text);
-        Assert.True(rig.market.newMarketDatas[1].isSoldout);
-        Assert.False(rig.market.newMarketDatas[3].isSoldout);
-        Assert.Equal("1217", rig.goals.dailyMissionClearTime[0]);
-        Assert.True(rig.buttons.isGPGRAgree);
+        Assert.Equal("42", Google.stateText3.GetComponent<UILabel>().text);
+        Assert.True(Market.newMarketDatas[1].isSoldout);
+        Assert.False(Market.newMarketDatas[3].isSoldout);
+        Assert.Equal("1217", Goals.dailyMissionClearTime[0]);
+        Assert.True(Buttons.isGPGRAgree);
     }
 
     [Fact]
     public void ACloudSaveReadsBack()
     {
-        var rig = new SaveRig();
-        Make<InifileParser>();
-        PlayGamesPlatform.InitializeInstance(new PlayGamesClientConfiguration.Builder().EnableSavedGames().Build());
-        PlayGamesPlatform.Activate();
-        Social.localUser.Authenticate(_ => { });
+        Ready();                              // signed in to Play Games, saved games enabled
         var cloud = PlayCloudDataManager.Instance;
 
-        rig.menu.Jewelry = 77;
+        Menu.Jewelry = 77;
         var data = new VELDEZADataClass();
         data.SettingValues();
         cloud.SaveToCloud(JsonUtility.ToJson(data));
         Assert.True(EngineHost.RunUntil(() => !cloud.isProcessing, 60));
 
-        rig.menu.Jewelry = 0;
+        Menu.Jewelry = 0;
         cloud.LoadFromCloud(_ => { });
         Assert.True(EngineHost.RunUntil(() => !cloud.isProcessing, 60));
-        Assert.Equal(77, rig.menu.Jewelry);
-        Assert.Equal("77", rig.gemLabel.text);
+        Assert.Equal(77, Menu.Jewelry);
+        Assert.Equal("77", Google.stateText3.GetComponent<UILabel>().text);
     }
 
     [Fact]
     public void LobbyTextsFollowTheLanguage()
     {
-        var texts = Make<LanguageManager>();
-        texts.textObjs = new[] { Make<UILabel>("Start"), Make<UILabel>("Shop") };
-        texts.SettingMainMenuLangauge(1);     // as ServerManager does after a restore
-        Assert.Equal("[en] main menu 0", texts.textObjs[0].text);
-        Assert.Equal("[en] main menu 1", texts.textObjs[1].text);
+        UILabel[] texts = Server.languageManager.textObjs;
+        Server.languageManager.SettingMainMenuLangauge(1);     // as ServerManager does after a restore
+        Assert.Equal("[en] main menu 0", texts[0].text);
+        Assert.Equal("[en] main menu 1", texts[1].text);
     }
 }

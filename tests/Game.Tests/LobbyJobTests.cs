@@ -1,9 +1,10 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // The lobby jobs L1-L13, each called the way its button, tap or message calls it on the lobby built by LobbyKit.
-public class LobbyJobTests : LobbyKitWorld
+public class LobbyJobTests : LobbyWorld
 {
     [Fact]
     public void L1_TapOnTitleOpensTheLobby()
@@ -27,7 +28,7 @@ public class LobbyJobTests : LobbyKitWorld
         EnterLobby();
         Menu.list_data[4] = 2;   // 2 of 5
         Menu.list_data[9] = 7;   // past its 5
-        Press(Button("AchievementButton", Buttons, "Achievement_Button"));
+        Press(Button(Buttons, "Achievement_Button"));
         GameObject list = AcGallery.transform.GetChild(1).gameObject;
         Assert.True(list.activeInHierarchy);
         Assert.False(AcGallery.transform.GetChild(0).gameObject.activeSelf);
@@ -49,7 +50,7 @@ public class LobbyJobTests : LobbyKitWorld
         Ready();
         EnterLobby();
         Menu.ga_State[2] = true;
-        Press(Button("GalleryIn", Buttons, "Gallary_In_Button"));
+        Press(Button(Buttons, "Gallary_In_Button"));
         GameObject photo = Menu.list_Ga_Obj[2];
         Assert.True(photo.activeInHierarchy);
         Assert.Same(Menu.spr_Gallary[2], photo.transform.GetChild(0).GetComponent<UI2DSprite>().sprite2D);
@@ -61,12 +62,12 @@ public class LobbyJobTests : LobbyKitWorld
         Assert.True(viewer.GetChild(0).gameObject.activeSelf);
         Assert.Equal("[en]\r\n gallery 2", viewer.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
 
-        Press(Button("Yes", Buttons, "Gallary_Click_Yes"));
+        Press(Button(Buttons, "Gallary_Click_Yes"));
         GameObject film = viewer.GetChild(1).GetChild(2).gameObject;
         Assert.True(film.activeSelf);
         Assert.False(viewer.GetChild(0).gameObject.activeSelf);
         Assert.Equal(7, film.GetComponent<UI2DSpriteAnimation>().framesPerSecond);
-        Press(Button("Exit", Buttons, "Gallary_Yes_Exit"));
+        Press(Button(Buttons, "Gallary_Yes_Exit"));
         Assert.False(film.activeSelf);
     }
 
@@ -77,7 +78,7 @@ public class LobbyJobTests : LobbyKitWorld
         EnterLobby();
         Menu.Jewelry = 100;
         OpenShop();
-        Assert.Equal("100", ShopGems.text);
+        Assert.Equal("100", Gems.text);
         GameObject item = Item(5);
         Assert.Equal("15", item.transform.GetChild(1).GetChild(0).GetComponent<UILabel>().text);
 
@@ -85,15 +86,15 @@ public class LobbyJobTests : LobbyKitWorld
         Transform buy = Content.transform.GetChild(2);
         Assert.True(buy.gameObject.activeSelf);
         Assert.Equal("[en] shop 5", buy.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
-        Press(Button("Yes", Buttons, "Shop_In_Yes_Button", ShopGems.gameObject, buy.GetChild(1).gameObject));
+        Press(Button(Buttons, "Shop_In_Yes_Button", Gems.gameObject, buy.GetChild(1).gameObject));
         Assert.Equal(85, Menu.Jewelry);
-        Assert.Equal("85", ShopGems.text);
-        Press(Button("Ok", Buttons, "Shop_In_Bg_Button", buy.GetChild(2).gameObject));
+        Assert.Equal("85", Gems.text);
+        Press(Button(Buttons, "Shop_In_Bg_Button", buy.GetChild(2).gameObject));
         Assert.False(buy.gameObject.activeSelf);
         Assert.True(item.transform.GetChild(2).gameObject.activeSelf);
         Assert.True(Menu.buy_State_2[5]);
 
-        Press(Button("ShopExit", Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
+        Press(Button(Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
         Assert.False(Shop.activeSelf);
         VELDEZADataClass saved = Saved();
         Assert.Equal(85, saved.jewelry);
@@ -106,21 +107,21 @@ public class LobbyJobTests : LobbyKitWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 500;
-        Press(Button("Husky", Market, "PurchasePopup", 0));
+        Press(Button(Market, "PurchasePopup", 0));
         Assert.True(Market.newPurchaseCtl.purchaseObj.activeSelf);
         Assert.Equal("en husky", Market.purchaseText.text);
-        Press(Button("BuyYes", Market, "PurchaseItem"));
+        Press(Button(Market, "PurchaseItem"));
         Assert.Equal(400, Menu.Jewelry);
         Assert.Equal("400", Market.jewrlyText.text);
         Assert.True(Market.newPurchaseCtl.purchaseSuccessObj.activeSelf);
         Assert.True(MarketItems[0].soldOutObj.activeSelf);
         Assert.True(MarketItems[0].onObj.activeSelf);
         Assert.False(MarketItems[1].soldOutObj.activeSelf);
-        Press(Button("Close", Market, "ClosePurchasePopup"));
+        Press(Button(Market, "ClosePurchasePopup"));
         Assert.False(Market.newPurchaseCtl.purchaseSuccessObj.activeSelf);
 
         OpenShop();
-        Press(Button("ShopExit", Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
+        Press(Button(Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
         Assert.True(Saved().newMarketDataSold[0]);
         Assert.True(Saved().newMarketDataUse[0]);
     }
@@ -131,15 +132,15 @@ public class LobbyJobTests : LobbyKitWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 40;
-        Press(Button("CharTest", Buttons, "Character_Button", CharPanel));
+        Press(Button(Buttons, "Character_Button", CharPanel));
         Transform start = CharPanel.transform.GetChild(0), questions = CharPanel.transform.GetChild(1);
         Assert.True(CharPanel.activeSelf);
         Assert.Equal("40", start.GetChild(1).GetChild(4).GetChild(0).GetComponent<UILabel>().text);
-        Press(Button("Begin", Buttons, "Char_Test_Start", start.gameObject, questions.gameObject));
+        Press(Button(Buttons, "Char_Test_Start", start.gameObject, questions.gameObject));
         Assert.Equal(10, Menu.Jewelry);
         Transform list = questions.GetChild(2);
         Assert.Equal("[en] char test question 0", list.GetChild(0).GetComponent<UILabel>().text);
-        GameObject next = Button("Next", Buttons, "Char_next_list", questions.gameObject);
+        GameObject next = Button(Buttons, "Char_next_list", questions.gameObject);
         for (int page = 0; page < 5; page++)
         {
             Assert.Equal("[en] char test answer " + page + "-1", list.GetChild(2).GetComponent<UILabel>().text);
@@ -150,7 +151,7 @@ public class LobbyJobTests : LobbyKitWorld
         Assert.True(result.gameObject.activeSelf);
         Assert.Equal("[en] char test result 1", result.GetChild(0).GetComponent<UILabel>().text);
         Assert.Same(Menu.result_bg[1], result.GetComponent<UI2DSprite>().sprite2D);
-        Press(Button("End", Buttons, "Char_Test_End", CharPanel));
+        Press(Button(Buttons, "Char_Test_End", CharPanel));
         Assert.False(CharPanel.activeSelf);
         Assert.Equal(4, Saved().charNum);
         Assert.Equal(10, Saved().jewelry);
@@ -165,10 +166,10 @@ public class LobbyJobTests : LobbyKitWorld
         panel.transform.parent.gameObject.AddComponent<UI2DSprite>();
         panel.AddComponent<MenuShareLanguageUI>().label = Label("Text", panel);
         int gems = Menu.Jewelry;
-        Press(Button("Share", Buttons, "Share_Button", panel));
+        Press(Button(Buttons, "Share_Button", panel));
         Assert.True(panel.activeSelf);
         Assert.Equal("Share this post with 10 gems.", panel.GetComponent<MenuShareLanguageUI>().label.text);
-        Press(Button("ShareYes", Buttons, "Share_Yes", panel));
+        Press(Button(Buttons, "Share_Yes", panel));
         Assert.Contains("https://social.example/sharer/sharer.php?u=https://social.example/gamestudio/videos/1002", EngineHost.OpenedUrls);
         Assert.True(Buttons.blackShareBlind.activeSelf);
         EngineHost.RunSeconds(5.1f);
@@ -178,7 +179,7 @@ public class LobbyJobTests : LobbyKitWorld
         Assert.False(Buttons.blackShareBlind.activeSelf);
         Assert.True(Saved().facebookReward);
 
-        Press(Button("ShareAgain", Buttons, "Share_Yes", panel));
+        Press(Button(Buttons, "Share_Yes", panel));
         EngineHost.RunSeconds(5.1f);
         Assert.Equal(gems + 10, Menu.Jewelry);
     }
@@ -188,37 +189,44 @@ public class LobbyJobTests : LobbyKitWorld
     {
         Ready();
         EnterLobby();
-        GameObject panel = Go("OptionPanel", Lobby, false);
-        Press(Button("Option", Options, "Option_Button", panel));
+        GameObject panel = Server.pauseObject;
+        Press(Button(Options, "Option_Button", panel));
         Assert.True(panel.activeSelf);
         Assert.Equal("local-player", Options.uILabel.text);
         Assert.False(Options.checkingBox.activeSelf);
         Assert.Equal(1f, Time.timeScale);
-        Press(Button("Mute", Options, "Sound_Check", Options.checkingBox));
+        Press(Button(Options, "Sound_Check", Options.checkingBox));
         Assert.True(Options.checkingBox.activeSelf);
         Assert.True(SoundManager.GetMusicMuted() && SoundManager.GetSoundMuted());
         Options.musicSlider.value = 0.3f;
-        Press(Button("MusicSlider", Options, "SetMusicVolume", Options.musicSlider));
+        Press(Button(Options, "SetMusicVolume", Options.musicSlider));
         Assert.Equal(0.3f, SoundManager.GetMusicVolume(), 3);
-        Press(Button("Vibrate", Options, "Vibrate_Check", Options.vibrateSpr));
+        Press(Button(Options, "Vibrate_Check", Options.vibrateSpr));
         Assert.Equal(1, PlayerPrefs.GetInt("VIBRATE"));
-        Press(Button("OptionExit", Options, "Option_Exit", panel));
+        Press(Button(Options, "Option_Exit", panel));
         Assert.False(panel.activeSelf);
+
+        Relaunch();                           // the settings are kept, and the next start's music plays with them
+        StartUp();
+        Assert.True(SoundManager.GetMusicMuted() && SoundManager.GetSoundMuted());
+        AudioSource music = System.Array.Find(SoundManager.Instance.GetComponents<AudioSource>(), a => a.isPlaying);
+        Assert.Equal(0.3f, music.volume, 3);
+        Assert.True(music.mute);
     }
 
     [Fact]
     public void L9_ReviewButtonOpensTheStorePageAndStopsAsking()
     {
-        State.clearCount = 1;
+        Game.clearCount = 1;
         Ready();
         EnterLobby();
         GameObject review = GoogleManager.instance.reviewPopup;
         Assert.True(review.activeSelf);
-        Press(Button("Review", Options, "Review_Button"));
+        Press(Button(Options, "Review_Button"));
         Assert.Contains("https://play.google.com/store/apps/details?id=com.dorterel.lifeisagame", EngineHost.OpenedUrls);
         Assert.False(review.activeSelf);
-        Assert.Equal(2, State.reviewCount);
-        Press(Button("Cafe", Options, "Naver_Button"));
+        Assert.Equal(2, Game.reviewCount);
+        Press(Button(Options, "Naver_Button"));
         Assert.Contains("https://www.facebook.com/synorio", EngineHost.OpenedUrls);
     }
 
@@ -229,7 +237,7 @@ public class LobbyJobTests : LobbyKitWorld
         EnterLobby();
         Goals.dailyMissionisAble[1] = true;
         Goals.dailyMissionClearTime[1] = "1218";
-        Press(Button("Daily", Daily, "OpenDailyWindow"));
+        Press(Button(Daily, "OpenDailyWindow"));
         Assert.True(Daily.window.activeSelf);
         DailyItem[] slots = Daily.itemsParent.GetComponentsInChildren<DailyItem>();
         Assert.Equal("[en] daily mission 0", slots[0].uiLabel.text);
@@ -238,7 +246,7 @@ public class LobbyJobTests : LobbyKitWorld
         Assert.Same(Daily.isDoneSprite, slots[1].uI2DSprite.sprite2D);
         Assert.Equal("?", slots[2].uiLabel.text);
         Assert.Same(Daily.emptySprite, slots[2].uI2DSprite.sprite2D);
-        Press(Button("DailyClose", Daily, "CloseDailyWindow"));
+        Press(Button(Daily, "CloseDailyWindow"));
         Assert.False(Daily.window.activeSelf);
     }
 
@@ -250,7 +258,7 @@ public class LobbyJobTests : LobbyKitWorld
         EnterLobby();
         EngineHost.Step(3);
         Assert.Equal("1218", Server.marathonManager.localServerTime);
-        Press(Button("Marathon", Server.marathonManager, "OnMarathon"));
+        Press(Button(Server.marathonManager, "OnMarathon"));
         Assert.True(Server.marathonManager.marathon.activeSelf);
     }
 
@@ -259,7 +267,7 @@ public class LobbyJobTests : LobbyKitWorld
     {
         Ready();
         EnterLobby();
-        Press(Button("Room", Buttons, "Gallary_Button", BabyRoom, AcGallery));
+        Press(Button(Buttons, "Gallary_Button", BabyRoom, AcGallery));
         GameObject curtain = Lobby.transform.GetChild(7).gameObject;
         Assert.True(curtain.activeSelf);
         EngineHost.RunSeconds(0.8f);
@@ -283,7 +291,7 @@ public class LobbyJobTests : LobbyKitWorld
         Assert.True(baby.GetComponent<TweenPosition>().enabled);
         Assert.True(baby.GetComponent<BoxCollider>().enabled);
 
-        Press(Button("Home", Buttons, "Home_Button", AcGallery, BabyRoom));
+        Press(Button(Buttons, "Home_Button", AcGallery, BabyRoom));
         EngineHost.RunSeconds(0.8f);
         Assert.False(BabyRoom.activeSelf);
         Assert.True(Buttons.uiStartButton.activeSelf);

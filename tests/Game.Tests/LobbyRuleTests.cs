@@ -1,9 +1,10 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // The rules, branches and error paths the lobby jobs rest on.
-public class LobbyRuleTests : LobbyKitWorld
+public class LobbyRuleTests : LobbyWorld
 {
     [Fact]
     public void L1_TapWaitsForTheDataAndTheLobbyFrameShowsWallpapersAndTheRewardCountdown()
@@ -38,11 +39,11 @@ public class LobbyRuleTests : LobbyKitWorld
         EnterLobby();
         Menu.list_data[4] = 5;
         Buttons.fireArchievementData[1] = 7;
-        Press(Button("Home", Buttons, "Home_Button", AcGallery, BabyRoom));
+        Press(Button(Buttons, "Home_Button", AcGallery, BabyRoom));
         Assert.True(Menu.list_state[4]);
         Assert.True(Menu.icon.transform.GetChild(4).gameObject.activeSelf);
         Assert.False(Menu.icon.transform.GetChild(5).gameObject.activeSelf);
-        Press(Button("AchievementButton", Buttons, "Achievement_Button"));
+        Press(Button(Buttons, "Achievement_Button"));
         ArchievementCtl fire = Buttons.firearchievement[1];
         Assert.Equal("7/5", fire.archievementText.text);
         Assert.Equal(1f, fire.archievementImg.fillAmount);
@@ -59,22 +60,22 @@ public class LobbyRuleTests : LobbyKitWorld
         Assert.Empty(shown());
         Assert.Empty(Popups.list_str);
 
-        ACposPopupManager hints = On<ACposPopupManager>(Lobby, "Hints");
-        hints.acPopupTextCtl = On<AcPopupTextCtl>(hints.gameObject, "Hint", false);
+        ACposPopupManager hints = Add<ACposPopupManager>("Hints", Lobby);
+        hints.acPopupTextCtl = Add<AcPopupTextCtl>("Hint", hints.gameObject, false);
         hints.acPopupTextCtl.gameObject.AddComponent<UI2DSprite>();
         hints.acPopupTextCtl.gameObject.AddComponent<UI2DSpriteAnimation>().frames = Sprites("hint", 4);
         hints.acPopupTextCtl.uILabel = Label("Text", hints.acPopupTextCtl.gameObject);
-        AC_Str str = On<AC_Str>(Lobby, "Ac4Hint");
+        AC_Str str = Add<AC_Str>("Ac4Hint", Lobby);
         str.korText = new[] { "ko title", "ko how" };
         str.engText = new[] { "en title", "en how" };
-        GameObject press = Button("Ac4", hints, "OnPressPopup", str);
+        GameObject press = Button(hints, "OnPressPopup", str);
         Press(press);
         Assert.True(hints.acPopupTextCtl.gameObject.activeSelf);
         Assert.Equal("en title\nen how", hints.acPopupTextCtl.uILabel.text);
         Buttons.veldeza_language = 0;
         Press(press);
         Assert.Equal("ko title\nko how", hints.acPopupTextCtl.uILabel.text);
-        Press(Button("Release", hints, "OnReleasePopup"));
+        Press(Button(hints, "OnReleasePopup"));
         Assert.False(hints.acPopupTextCtl.gameObject.activeSelf);
     }
 
@@ -84,7 +85,7 @@ public class LobbyRuleTests : LobbyKitWorld
         Ready();
         EnterLobby();
         Buttons.fireEndCount[1] = 1;
-        Press(Button("GalleryIn", Buttons, "Gallary_In_Button"));
+        Press(Button(Buttons, "Gallary_In_Button"));
         GameObject photo = Menu.list_Ga_Obj[51];
         Assert.Same(Buttons.successSpr[1], photo.GetComponent<UI2DSprite>().sprite2D);
         Assert.True(photo.GetComponent<UIButton>().enabled);
@@ -93,11 +94,11 @@ public class LobbyRuleTests : LobbyKitWorld
         Press(Wire(photo, Buttons, "GallaryClickFireObj", photo));
         Transform viewer = AcGallery.transform.GetChild(0).GetChild(3);
         Assert.Equal(Menu.ga_str_text[51], viewer.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
-        Press(Button("Yes", Buttons, "Gallary_Click_Yes"));
+        Press(Button(Buttons, "Gallary_Click_Yes"));
         Assert.True(viewer.GetChild(1).GetChild(51).gameObject.activeSelf);
 
         AcGallery.transform.GetChild(2).GetComponent<UIScrollBar>().value = 0.6f;
-        Press(Button("Exit", Buttons, "UiExit"));
+        Press(Button(Buttons, "UiExit"));
         Assert.False(AcGallery.activeSelf);
         Assert.Equal(0f, AcGallery.transform.GetChild(2).GetComponent<UIScrollBar>().value);
     }
@@ -111,18 +112,18 @@ public class LobbyRuleTests : LobbyKitWorld
         OpenShop();
         Transform buy = Content.transform.GetChild(2);
         Press(Item(35));
-        Press(Button("Yes", Buttons, "Shop_In_Yes_Button", ShopGems.gameObject, buy.GetChild(1).gameObject));
+        Press(Button(Buttons, "Shop_In_Yes_Button", Gems.gameObject, buy.GetChild(1).gameObject));
         Assert.Equal(20, Menu.Jewelry);
         Assert.True(buy.GetChild(1).gameObject.activeSelf);
         Assert.Equal("There is not enough gems.", buy.GetChild(1).GetChild(0).GetComponent<UILabel>().text);
-        Press(Button("Ok", Buttons, "Shop_In_Bg_Button", buy.GetChild(1).gameObject));
+        Press(Button(Buttons, "Shop_In_Bg_Button", buy.GetChild(1).gameObject));
         Assert.False(Menu.buy_State_1[35]);
         Assert.True(Item(35).transform.GetChild(1).gameObject.activeSelf);
 
         Menu.buy_State_1[35] = Menu.buy_State_1[36] = Menu.buy_State_1[50] = true;
         Menu.buy_State_2[35] = true;
         Transform tabs = Content.transform.GetChild(3), place = Grids.transform.GetChild(3);
-        Press(Button("PlaceTab", Buttons, "Shop_Menu_Button", tabs.GetChild(3).gameObject));
+        Press(Button(Buttons, "Shop_Menu_Button", tabs.GetChild(3).gameObject));
         Assert.True(place.gameObject.activeSelf && !Grids.transform.GetChild(0).gameObject.activeSelf);
         Assert.True(tabs.GetChild(3).GetChild(0).gameObject.activeSelf);
         Assert.Equal("43", place.GetChild(0).GetChild(1).GetChild(0).GetComponent<UILabel>().text);
@@ -157,8 +158,8 @@ public class LobbyRuleTests : LobbyKitWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 120;
-        GameObject buy = Button("BuyYes", Market, "PurchaseItem");
-        Press(Button("Retriever", Market, "PurchasePopup", 1));
+        GameObject buy = Button(Market, "PurchaseItem");
+        Press(Button(Market, "PurchasePopup", 1));
         Press(buy);
         Assert.True(Market.newPurchaseCtl.purchaseFailObj.activeSelf);
         Assert.Equal(120, Menu.Jewelry);
@@ -168,23 +169,23 @@ public class LobbyRuleTests : LobbyKitWorld
         Menu.buy_State_2[46] = true;
         foreach (int pet in new[] { 0, 1, 3 })
         {
-            Press(Button("Pet" + pet, Market, "PurchasePopup", pet));
+            Press(Button(Market, "PurchasePopup", pet));
             Press(buy);
         }
         Assert.Equal(1000 - 100 - 150 - 250, Menu.Jewelry);
         Assert.False(Menu.buy_State_2[46]);
         Assert.Equal(new[] { false, true, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
-        Press(Button("Husky", Market, "PurchasePopup", 0));
+        Press(Button(Market, "PurchasePopup", 0));
         Assert.True(Market.informationObj.activeSelf);
         Assert.False(Market.newPurchaseCtl.purchaseObj.activeSelf);
 
-        Press(Button("HuskyOn", Market, "OnOffChange", 0));
+        Press(Button(Market, "OnOffChange", 0));
         Assert.Equal(new[] { true, false, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
         Assert.True(MarketItems[0].onObj.activeSelf && MarketItems[1].offObj.activeSelf);
-        Press(Button("PenguinOff", Market, "OnOffChange", 3));
+        Press(Button(Market, "OnOffChange", 3));
         Assert.True(Market.newMarketDatas[3].isUsing);
         Menu.list_state[7] = true;
-        Press(Button("Close", Market, "ClosePurchasePopup"));
+        Press(Button(Market, "ClosePurchasePopup"));
         Assert.True(Buttons.penguinObj.activeSelf);
         Assert.True(Buttons.gold_title.transform.GetChild(0).gameObject.activeSelf);
 
@@ -203,15 +204,15 @@ public class LobbyRuleTests : LobbyKitWorld
         EnterLobby();
         Menu.Jewelry = 29;
         Transform start = CharPanel.transform.GetChild(0), questions = CharPanel.transform.GetChild(1), list = questions.GetChild(2);
-        GameObject begin = Button("Begin", Buttons, "Char_Test_Start", start.gameObject, questions.gameObject);
-        Press(Button("CharTest", Buttons, "Character_Button", CharPanel));
+        GameObject begin = Button(Buttons, "Char_Test_Start", start.gameObject, questions.gameObject);
+        Press(Button(Buttons, "Character_Button", CharPanel));
         Press(begin);
         Assert.False(questions.gameObject.activeSelf);
         Assert.Equal(29, Menu.Jewelry);
 
         Menu.Jewelry = 30;
         Press(begin);
-        GameObject next = Button("Next", Buttons, "Char_next_list", questions.gameObject);
+        GameObject next = Button(Buttons, "Char_next_list", questions.gameObject);
         Press(next);
         Assert.Equal(1, Menu.page_count);
         int[] answers = { 4, 4, 1, 1, 1 };
@@ -221,7 +222,7 @@ public class LobbyRuleTests : LobbyKitWorld
             Press(next);
         }
         Assert.Equal(4, Buttons.char_num);
-        Press(Button("End", Buttons, "Char_Test_End", CharPanel));
+        Press(Button(Buttons, "Char_Test_End", CharPanel));
         Assert.Equal(0, Saved().charNum);
     }
 
@@ -233,14 +234,14 @@ public class LobbyRuleTests : LobbyKitWorld
         EnterLobby();
         GameObject panel = Go("SharePanel", Go("ShareMenu", Lobby), false);
         int gems = Menu.Jewelry;
-        Press(Button("Share", Buttons, "Share_Button", panel));
-        Press(Button("ShareNo", Buttons, "Share_No", panel));
+        Press(Button(Buttons, "Share_Button", panel));
+        Press(Button(Buttons, "Share_No", panel));
         Assert.False(panel.activeSelf);
         EngineHost.RunSeconds(6);
         Assert.Equal(gems, Menu.Jewelry);
         Assert.Empty(EngineHost.OpenedUrls);
         panel.transform.parent.gameObject.AddComponent<UI2DSprite>();
-        Press(Button("ShareYes", Buttons, "Share_Yes", panel));
+        Press(Button(Buttons, "Share_Yes", panel));
         Assert.StartsWith("https://microblog.example/intent/tweet", EngineHost.OpenedUrls.Single());
         EngineHost.RunSeconds(5.1f);
         Assert.Equal("共有ありがとうございます。 あなたは宝石10個を受けました。", Notice.text);
@@ -250,20 +251,20 @@ public class LobbyRuleTests : LobbyKitWorld
     public void L8_RestartReloadsMainPastTheTitleExitQuitsAndLoadAsks()
     {
         bool rebuilt = false;
-        EngineHost.RegisterScene(1, "Main", () => rebuilt = true);
+        EngineHost.RegisterScene(2, "Main", () => rebuilt = true);
         Ready();
         EnterLobby();
-        Press(Button("Load", Options, "Load_Button"));
+        Press(Button(Options, "Load_Button"));
         Assert.True(GoogleManager.instance.alertLoad.activeSelf);
-        Press(Button("Mute", Options, "Sound_Check", Options.checkingBox));
-        Press(Button("Mute", Options, "Sound_Check", Options.checkingBox));
+        Press(Button(Options, "Sound_Check", Options.checkingBox));
+        Press(Button(Options, "Sound_Check", Options.checkingBox));
         Assert.False(SoundManager.GetMusicMuted() || SoundManager.GetSoundMuted());
         Assert.False(Options.checkingBox.activeSelf);
-        Press(Button("Exit", Options, "GameExit_Button"));
+        Press(Button(Options, "GameExit_Button"));
         Assert.True(EngineHost.QuitRequested);
 
         Buttons.noInterstitialAd = true;
-        Press(Button("Restart", Options, "Restart_Button"));
+        Press(Button(Options, "Restart_Button"));
         Assert.True(EngineHost.RunUntil(() => rebuilt, 60));
         Assert.True(SoundManager.Instance.loadState);
         Assert.True(Menu == null);
@@ -276,8 +277,8 @@ public class LobbyRuleTests : LobbyKitWorld
         Ready();
         EnterLobby();
         Assert.False(GoogleManager.instance.reviewPopup.activeSelf);
-        Press(Button("Cafe", Options, "Naver_Button"));
-        Press(Button("More", Options, "MoreGames_Button"));
+        Press(Button(Options, "Naver_Button"));
+        Press(Button(Options, "MoreGames_Button"));
         Assert.Equal(new[] { "http://cafe.naver.com/alvovia", "https://play.google.com/store/apps/dev?id=YOUR_DEVELOPER_ID" }, EngineHost.OpenedUrls);
         Assert.True(GoogleAdMobManager.Instance.isAdgoingBackground);
     }
@@ -287,7 +288,7 @@ public class LobbyRuleTests : LobbyKitWorld
     {
         Ready();
         EnterLobby();
-        GameObject open = Button("Daily", Daily, "OpenDailyWindow");
+        GameObject open = Button(Daily, "OpenDailyWindow");
         Press(open);
         Buttons.veldeza_language = 6;
         Press(open);
@@ -303,7 +304,7 @@ public class LobbyRuleTests : LobbyKitWorld
         Market.newMarketDatas[2].isUsing = true;
         Ready();
         EnterLobby();
-        Press(Button("Room", Buttons, "Gallary_Button", BabyRoom, AcGallery));
+        Press(Button(Buttons, "Gallary_Button", BabyRoom, AcGallery));
         EngineHost.RunSeconds(0.8f);
         Transform[] babies = Enumerable.Range(0, 3).Select(i => Babies.transform.GetChild(i)).ToArray();
         foreach (Transform b in babies) b.GetComponent<TweenPosition>().enabled = false;
@@ -323,9 +324,7 @@ public class LobbyRuleTests : LobbyKitWorld
     {
         Ready();
         EnterLobby();
-        PauseLanguageUI pause = Go("PauseTexts", Lobby, false).AddComponent<PauseLanguageUI>();
-        pause.textObj = new[] { Label("T0", pause.gameObject) };
-        pause.individualObj = new[] { Label("I0", pause.gameObject) };
+        PauseLanguageUI pause = PauseTexts;
         SingleTextManager single = Go("Single", Lobby, false).AddComponent<SingleTextManager>();
         single.texts = new[] { "ko", "en", "ja", "zh-Hans", "zh-Hant", "pt", "es" };
         single.text = Label("Text", single.gameObject);

@@ -6,9 +6,33 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using static Kit;
 
 public class ServiceJobTests : LobbyWorld
 {
+    public ServiceJobTests() => Korean();
+
+    // A first start takes the system's language.
+    static void Korean() => EngineHost.Settings["SystemLanguage"] = "Korean";
+
+    /// <summary>The player has chosen English: saved locally and on the server.</summary>
+    void English()
+    {
+        Buttons.veldeza_language = 1;
+        EVNENIADataManager.instance.SaveVELDEZADataToLocal();
+        Server.UserDataBackup();
+        EngineHost.Step();
+    }
+
+    /// <summary>The shop's coupon input holding code, opened, and the enter button (Cupon_Input).</summary>
+    GameObject CouponInput(string code)
+    {
+        GameObject input = Shop.transform.GetChild(3).gameObject;
+        input.SetActive(true);
+        input.GetComponent<UIInput>().value = code;
+        return Button(Buttons, "Cupon_Input", input, input, Shop.transform.GetChild(5).gameObject);
+    }
+
     // S2: with no save on the device, a new one is made and backed up when the server has none; later the
     // server's copy is restored, whether the current JSON or the earlier version's key/value text.
     [Theory]
@@ -16,26 +40,27 @@ public class ServiceJobTests : LobbyWorld
     [InlineData(true)]
     public void FirstStartRestoresTheServerCopyOrMakesOne(bool oldCopy)
     {
-        Boot();
-        Assert.Equal(4, (int)Saved()["isUserType"]);
-        Assert.Equal(0, (int)Backup(Player)["jewelry"]);
+        Ready();
+        Assert.Equal(4, Saved().isUserType);
+        Assert.Equal(0, (int)Backup(PlayerId)["jewelry"]);
 
-        Main.Jewelry = 77;
+        Menu.Jewelry = 77;
         GameStateManager.Instance.clearCount = 2;
         if (oldCopy)
         {
-            Google._IDtoken = Player;
+            Google._IDtoken = PlayerId;
             Server.SaveData(1);   // the earlier version's backup
         }
         else Server.UserDataBackup();
         EngineHost.Step(2);
         File.Delete(SavePath);
         Relaunch();
-        Boot(frames: 6);
-        Assert.Equal(77, Main.Jewelry);
+        Korean();
+        Ready();
+        Assert.Equal(77, Menu.Jewelry);
         Assert.Equal(2, GameStateManager.Instance.clearCount);
-        Assert.Equal(77, (int)Saved()["jewelry"]);
-        Assert.Equal(77, (int)Backup(Player)["jewelry"]);
+        Assert.Equal(77, Saved().jewelry);
+        Assert.Equal(77, (int)Backup(PlayerId)["jewelry"]);
         Assert.False(Server.ProcessPopupObj.activeSelf);
         NoErrors();
     }
@@ -49,14 +74,15 @@ public class ServiceJobTests : LobbyWorld
     {
         if (slot == "userData.gd")
         {
-            Boot();
-            Main.Jewelry = 57;
+            Ready();
+            Menu.Jewelry = 57;
             GameStateManager.Instance.clearCount = 3;
-            Main.localCoupon[1] = Main.buy_State_1[24] = Main.buy_State_2[24] = true;
+            Menu.localCoupon[1] = Menu.buy_State_1[24] = Menu.buy_State_2[24] = true;
             Server.BackUpUserDataOffLine();   // the earlier version's own save
             File.Delete(SavePath);
             Directory.Delete(ServerFolder, true);
             Relaunch();
+        Korean();
         }
         else
         {
@@ -64,15 +90,15 @@ public class ServiceJobTests : LobbyWorld
             bought[24] = 1;
             WriteSlot(slot, JsonUtility.ToJson(new OldLifeData { jewelry = 57, gameClearCount = 3, coupon = new[] { 0, 1, 0, 0 }, buyStatePurchase = bought, buyStateOn = bought }));
         }
-        Boot(signIn: false);
+        Ready(signIn: false);
 
         var save = Saved();
-        Assert.Equal(userType, (int)save["isUserType"]);
-        Assert.Equal(57, (int)save["jewelry"]);
-        Assert.Equal(3, (int)save["gameClearCount"]);
-        Assert.True((bool)save["localCoupon"][1]);
-        Assert.True((bool)save["buyState2"][24]);
-        Assert.Equal(57, (int)Backup(Device)["jewelry"]);
+        Assert.Equal(userType, save.isUserType);
+        Assert.Equal(57, save.jewelry);
+        Assert.Equal(3, save.gameClearCount);
+        Assert.True(save.localCoupon[1]);
+        Assert.True(save.buyState2[24]);
+        Assert.Equal(57, (int)Backup(DeviceId)["jewelry"]);
         NoErrors();
     }
 
@@ -80,15 +106,15 @@ public class ServiceJobTests : LobbyWorld
     [Fact]
     public void SavingFromThePauseMenuBacksTheStateUp()
     {
-        Boot();
+        Ready();
         English();
-        Main.Jewelry = 33;
-        Pause.SetActive(true);
-        Click(Button(Options, "SaveServerData"));
+        Menu.Jewelry = 33;
+        Server.pauseObject.SetActive(true);
+        Press(Button(Options, "SaveServerData"), 2);
         Assert.True(Google.alertSave.activeSelf);
-        Click(Button(Server, "UserDataBackup"));   // the alert's yes
+        Press(Button(Server, "UserDataBackup"), 2);   // the alert's yes
         Assert.Equal("Data Saved Success", Notice.text);
-        Assert.Equal(33, (int)Backup(Player)["jewelry"]);
+        Assert.Equal(33, (int)Backup(PlayerId)["jewelry"]);
         Assert.False(Server.ProcessPopupObj.activeSelf);
         NoErrors();
     }
@@ -98,27 +124,27 @@ public class ServiceJobTests : LobbyWorld
     [Fact]
     public void PauseMenuBackupAndLoadFollowTheServer()
     {
-        Boot();
+        Ready();
         English();
-        Pause.SetActive(true);
-        Main.Jewelry = 12;
+        Server.pauseObject.SetActive(true);
+        Menu.Jewelry = 12;
         EngineHost.Settings["InternetReachability"] = "NotReachable";
-        Click(Button(Server, "UserDataBackup"));
+        Press(Button(Server, "UserDataBackup"), 2);
         Assert.Equal("Please check your internet connection.", Notice.text);
-        Assert.Equal(0, (int)Backup(Player)["jewelry"]);
+        Assert.Equal(0, (int)Backup(PlayerId)["jewelry"]);
 
         EngineHost.Settings["InternetReachability"] = "ReachableViaLocalAreaNetwork";
-        Click(Button(Server, "UserDataRestore"));   // the load alert's yes
+        Press(Button(Server, "UserDataRestore"), 2);   // the load alert's yes
         Assert.Equal("Data loading completed", Notice.text);
-        Assert.Equal(0, Main.Jewelry);
+        Assert.Equal(0, Menu.Jewelry);
 
-        File.Delete(Path.Combine(ServerFolder, "users", Player + ".json"));
-        Main.Jewelry = 12;
-        Click(Button(Server, "UserDataRestore"), 1);
+        File.Delete(Path.Combine(ServerFolder, "users", PlayerId + ".json"));
+        Menu.Jewelry = 12;
+        Press(Button(Server, "UserDataRestore"));
         Assert.Equal("No data on server", Notice.text);
         EngineHost.Step();
         Assert.Equal("Data Saved Success", Notice.text);
-        Assert.Equal(12, (int)Backup(Player)["jewelry"]);
+        Assert.Equal(12, (int)Backup(PlayerId)["jewelry"]);
         NoErrors();
     }
 
@@ -128,16 +154,16 @@ public class ServiceJobTests : LobbyWorld
     public void FirstTapFetchesServerTimeMailAndHotTimeGems()
     {
         EngineHost.Settings["Server.Now"] = "2026-12-18 07:30";
-        ServerFile("mail.json", "[{\"mailId\":\"m1\",\"uid\":\"" + Player + "\",\"message\":\"Gift\",\"item\":{\"type\":\"jewelry\",\"value\":25},\"received\":false}]");
-        Boot();
-        TapTitle();
-        Assert.Equal(35, Main.Jewelry);
+        ServerFile("mail.json", "[{\"mailId\":\"m1\",\"uid\":\"" + PlayerId + "\",\"message\":\"Gift\",\"item\":{\"type\":\"jewelry\",\"value\":25},\"received\":false}]");
+        Ready();
+        EnterLobby();
+        Assert.Equal(35, Menu.Jewelry);
         Assert.StartsWith("Gift\n25", Notice.text);
         Assert.Equal("35", Gems.text);
         Assert.True((bool)JsonNode.Parse(File.ReadAllText(Path.Combine(ServerFolder, "mail.json")))[0]["received"]);
         var save = Saved();
-        Assert.Equal(35, (int)save["jewelry"]);
-        Assert.Equal(new[] { 18, 7 }, save["hotTime"].AsArray().Take(2).Select(n => (int)n));
+        Assert.Equal(35, save.jewelry);
+        Assert.Equal(new[] { 18, 7 }, save.hotTime.Take(2));
         NoErrors();
     }
 
@@ -150,11 +176,11 @@ public class ServiceJobTests : LobbyWorld
     public void HotTimeGemsComeOncePerWindow(int paidDay, int paidHour, string now, int gems)
     {
         EngineHost.Settings["Server.Now"] = now;
-        Boot();
-        Main.hotTime[0] = paidDay;
-        Main.hotTime[1] = paidHour;
-        TapTitle();
-        Assert.Equal(gems, Main.Jewelry);
+        Ready();
+        Menu.hotTime[0] = paidDay;
+        Menu.hotTime[1] = paidHour;
+        EnterLobby();
+        Assert.Equal(gems, Menu.Jewelry);
     }
 
     // S5: a server coupon gives its item once; entered again it is refused as used.
@@ -162,22 +188,20 @@ public class ServiceJobTests : LobbyWorld
     public void ServerCouponGivesItsItemOnce()
     {
         ServerFile("coupons.json", "{\"GEMS50\":{\"item\":{\"type\":\"jewelry\",\"value\":50},\"usedBy\":[]}}");
-        Boot();
+        Ready();
         English();
-        GameObject input = Go("CouponInput", Menu), back = Go("CouponBg", Menu);
-        GameObject enter = Button(Buttons, "Cupon_Input", input, input, back);
-        input.AddComponent<UIInput>().value = "GEMS50";
-        Click(enter);
-        Assert.Equal(50, Main.Jewelry);
+        GameObject enter = CouponInput("GEMS50"), input = Shop.transform.GetChild(3).gameObject;
+        Press(enter, 2);
+        Assert.Equal(50, Menu.Jewelry);
         Assert.Contains("50", Notice.text);
         Assert.False(input.activeSelf);
-        Assert.Equal(50, (int)Saved()["jewelry"]);
-        Assert.Equal(50, (int)Backup(Player)["jewelry"]);
+        Assert.Equal(50, Saved().jewelry);
+        Assert.Equal(50, (int)Backup(PlayerId)["jewelry"]);
 
         input.SetActive(true);
-        Click(enter);
+        Press(enter, 2);
         Assert.Equal("A coupon has already been used.", Notice.text);
-        Assert.Equal(50, Main.Jewelry);
+        Assert.Equal(50, Menu.Jewelry);
         NoErrors();
     }
 
@@ -189,33 +213,31 @@ public class ServiceJobTests : LobbyWorld
     public void CouponCodesFollowTheirKind(string code, bool signIn, string popup)
     {
         ServerFile("coupons.json", "{\"GEMS50\":{\"item\":{\"type\":\"jewelry\",\"value\":50},\"usedBy\":[]}}");
-        Boot(signIn);
+        Ready(signIn);
         English();
-        GameObject input = Go("CouponInput", Menu);
-        input.AddComponent<UIInput>().value = code;
-        Click(Button(Buttons, "Cupon_Input", input, input, Go("CouponBg", Menu)));
+        Press(CouponInput(code), 2);
         Assert.Equal(popup, Notice.text);
-        Assert.Equal(0, Main.Jewelry);
-        Assert.Equal(code == "COUPON_CODE_3", (bool)Saved()["localCoupon"][2]);
+        Assert.Equal(0, Menu.Jewelry);
+        Assert.Equal(code == "COUPON_CODE_3", Saved().localCoupon[2]);
     }
 
     // S6: the free-reward panel's yes plays a rewarded video; its end pays the first tier's gems.
     [Fact]
     public void FreeRewardVideoPaysGemsWhenItEnds()
     {
-        Boot();
-        TapTitle();
-        Click(Button(Buttons, "FreeReward_Button"));
-        GameObject panel = Menu.transform.GetChild(2).gameObject;
+        Ready();
+        EnterLobby();
+        Press(Button(Buttons, "FreeReward_Button"), 2);
+        GameObject panel = Lobby.transform.GetChild(2).gameObject;
         Assert.True(panel.activeSelf);
-        Click(Button(Buttons, "FreeReward_Button_Yes"));
-        Assert.Equal(0, Main.Jewelry);
+        Press(Button(Buttons, "FreeReward_Button_Yes"), 2);
+        Assert.Equal(0, Menu.Jewelry);
         EngineHost.Step(61);
-        Assert.Equal(4, Main.Jewelry);
+        Assert.Equal(4, Menu.Jewelry);
         Assert.Equal(1, Buttons.movie_count);
         Assert.False(panel.activeSelf);
-        Assert.True(Main.movie_State);
-        Assert.Equal(4, (int)Saved()["jewelry"]);
+        Assert.True(Menu.movie_State);
+        Assert.Equal(4, Saved().jewelry);
         NoErrors();
     }
 
@@ -226,14 +248,14 @@ public class ServiceJobTests : LobbyWorld
     public void FreeRewardWithoutAVideo(bool ticket, int gems)
     {
         EngineHost.Settings["Ads.Fail"] = "true";
-        Boot();
-        TapTitle();
-        Main.movie_skip_count = ticket ? 1 : 0;
-        Click(Button(Buttons, "FreeReward_Button"));
-        Click(Button(Buttons, "FreeReward_Button_Yes"), 62);
-        Assert.Equal(gems, Main.Jewelry);
-        Assert.Equal(!ticket, AlertAdmob.activeSelf);
-        Assert.Equal(0, Main.movie_skip_count);
+        Ready();
+        EnterLobby();
+        Menu.movie_skip_count = ticket ? 1 : 0;
+        Press(Button(Buttons, "FreeReward_Button"), 2);
+        Press(Button(Buttons, "FreeReward_Button_Yes"), 62);
+        Assert.Equal(gems, Menu.Jewelry);
+        Assert.Equal(!ticket, Google.alertAdmob.activeSelf);
+        Assert.Equal(0, Menu.movie_skip_count);
     }
 
     // S6 and S12: at the end of a run the curtain offers the run's gems for a video; yes pays them after the
@@ -244,8 +266,8 @@ public class ServiceJobTests : LobbyWorld
     [InlineData("back", 0)]
     public void EndOfRunGemOffer(string answer, int gems)
     {
-        Boot();
-        TapTitle();
+        Ready();
+        EnterLobby();
         AdMob.isGameDoing = true;   // set by GameStateManager.GameStart for the run
         Rewind.advertisementWindow.AddComponent<PlusAdvertiseCtl>();
         Rewind.SetCloseCurtain();
@@ -255,7 +277,7 @@ public class ServiceJobTests : LobbyWorld
         if (answer == "back") EngineHost.PressKey(KeyCode.Escape);
         else EngineHost.Click(Button(Rewind, answer));
         Assert.True(EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 300));
-        Assert.Equal(gems, (int)Saved()["jewelry"]);
+        Assert.Equal(gems, Saved().jewelry);
     }
 
     // S7: every third exit from the shop shows an interstitial (none once ads are removed); the counter
@@ -265,22 +287,20 @@ public class ServiceJobTests : LobbyWorld
     [InlineData(true, 0)]
     public void EveryThirdShopExitShowsAnInterstitial(bool noAds, int shown)
     {
-        Boot();
-        TapTitle();
+        Ready();
+        EnterLobby();
         Buttons.noInterstitialAd = noAds;
-        GameObject shop = Go("Shop", Menu), bar = Go("Bar", Menu);
-        bar.AddComponent<UIScrollBar>();
-        GameObject exit = Button(Buttons, "Shop_UiExit", bar, shop);
+        GameObject exit = Button(Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop);
         for (int i = 0; i < 3; i++)
         {
-            shop.SetActive(true);
-            Click(exit);
-            Assert.False(shop.activeSelf);
+            OpenShop();
+            Press(exit, 2);
+            Assert.False(Shop.activeSelf);
         }
         Assert.Equal(shown, EngineHost.Log.Count(l => l.StartsWith("AdMob: showing interstitial")));
         Assert.Equal(0, PlayerPrefs.GetInt("AdTime"));
         EngineHost.Step(70);
-        Click(exit);
+        Press(exit, 2);
         Assert.Equal(1, PlayerPrefs.GetInt("AdTime"));
         NoErrors();
     }
@@ -292,48 +312,61 @@ public class ServiceJobTests : LobbyWorld
     [InlineData(true, 0)]
     public void RestartShowsAnInterstitialThenReloadsMain(bool noAds, int shown)
     {
-        Boot();
-        TapTitle();
+        Ready();
+        EnterLobby();
         Buttons.noInterstitialAd = noAds;
-        Main.Jewelry = 9;
-        Click(Button(Options, "Option_Button", Pause));
-        Assert.True(Pause.activeSelf);
-        Click(Button(Options, "Restart_Button"), 1);
-        Assert.True(RestartPopup.activeSelf);
-        Assert.Equal(9, (int)Backup(Player)["jewelry"]);
+        Menu.Jewelry = 9;
+        Press(Button(Options, "Option_Button", Server.pauseObject), 2);
+        Assert.True(Server.pauseObject.activeSelf);
+        Press(Button(Options, "Restart_Button"));
+        Assert.True(Server.RestartPopupObject.activeSelf);
+        Assert.Equal(9, (int)Backup(PlayerId)["jewelry"]);
         Assert.Equal(shown, EngineHost.Log.Count(l => l.StartsWith("AdMob: showing interstitial")));
         Assert.True(EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 100));
     }
 
-    GameObject JewelryShop()
-    {
-        GameObject shop = Go("JewelryShop", Menu);
-        GameObject grid = Go("Grid", Go("List", shop));
-        for (int i = 1; i < 6; i++) Go("Part" + i, shop);
-        GameObject confirm = Go("Confirm", shop, false);
-        Kids(Go("Box", confirm), 4)[2].AddComponent<UILabel>();
-        Go("J_60_Money", grid);
-        return shop;
-    }
-
-    // S8: a gem pack bought in the shop, paid for at the store: the gems, no more interstitials, saved and
-    // backed up.
+    // S8: the gem shop's packs are bought at the store: unpaid (the default) nothing is granted; paid, each pack
+    // gives its gems (the fireman and police packs their job too, and no more interstitials), saved and backed up.
     [Fact]
-    public void GemPackPaidAtTheStoreGivesItsGems()
+    public void GemPacksAreGrantedOnlyWhenTheStoreAnswersPaid()
     {
+        Ready();
+        English();
+        EnterLobby();
+        OpenShop();
+        Press(Button(Buttons, "Jewelry_Button", Content.transform.GetChild(3).GetChild(0).gameObject, GemTab));
+        Transform[] prices = Content.transform.GetChild(5).GetChild(0).Cast<Transform>().ToArray();
+        GameObject confirm = Content.transform.GetChild(6).gameObject;
+        void Buy(Transform price)
+        {
+            Press(price.gameObject);
+            Assert.True(confirm.activeSelf);
+            Press(confirm.transform.GetChild(0).GetChild(1).gameObject, 2);
+            Assert.False(confirm.activeSelf);
+        }
+
+        foreach (Transform price in prices) Buy(price);
+        Assert.Equal(0, Menu.Jewelry);
+        Assert.Equal(0, Menu.police_buy);
+        Assert.False(Menu.isFireWork || Menu.buy_State_2[24] || Menu.buy_State_2[21] || Buttons.noInterstitialAd);
+        Assert.False(Server.purchaseProcessPopup.gameObject.activeSelf);
+
         UnityEngine.Purchasing.UnityPurchasing.PaymentHandler = id => true;
-        Boot();
-        TapTitle();
-        GameObject shop = JewelryShop(), confirm = shop.transform.GetChild(6).gameObject;
-        Click(Button(Buttons, "Jewelry_Price_Button", GameObject.Find("J_60_Money")));
-        Assert.True(confirm.activeSelf);
-        Click(Button(Buttons, "Jewelry_In_Button_Yes", confirm, Gems.gameObject));
-        Assert.False(confirm.activeSelf);
-        Assert.Equal(60, Main.Jewelry);
-        Assert.Equal("60", Gems.text);
-        Assert.True(Buttons.noInterstitialAd);
-        Assert.Equal(60, (int)Saved()["jewelry"]);
-        Assert.Equal(60, (int)Backup(Player)["jewelry"]);
+        int[] expected = { 10, 70, 220, 820, 970, 1120 };
+        for (int i = 0; i < prices.Length; i++)
+        {
+            Buy(prices[i]);
+            Assert.Equal(expected[i], Menu.Jewelry);
+            Assert.Equal(expected[i].ToString(), Gems.text);
+        }
+        Assert.StartsWith("Purchase 150 Gems + Fireman", confirm.transform.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
+        Assert.Equal(1, Menu.police_buy);
+        Assert.True(Menu.isFireWork && Menu.buy_State_2[24] && Menu.buy_State_2[21] && Buttons.noInterstitialAd);
+        Assert.Equal(40, Menu.movie_skip_count);
+        Assert.False(prices[4].GetComponent<UIButton>().enabled);
+        Assert.True(prices[4].GetChild(3).gameObject.activeSelf);
+        Assert.Equal(1120, Saved().jewelry);
+        Assert.Equal(1120, (int)Backup(PlayerId)["jewelry"]);
         NoErrors();
     }
 
@@ -345,18 +378,18 @@ public class ServiceJobTests : LobbyWorld
     public void LobbyBannerPackFollowsThePayment(bool paid)
     {
         if (paid) UnityEngine.Purchasing.UnityPurchasing.PaymentHandler = id => id == "package_police";
-        Boot();
-        Main.isFireWork = true;   // the fireman pack is owned, so the banner offers the police pack
-        TapTitle();
-        Click(Button(LobbyAd, "OpenPurchaseAlert"));
+        Ready();
+        Menu.isFireWork = true;   // the fireman pack is owned, so the banner offers the police pack
+        EnterLobby();
+        Press(Button(LobbyAd, "OpenPurchaseAlert"), 2);
         Assert.StartsWith("루비 150개, 경찰관", LobbyAd.uILabel.text);
-        Click(Button(LobbyAd, "PurchasePackage"));
+        Press(Button(LobbyAd, "PurchasePackage"), 2);
         Assert.False(LobbyAd.purchaseAlert.activeSelf);
         Assert.False(Server.purchaseProcessPopup.gameObject.activeSelf);
-        Assert.Equal(paid ? 150 : 0, Main.Jewelry);
-        Assert.Equal(paid ? 1 : 0, Main.police_buy);
-        Assert.Equal(paid ? 20 : 0, Main.movie_skip_count);
-        Assert.Equal(paid, Main.buy_State_2[24]);
+        Assert.Equal(paid ? 150 : 0, Menu.Jewelry);
+        Assert.Equal(paid ? 1 : 0, Menu.police_buy);
+        Assert.Equal(paid ? 20 : 0, Menu.movie_skip_count);
+        Assert.Equal(paid, Menu.buy_State_2[24]);
         Assert.Equal(paid, Buttons.noInterstitialAd);
     }
 
@@ -366,16 +399,16 @@ public class ServiceJobTests : LobbyWorld
     public void ConsentWindowInTheEuSavesTheAgreement()
     {
         EngineHost.Settings["Locale.Region"] = "DE";
-        Boot();
-        TapTitle();
+        Ready();
+        EnterLobby();
         Assert.False(Gdpr.window.activeSelf);
         EngineHost.RunSeconds(3f);
         Assert.True(Gdpr.window.activeSelf);
-        Click(Button(Gdpr, "CheckAccept"));
+        Press(Button(Gdpr, "CheckAccept"), 2);
         Assert.True(Gdpr.checkButtonObj.activeSelf);
         EngineHost.RunSeconds(1f);
         Assert.False(Gdpr.window.activeSelf);
-        Assert.True((bool)Saved()["isGPGRAgree"]);
+        Assert.True(Saved().isGPGRAgree);
         NoErrors();
     }
 
@@ -386,9 +419,9 @@ public class ServiceJobTests : LobbyWorld
     public void ConsentWindowNotShown(string region, bool agreed)
     {
         EngineHost.Settings["Locale.Region"] = region;
-        Boot();
+        Ready();
         Buttons.isGPGRAgree = agreed;
-        TapTitle();
+        EnterLobby();
         EngineHost.RunSeconds(7f);
         Assert.False(Gdpr.window.activeSelf);
     }
@@ -398,17 +431,17 @@ public class ServiceJobTests : LobbyWorld
     [Fact]
     public void SignInFromOptionsThenSyncAchievements()
     {
-        Boot(signIn: false);
+        Ready(signIn: false);
         English();
-        Pause.SetActive(true);
-        Click(Button(Options, "ShowRewardUI"));
+        Server.pauseObject.SetActive(true);
+        Press(Button(Options, "ShowRewardUI"), 2);
         Assert.True(Social.localUser.authenticated);
-        Assert.Equal("USER ID : " + Player, Server.userId.text);
-        Assert.NotNull(Backup(Player));
+        Assert.Equal("USER ID : " + PlayerId, Server.userId.text);
+        Assert.NotNull(Backup(PlayerId));
 
-        Main.list_state[0] = true;
+        Menu.list_state[0] = true;
         Social.ReportProgress(GPGSIds.achievement_1, 0, null);   // known to Play Games, not yet earned there
-        Click(Button(Options, "ShowRewardUI"));
+        Press(Button(Options, "ShowRewardUI"), 2);
         UnityEngine.SocialPlatforms.IAchievement[] list = null;
         Social.LoadAchievements(a => list = a);
         Assert.True(list.Single(a => a.id == GPGSIds.achievement_1).completed);
@@ -420,22 +453,22 @@ public class ServiceJobTests : LobbyWorld
     [Fact]
     public void PlayGamesRefusedSignInCloudAndSignOut()
     {
-        Boot(signIn: false);
+        Ready(signIn: false);
         English();
         EngineHost.Settings["PlayGames.SignIn"] = "fail";
-        Click(Button(Options, "ShowRewardUI"));
+        Press(Button(Options, "ShowRewardUI"), 2);
         Assert.False(Social.localUser.authenticated);
         Assert.Equal("Login is required.", Notice.text);
-        Assert.Equal("USER ID : " + Device, Server.userId.text);
+        Assert.Equal("USER ID : " + DeviceId, Server.userId.text);
 
         EngineHost.Settings.Remove("PlayGames.SignIn");
-        Click(Button(Options, "ShowRewardUI"));
-        Click(Button(Server, "CallDataFromGoogleDrive"));
+        Press(Button(Options, "ShowRewardUI"), 2);
+        Press(Button(Server, "CallDataFromGoogleDrive"), 2);
         Assert.Equal("No data.", Notice.text);
 
-        Click(Button(Options, "GameLogout"));
+        Press(Button(Options, "GameLogout"), 2);
         Assert.False(Social.localUser.authenticated);
-        Click(Button(Server, "CallDataFromGoogleDrive"));
+        Press(Button(Server, "CallDataFromGoogleDrive"), 2);
         Assert.Equal("Google login failed.", Notice.text);
     }
 
@@ -447,8 +480,9 @@ public class ServiceJobTests : LobbyWorld
     public void LiveOpsNoticeAtStart(bool online)
     {
         if (!online) EngineHost.Settings["InternetReachability"] = "NotReachable";
-        Boot(signIn: online);
-        Assert.Equal(online, EngineHost.Log.Contains("IGAWorks: setUserId " + Player));
+        StartUp(signIn: online);
+        EngineHost.Step(2);
+        Assert.Equal(online, EngineHost.Log.Contains("IGAWorks: setUserId " + PlayerId));
         Assert.Equal(online, EngineHost.Log.Contains("IGAWorks: LiveOps.showPopUp notice"));
         EngineHost.ApplicationPause(true);
         EngineHost.ApplicationPause(false);
@@ -460,12 +494,12 @@ public class ServiceJobTests : LobbyWorld
     [Fact]
     public void BackKeyClosesThePopup()
     {
-        Boot();
-        SetUpBack popup = Go("Popup", Menu).AddComponent<SetUpBack>();
-        SetUpBack panel = Go("Panel", Menu).AddComponent<SetUpBack>();
+        Ready();
+        SetUpBack popup = Go("Popup", Lobby).AddComponent<SetUpBack>();
+        SetUpBack panel = Go("Panel", Lobby).AddComponent<SetUpBack>();
         panel.id = 1;
-        panel.a = Go("SubPanel", Menu);
-        panel.b = Go("Other", Menu, false);
+        panel.a = Go("SubPanel", Lobby);
+        panel.b = Go("Other", Lobby, false);
         EngineHost.PressKey(KeyCode.Escape);
         EngineHost.Step(2);
         Assert.False(popup.gameObject.activeSelf);
@@ -477,13 +511,16 @@ public class ServiceJobTests : LobbyWorld
     [Fact]
     public void BackKeyInTheLobby()
     {
-        Boot();
-        UserInputBackkey lobby = Go("Lobby", Menu).AddComponent<UserInputBackkey>();
-        GameObject input = Go("CouponInput", Menu), back = Go("CouponBg", Menu);
+        Ready();
+        OpenShop();
+        GameObject input = Shop.transform.GetChild(3).gameObject, back = Shop.transform.GetChild(5).gameObject;
+        input.SetActive(true);
+        back.SetActive(true);
+        UserInputBackkey lobby = Lobby.AddComponent<UserInputBackkey>();
         lobby.type = 6;
         lobby.homeExitObj = new[] { input };
         lobby.exitPanel = Options.exitPanel;
-        input.AddComponent<UIInput>().value = "ABC";
+        input.GetComponent<UIInput>().value = "ABC";
         UserInputBackkey coupon = input.AddComponent<UserInputBackkey>();
         coupon.type = 4;
         coupon.couponObj = new[] { input, back };

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// S1, S2: the start from scene 0 to a ready Main, as player/ runs it, and the save it creates or loads.
+// S1, S2: the start from scene 0 to a ready Main, as player/ runs it, and the save it creates or loads (with its coupons).
 public class StartTests : World
 {
     readonly List<string> printed = new List<string>();
@@ -41,6 +41,7 @@ public class StartTests : World
         Assert.True(File.Exists(Path.Combine(DataFolder, "veldeza_infor.gd")));
         Assert.Contains(printed, l => l.StartsWith("[host] save created: "));
         MainMenuManager.Instance.Jewelry = 120;
+        MainMenuManager.Instance.localCoupon[2] = true;
         EVNENIADataManager.instance.SaveVELDEZADataToLocal();
 
         EngineHost.Reset(DataFolder);
@@ -50,5 +51,6 @@ public class StartTests : World
 
         Assert.Contains(printed, l => l.StartsWith("[host] save loaded: "));
         Assert.Equal(120, MainMenuManager.Instance.Jewelry);
+        Assert.True(SoundManager.GetCoupon(2));   // coupons are read back where they were written
     }
 }
