@@ -1,43 +1,35 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
-// Issue 7: the data files that the language screens, the daily missions and the rewind read.
-public class LanguageDataTests : World
+// Issues 5 and 7: the data files that the language screens, the daily missions and the rewind read.
+public class LanguageDataTests : RunWorld
 {
-    sealed class Screens
-    {
-        public UILabel[] achievementTitles, achievementValues, charLabels, pauseTexts, pauseIndividual;
-        public ShopLanguageUI shop;
-    }
-
-    static UILabel[] Labels(GameObject parent, int n) => Scene.Children(parent, n, "Label").Select(g => g.AddComponent<UILabel>()).ToArray();
+    static readonly string[] Languages = { "Korean", "English", "Japanese", "ChineseSimplified", "ChineseTraditional", "Portuguese", "Spanish" };
+    static readonly string[] Personalities = { "기본", "외향", "내향", "분석", "감정" };
+    static readonly string[] PersonalityFiles = { "A", "B", "C", "E", "D" }; // Analyst is E, Emotion is D
 
     // L2, L3, L4, L6, L8: each screen fills its texts from its language's file when it is opened (OnEnable).
-    static Screens OpenScreens()
+    void OpenScreens()
     {
-        var s = new Screens();
-        GameObject ui = Scene.Go("Screens", active: false);
-        var achievements = Scene.Go("Achievements", ui).AddComponent<AchievementLanguageCtl>();
-        achievements.textObj = Scene.Children(achievements.gameObject, 48, "Row");
-        UILabel[][] rows = achievements.textObj.Select(row => Labels(row, 3)).ToArray();
-        s.achievementTitles = rows.Select(r => r[0]).ToArray();
-        s.achievementValues = rows.Select(r => r[2]).ToArray();
-        Scene.Go("Gallery", ui).AddComponent<GallaryLanguageCtl>();
-        s.shop = Scene.Go("Shop", ui).AddComponent<ShopLanguageUI>();
-        UILabel[] shopLabels = Labels(s.shop.gameObject, 3);
-        (s.shop.extraLabel, s.shop.shopPurchased, s.shop.shopPurchaseFail) = (shopLabels[0], shopLabels[1], shopLabels[2]);
-        var charTest = Scene.Go("CharTest", ui).AddComponent<CharTestLanguageUI>();
-        s.charLabels = charTest.charTextLabel = Labels(charTest.gameObject, 2);
-        var pause = Scene.Go("Pause", ui).AddComponent<PauseLanguageUI>();
-        s.pauseTexts = pause.textObj = Labels(pause.gameObject, 20);
-        s.pauseIndividual = pause.individualObj = Labels(pause.gameObject, 10);
-        ui.SetActive(true);
-        return s;
+        foreach (GameObject screen in new[] { AcGallery, AcGallery.transform.GetChild(1).gameObject, Shop, CharPanel, Server.pauseObject })
+            screen.SetActive(true);
     }
 
+    UILabel[] AchievementLabels(int index) => Menu.list_obj.Select(row => row.GetComponentsInChildren<UILabel>()[index]).ToArray();
+
+    /// <summary>RewindManager.LoadTextFromJson, which Rewind() runs first, for the personality character.</summary>
+    void LoadRewindTexts(int character)
+    {
+        PlayerStateManager.playerCharacterType = character;
+        typeof(RewindManager).GetMethod("LoadTextFromJson", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Rewind, null);
+    }
+
+    // R14 too: the rewind loads the texts of the life's personality, and every text of that personality is filled from its file.
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
@@ -48,26 +40,29 @@ public class LanguageDataTests : World
     [InlineData(6)]
     public void EveryScreenAndTheRewindLoadTheirFileInEachLanguage(int language)
     {
-        Scene.Core();
-        MainMenuManager menu = Scene.Lobby(language);
-        Screens s = OpenScreens();
-        var goals = GoalContentManager.instance;
-        goals.SettingData();
+        EngineHost.Settings["SystemLanguage"] = Languages[language];   // a first start takes the system's language
+        Ready();
+        OpenScreens();
+        Goals.SettingData();
         for (int character = 0; character < 5; character++)
         {
-            Scene.LoadRewindTexts(character);
-            string key = Scene.Personalities[character] + "_장례식_평판상_행복상_한국";
-            Assert.Equal(Scene.FileText(language + "_" + Scene.PersonalityFiles[character] + "_TEXT", key), typeof(TextManager).GetField(key).GetValue(TextManager.Ins));
+            LoadRewindTexts(character);
+            JsonElement file = JsonDocument.Parse(File.ReadAllText(Path.Combine(EngineHost.ResourcesFolder, language + "_" + PersonalityFiles[character] + "_TEXT.json"))).RootElement;
+            FieldInfo[] fields = System.Array.FindAll(typeof(TextManager).GetFields(), f => f.Name.StartsWith(Personalities[character] + "_"));
+            Assert.Equal(185, fields.Length);
+            foreach (FieldInfo field in fields)
+                Assert.Equal(file.GetProperty(field.Name).GetString(), (string)field.GetValue(TextManager.Ins));
         }
 
         Assert.DoesNotContain(EngineHost.Log, line => line.StartsWith("Error") || line.StartsWith("ERROR"));
-        UILabel[] labels = s.achievementTitles.Concat(s.achievementValues).Concat(s.charLabels).Concat(s.pauseTexts).Concat(s.pauseIndividual).ToArray();
+        UILabel[] labels = AchievementLabels(0).Concat(AchievementLabels(2)).Concat(CharPanel.GetComponent<CharTestLanguageUI>().charTextLabel)
+            .Concat(PauseTexts.textObj).Concat(PauseTexts.individualObj).ToArray();
         Assert.All(labels, l => Assert.False(string.IsNullOrEmpty(l.text)));
-        Assert.All(menu.ga_str_text.Concat(menu.shop_text_list).Concat(menu.text01_list).Concat(menu.text02_list).Concat(menu.result_text),
+        Assert.All(Menu.ga_str_text.Concat(Menu.shop_text_list).Concat(Menu.text01_list).Concat(Menu.text02_list).Concat(Menu.result_text),
             t => Assert.False(string.IsNullOrEmpty(t)));
-        Assert.True(goals.isSetting);
-        Assert.Equal(Enumerable.Range(0, 15), goals.goalContentDatas.Select(g => g.index));
-        Assert.All(goals.goalContentDatas, g => Assert.False(string.IsNullOrEmpty(g.purpose)));
+        Assert.True(Goals.isSetting);
+        Assert.Equal(Enumerable.Range(0, 15), Goals.goalContentDatas.Select(g => g.index));
+        Assert.All(Goals.goalContentDatas, g => Assert.False(string.IsNullOrEmpty(g.purpose)));
     }
 
     // L13 and R14 in Portuguese: the screens show the Portuguese files' texts (the first achievement's title is the
@@ -76,30 +71,29 @@ public class LanguageDataTests : World
     [Fact]
     public void ScreensAndTheRewindShowTheTextsOfTheChosenLanguage()
     {
-        Scene.Core();
-        Scene.Lobby(language: 5);
-        Screens s = OpenScreens();
-        PlayerObjectManager player = Scene.Player();
-        RewindManager rewind = Scene.Rewinder(player);
-        InteractionObject waterMan = Scene.Event(60086);
+        EngineHost.Settings["SystemLanguage"] = "Portuguese";
+        StartRun();
+        OpenScreens();
+        InteractionObject waterMan = Interaction(60086, 2000f);
         waterMan.isPlayerInteractive = true;
+        waterMan.isRewindObject = true;                   // met during the run and kept for the rewind
         EngineHost.Step();
         PlayerStateManager.playerCharacterType = CharacterType.Emotion;
-        PlayerStateManager.Instance.playerHappy = 0.6f;
-        rewind.stack.Push(new RewindStateStruct(0, 2, waterMan, "Adult", 0.6f, 1));
+        Life.playerHappy = 0.6f;
+        Rewind.stack.Push(new RewindStateStruct(0, 2, waterMan, "Adult", 0.6f, 1));
 
         JsonElement pause = JsonDocument.Parse(File.ReadAllText(Path.Combine(EngineHost.ResourcesFolder, "5_PAUSETEXT.json"))).RootElement;
-        Assert.Equal(pause.GetProperty("text")[3].GetString(), s.pauseTexts[3].text);
-        Assert.Equal(pause.GetProperty("individualText")[9].GetString(), s.pauseIndividual[9].text);
-        Assert.Equal("Eu devo adquirir um novo hobby?", s.achievementTitles[0].text);
+        Assert.Equal(pause.GetProperty("text")[3].GetString(), PauseTexts.textObj[3].text);
+        Assert.Equal(pause.GetProperty("individualText")[9].GetString(), PauseTexts.individualObj[9].text);
+        Assert.Equal("Eu devo adquirir um novo hobby?", AchievementLabels(0)[0].text);
 
-        rewind.Rewind();
+        Rewind.Rewind();
         EngineHost.Step();
-        waterMan.transform.position = player.transform.position;
+        waterMan.transform.position = Player.transform.position;
         EngineHost.Step();
-        Assert.True(rewind.RewindLabel.gameObject.activeSelf);
-        Assert.Equal(Scene.FileText("5_D_TEXT", "감정_회사원_물통아저씨_행복상_한국"), rewind.RewindLabel.text);
-        Assert.StartsWith("[pt]", rewind.RewindLabel.text);
+        Assert.True(Rewind.RewindLabel.gameObject.activeSelf);
+        Assert.Equal(FileText("5_D_TEXT", "감정_회사원_물통아저씨_행복상_한국"), Rewind.RewindLabel.text);
+        Assert.StartsWith("[pt]", Rewind.RewindLabel.text);
         Assert.Equal(2, waterMan.state);
         Assert.Equal(0f, Time.timeScale);
     }

@@ -12,7 +12,7 @@ using static Kit;
 public abstract class LobbyWorld : World
 {
     protected const string PlayerId = "local-player", DeviceId = "device-local-0001";
-    protected GameObject UiRoot, Prefabs, Title, TapStart, Lobby, LobbyUI, Shop, Content, Grids, GemTab, AcGallery, Walls, BabyRoom, CharPanel, Babies;
+    protected GameObject UiRoot, Prefabs, MapObj, Title, TapStart, Lobby, LobbyUI, Shop, Content, Grids, GemTab, AcGallery, Walls, BabyRoom, CharPanel, Babies;
     protected MainMenuManager Menu;
     protected MainButtonManager Buttons;
     protected ServerManager Server;
@@ -34,6 +34,7 @@ public abstract class LobbyWorld : World
     protected GDPRCtl Gdpr;
     protected UILabel Gems, Notice;            // Gems: the shop's gem label, InAppPurchaser.j_text
 
+    protected bool ready;
     protected string SavePath => Path.Combine(DataFolder, "veldeza_infor.gd");
     protected string ServerFolder => Path.Combine(DataFolder, "server");
 
@@ -70,6 +71,7 @@ public abstract class LobbyWorld : World
     /// <summary>Runs the start until the lobby's data is set up (the process popup is off).</summary>
     protected void Ready(bool signIn = true)
     {
+        ready = true;
         StartUp(signIn);
         Assert.True(EngineHost.RunUntil(() => EngineHost.Frame > 2 && !Server.ProcessPopupObj.activeSelf, 120), "the lobby's data never got ready:\n" + Errors());
         EngineHost.Step();
@@ -191,6 +193,7 @@ public abstract class LobbyWorld : World
         Game.spr_job_kind = jobIcons.Select(Sprite).ToArray();
         Life = Add<PlayerStateManager>("PlayerStateManager", s);
         Life.timeScaleTouch = Go("TimeScaleTouch", UiRoot, false);
+        Life.timeScaleTouch.AddComponent<TouchPressCtl>();
         Add<NewVariableManager>("NewVariableManager", s);
         Add<TestLiveOps>("TestLiveOps", s);
         Rewind = Add<RewindManager>("RewindManager", s);
@@ -201,7 +204,7 @@ public abstract class LobbyWorld : World
         Add<InifileParser>("InifileParser", s);
         Add<MoreMountains.NiceVibrations.NiceVibrationsDemoManager>("NiceVibrations", s);
         Add<Onestore_IapUi>("Onestore", s);
-        Add<MapObject>("Map", UiRoot);
+        MapObj = Add<MapObject>("Map", UiRoot).gameObject;
         Goals = Add<GoalContentManager>("GoalContentManager", s);
         Iap = Add<InAppPurchaser>("InAppPurchaser", s);
 

@@ -1,11 +1,13 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // P1-P2: the older map prototype (ScenesManager, VariableManager, TileMove, MapPatternManager) and its character
 // (Character, Player, Baby, LifeEvent, EventObject, ButtonManager).
-public class PrototypeTests : LifeWorld
+public class PrototypeTests : World
 {
+    GameObject uiRoot, prefabs;
     VariableManager vars;
     ScenesManager scenes;
     readonly Sprite firstSprite = new Sprite(), secondSprite = new Sprite();
@@ -39,7 +41,7 @@ public class PrototypeTests : LifeWorld
         jump.AddComponent<UIButton>();
         GameObject letter = Go("Letter_Intro", prefabs);
         letter.AddComponent<UI2DSprite>();
-        scenes = Add<ScenesManager>(uiRoot, "Scenes");
+        scenes = Add<ScenesManager>("Scenes", uiRoot);
         scenes.mapPatternManager = pattern;
         scenes.sceneEssentialObject = new[] { title, jump, letter };
     }
@@ -148,7 +150,7 @@ public class PrototypeTests : LifeWorld
         Assert.Same(uiRoot.transform, baby.transform.parent);
         Assert.Equal(-270f, baby.transform.localPosition.x);
         GameObject choice = ChoiceButton();
-        LifeEvent nurse = Add<LifeEvent>(uiRoot, "Nurse");
+        LifeEvent nurse = Add<LifeEvent>("Nurse", uiRoot);
         nurse.transform.localPosition = baby.transform.localPosition;
         nurse.gameObject.AddComponent<UI2DSprite>();
         nurse.gameObject.AddComponent<Animator>();

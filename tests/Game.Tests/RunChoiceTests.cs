@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R4 choices at events.
 public class RunChoiceTests : RunWorld
@@ -16,7 +17,7 @@ public class RunChoiceTests : RunWorld
     public void ChoosingAtAFriendWhoAcceptsMakesAFriendAndFame()
     {
         InteractionObject friend = ReachFriend();
-        EngineHost.Click(choiceButton);
+        EngineHost.Click(ChoiceButton);
         SeedNextPercent(50f, true);
         EngineHost.Step();
 
@@ -25,23 +26,23 @@ public class RunChoiceTests : RunWorld
         Assert.True(friend.childObjects[1].gameObject.activeSelf);
         Assert.False(friend.childObjects[0].gameObject.activeSelf);
         Assert.False(friend.childObjects[friend.childObjects.Length - 1].gameObject.activeSelf);
-        Assert.Equal(1f, state.fame);
-        Assert.True(skills.isFreindSkill);
-        Assert.Equal(new[] { 0 }, state.friendData.ToArray());
-        Assert.Same(friend, rewind.stack.Peek().interaction);
+        Assert.Equal(1f, Life.fame);
+        Assert.True(Skills.isFreindSkill);
+        Assert.Equal(new[] { 0 }, Life.friendData.ToArray());
+        Assert.Same(friend, Rewind.stack.Peek().interaction);
     }
 
     [Fact]
     public void AFriendWhoRefusesCountsARejectionAndNoClickMeansNoChoice()
     {
         InteractionObject friend = ReachFriend();
-        EngineHost.Click(choiceButton);
+        EngineHost.Click(ChoiceButton);
         SeedNextPercent(50f, false);
         EngineHost.Step(2);
         Assert.Equal(2, friend.state);
-        Assert.Equal(0f, state.fame);
-        Assert.False(skills.isFreindSkill);
-        Assert.Equal(1, game.friend_reject_Ac35);
+        Assert.Equal(0f, Life.fame);
+        Assert.False(Skills.isFreindSkill);
+        Assert.Equal(1, Game.friend_reject_Ac35);
 
         InteractionObject passedBy = Interaction(60010, 120f);
         EngineHost.RunSeconds(1.5f);
@@ -55,20 +56,20 @@ public class RunChoiceTests : RunWorld
         StartRun();
         InteractionObject oldMan = Interaction(60019, 120f);
         Assert.True(EngineHost.RunUntil(() => Look.isTriggerEnter, 60));
-        EngineHost.Click(choiceButton);
+        EngineHost.Click(ChoiceButton);
         SeedNextPercent(50f, true);
         EngineHost.Step(2);
 
         Assert.Equal(1, oldMan.state);
-        Assert.All(player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
-        Assert.Equal(0f, game.entireMapSpeed.x);
-        Assert.False(player.isJumpAble);
+        Assert.All(Player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
+        Assert.Equal(0f, Game.entireMapSpeed.x);
+        Assert.False(Player.isJumpAble);
 
         Assert.True(EngineHost.RunUntil(() => !oldMan.isInterActive, 60));
         EngineHost.Step();
         Assert.Equal(0, oldMan.state);
-        Assert.True(player.playerObjects[0].gameObject.activeSelf);
-        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
-        Assert.True(player.isJumpAble);
+        Assert.True(Player.playerObjects[0].gameObject.activeSelf);
+        Assert.Equal(GameStateManager.mapSpeedX_1, Game.entireMapSpeed.x);
+        Assert.True(Player.isJumpAble);
     }
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R6 adult job selection.
 public class RunJobTests : RunWorld
@@ -15,48 +16,48 @@ public class RunJobTests : RunWorld
     [Fact]
     public void TwoUnlockedJobsSpinARouletteAndTheChoiceButtonTakesTheJobShown()
     {
-        state.studentTileDoctor = 9;
-        state.studentTileBook = 9;
+        Life.studentTileDoctor = 9;
+        Life.studentTileBook = 9;
         AdultGate();
         EngineHost.Step();
         GameObject roulette = Look.transform.GetChild(7).gameObject;
         Assert.True(roulette.activeSelf);
-        Assert.Equal(0f, game.entireMapSpeed.x);
+        Assert.Equal(0f, Game.entireMapSpeed.x);
 
         EngineHost.RunSeconds(1.2f);
-        EngineHost.Click(choiceButton);
+        EngineHost.Click(ChoiceButton);
         EngineHost.Step();
 
         Assert.False(roulette.activeSelf);
-        Assert.Equal("Universe", state.playerJobName);
-        Assert.Equal(48, state.moneyIncreasement);
-        Assert.Equal("Adult", state.playerAgeState);
-        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
+        Assert.Equal("Universe", Life.playerJobName);
+        Assert.Equal(48, Life.moneyIncreasement);
+        Assert.Equal("Adult", Life.playerAgeState);
+        Assert.Equal(GameStateManager.mapSpeedX_1, Game.entireMapSpeed.x);
         EngineHost.Step();
-        Assert.True(player.playerObjects[15].gameObject.activeSelf);
+        Assert.True(Player.playerObjects[15].gameObject.activeSelf);
     }
 
     [Fact]
     public void OneUnlockedJobIsTakenAtTheGateWithoutRoulette()
     {
-        state.studentTileDrawing = 10;
+        Life.studentTileDrawing = 10;
         AdultGate();
         EngineHost.Step();
-        Assert.False(game.start_job_sellect);
-        Assert.Equal("Artist", state.playerJobName);
-        Assert.Equal(8, state.moneyIncreasement);
-        Assert.Equal("Adult", state.playerAgeState);
-        Assert.True(player.playerObjects[16].gameObject.activeSelf);
-        Assert.NotEqual(0f, game.entireMapSpeed.x);
+        Assert.False(Game.start_job_sellect);
+        Assert.Equal("Artist", Life.playerJobName);
+        Assert.Equal(8, Life.moneyIncreasement);
+        Assert.Equal("Adult", Life.playerAgeState);
+        Assert.True(Player.playerObjects[16].gameObject.activeSelf);
+        Assert.NotEqual(0f, Game.entireMapSpeed.x);
     }
 
     [Fact]
     public void JobUnlocksFollowTheStudiedSubjectsAndThePurchases()
     {
-        Assert.Equal(new[] { true, false, false, false, false, false, false, false, false }, game.JungDDa(new[] { 8, 8, 8, 8, 8 }));
-        menu.buy_State_2[32] = true;
-        menu.buy_State_2[21] = true;
-        bool[] jobs = game.JungDDa(new[] { 6, 1, 2, 9, 3 });
+        Assert.Equal(new[] { true, false, false, false, false, false, false, false, false }, Game.JungDDa(new[] { 8, 8, 8, 8, 8 }));
+        Menu.buy_State_2[32] = true;
+        Menu.buy_State_2[21] = true;
+        bool[] jobs = Game.JungDDa(new[] { 6, 1, 2, 9, 3 });
         Assert.True(jobs[4] && jobs[6] && jobs[8]);
         Assert.False(jobs[7]);
     }

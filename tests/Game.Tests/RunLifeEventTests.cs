@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R5 automatic life events on contact.
 public class RunLifeEventTests : RunWorld
@@ -12,115 +13,115 @@ public class RunLifeEventTests : RunWorld
         Assert.True(EngineHost.RunUntil(() => door.isEnter, 60));
         EngineHost.Step();
 
-        Assert.Equal("Child", state.playerAgeState);
-        Assert.True(player.playerObjects[6].gameObject.activeSelf);
-        Assert.False(player.playerObjects[0].gameObject.activeSelf);
+        Assert.Equal("Child", Life.playerAgeState);
+        Assert.True(Player.playerObjects[6].gameObject.activeSelf);
+        Assert.False(Player.playerObjects[0].gameObject.activeSelf);
         Assert.True(door.childObjects[1].gameObject.activeSelf);
         Assert.True(MiddleStatusController.instance.statusObjects[0].activeSelf);
-        Assert.Same(door, rewind.stack.Peek().interaction);
-        Assert.Equal("Baby", rewind.stack.Peek().playerAgeState);
+        Assert.Same(door, Rewind.stack.Peek().interaction);
+        Assert.Equal("Baby", Rewind.stack.Peek().playerAgeState);
     }
 
     [Fact]
     public void StudentDoorDressesThePersonalityAndOpensTheSchoolCoinsTheChildhoodEarned()
     {
-        GameObject school = map.stages[2].tilePattern[0].gameObject;
+        GameObject school = Map.stages[2].tilePattern[0].gameObject;
         var populator = school.AddComponent<SchoolTileManager>();
-        populator.friendObject = new[] { Node(prefabs, "friendA"), Node(prefabs, "friendB"), Node(prefabs, "friendC") };
+        populator.friendObject = new[] { Go("friendA", Prefabs), Go("friendB", Prefabs), Go("friendC", Prefabs) };
         populator.schoolTileObject = new GameObject[0];
-        for (int i = 0; i < 2; i++) Node(school, "friendPlace").AddComponent<FriendObject>();
+        for (int i = 0; i < 2; i++) Go("friendPlace", school).AddComponent<FriendObject>();
         var patterns = new StudentCoinPattern[8];
         for (int i = 0; i < 8; i++)
         {
             patterns[i] = Add<StudentCoinPattern>("coins" + i, school);
             patterns[i].coin = ItemPrefab(IndexManager.아이템_독서);
-            Node(patterns[i].gameObject, "place").AddComponent<ItemPosition>();
+            Go("place", patterns[i].gameObject).AddComponent<ItemPosition>();
         }
-        mainButtons.char_num = 2;
+        Buttons.char_num = 2;
         StartRun();
-        state.childTileBoot = 3;
-        state.childTileCoin = 9;
+        Life.childTileBoot = 3;
+        Life.childTileCoin = 9;
         InteractionObject door = Interaction(70001, 100f, choice: false);
         Assert.True(EngineHost.RunUntil(() => door.isEnter, 60));
         EngineHost.Step();
 
-        Assert.Equal("Student", state.playerAgeState);
-        Assert.True(player.playerObjects[9].gameObject.activeSelf);
+        Assert.Equal("Student", Life.playerAgeState);
+        Assert.True(Player.playerObjects[9].gameObject.activeSelf);
         Assert.True(MiddleStatusController.instance.statusObjects[2].activeSelf);
-        patterns = map.GetComponentsInChildren<StudentCoinPattern>(true);
+        patterns = Map.GetComponentsInChildren<StudentCoinPattern>(true);
         bool[] shown = System.Array.ConvertAll(patterns, p => p.gameObject.activeSelf);
         Assert.Equal(new[] { false, true, false, true, false, true, true, true }, shown);
-        Assert.All(map.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
+        Assert.All(Map.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
     }
 
     [Fact]
     public void BusRideCarriesTheMapToItsStopAndChargesTheFare()
     {
         StartRun();
-        var city = Node(map.gameObject, "cityTile").AddComponent<ProposeTileManager>();
-        for (int i = 0; i < 9; i++) Node(city.gameObject, "place" + i).AddComponent<AdultObjectPosition>();
+        var city = Go("cityTile", Map.gameObject).AddComponent<ProposeTileManager>();
+        for (int i = 0; i < 9; i++) Go("place" + i, city.gameObject).AddComponent<AdultObjectPosition>();
         city.objects = new InteractionObject[6];
         for (int i = 0; i < 6; i++) city.objects[i] = EventPrefab(60110 + i);
         city.busstationObject = EventPrefab(60120);
-        city.marriedObjectTreeAndBike = new[] { Node(prefabs, "tree"), Node(prefabs, "bike") };
-        state.playerAgeState = "Adult";
-        state.playerJobName = "Clerk";
-        state.money = 100;
+        city.marriedObjectTreeAndBike = new[] { Go("tree", Prefabs), Go("bike", Prefabs) };
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        Life.money = 100;
         InteractionObject bus = Interaction(60065, 100f, choice: false, states: 4);
         Assert.True(EngineHost.RunUntil(() => bus.isEnter, 60));
         EngineHost.Step();
 
-        Assert.Equal(90, state.money);
-        Assert.All(player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
+        Assert.Equal(90, Life.money);
+        Assert.All(Player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
         Assert.Same(GameUISectionRoot.instance.transform, bus.transform.parent);
         Assert.True(bus.childObjects[1].gameObject.activeSelf);
-        Assert.True(EngineHost.RunUntil(() => bus.transform.parent == map.transform, 900));
+        Assert.True(EngineHost.RunUntil(() => bus.transform.parent == Map.transform, 900));
 
-        Assert.Equal(-20822f, map.transform.localPosition.x, 0);
+        Assert.Equal(-20822f, Map.transform.localPosition.x, 0);
         Assert.True(bus.childObjects[0].gameObject.activeSelf);
         Assert.True(Look.gameObject.activeSelf);
-        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
-        Assert.Equal(3, state.isPetalsState);
+        Assert.Equal(GameStateManager.mapSpeedX_1, Game.entireMapSpeed.x);
+        Assert.Equal(3, Life.isPetalsState);
     }
 
     [Fact]
     public void MiddleAgeMakesTheSuccessfulClerkABossWithAnAchievementAndSlowlyWearsHimDown()
     {
         StartRun();
-        mainButtons.veldeza_language = 1;
-        state.playerAgeState = "Adult";
-        state.playerJobName = "Clerk";
-        state.isClerkBIgSuccess = 1;
+        Buttons.veldeza_language = 1;
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        Life.isClerkBIgSuccess = 1;
         InteractionObject gate = Interaction(60085, 100f, choice: false);
         Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
         EngineHost.Step();
 
-        Assert.Equal("Middle", state.playerAgeState);
-        Assert.True(player.playerObjects[22].gameObject.activeSelf);
-        Assert.Equal(200, state.moneyIncreasement);
-        Assert.Equal(8, player.playerActiveState);
-        Assert.True(menu.list_state[17]);
+        Assert.Equal("Middle", Life.playerAgeState);
+        Assert.True(Player.playerObjects[22].gameObject.activeSelf);
+        Assert.Equal(200, Life.moneyIncreasement);
+        Assert.Equal(8, Player.playerActiveState);
+        Assert.True(Menu.list_state[17]);
         Assert.Equal("From the bottom to the top", PopUpManager.Instance.list_str[0]);
-        Assert.Equal(1, menu.jewelryCount);
+        Assert.Equal(1, Menu.jewelryCount);
         EngineHost.RunSeconds(2.1f);
-        Assert.Equal(1f - 3 * 0.008f, state.playerHp, 3);
+        Assert.Equal(1f - 3 * 0.008f, Life.playerHp, 3);
     }
 
     [Fact]
     public void FireOnTheRoadBurnsAndFlashesTheFiremanUnlessItIsPutOut()
     {
         StartRun();
-        state.playerAgeState = "Adult";
-        state.playerJobName = "FireWorker";
-        player.playerAppearance = 56;
-        PlayerObjects fireman = player.playerObjects[56];
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "FireWorker";
+        Player.playerAppearance = 56;
+        PlayerObjects fireman = Player.playerObjects[56];
         fireman.adultFireSpr = fireman.stateAnimations[1].GetComponent<UI2DSprite>();
         fireman.adultFireSprJump = fireman.stateAnimations[2].GetComponent<UI2DSprite>();
         InteractionObject burning = Interaction(60138, 2000f);
         OnRoad("FIRSTFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
 
-        Assert.True(EngineHost.RunUntil(() => state.playerHp < 1f, 60));
-        Assert.Equal(0.92f, state.playerHp, 3);
+        Assert.True(EngineHost.RunUntil(() => Life.playerHp < 1f, 60));
+        Assert.Equal(0.92f, Life.playerHp, 3);
         Assert.Equal(Color.red, fireman.adultFireSpr.color);
         EngineHost.RunSeconds(0.4f);
         Assert.Equal(Color.white, fireman.adultFireSpr.color);
@@ -128,29 +129,29 @@ public class RunLifeEventTests : RunWorld
         burning.state = 1;
         OnRoad("SECONDFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
         EngineHost.RunSeconds(0.6f);
-        Assert.Equal(0.92f, state.playerHp, 3);
+        Assert.Equal(0.92f, Life.playerHp, 3);
     }
 
     [Fact]
     public void OldAgeGateMakesAnOldManWhoseHealthRunsDownUntilHeCanNoLongerJump()
     {
         StartRun();
-        state.playerAgeState = "Middle";
-        state.oldHouseType = 1;
+        Life.playerAgeState = "Middle";
+        Life.oldHouseType = 1;
         InteractionObject gate = Interaction(60102, 100f, choice: false);
         Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
         EngineHost.Step();
 
-        Assert.Equal("Old", state.playerAgeState);
-        Assert.True(player.playerObjects[32].gameObject.activeSelf);
-        Assert.Contains("old1_0", map.transform.GetChild(map.transform.childCount - 1).name);
+        Assert.Equal("Old", Life.playerAgeState);
+        Assert.True(Player.playerObjects[32].gameObject.activeSelf);
+        Assert.Contains("old1_0", Map.transform.GetChild(Map.transform.childCount - 1).name);
         EngineHost.RunSeconds(1f);
-        Assert.InRange(state.playerHp, 1f - 6 * 0.009f, 1f - 4 * 0.009f); // 0.009 every quarter second
+        Assert.InRange(Life.playerHp, 1f - 6 * 0.009f, 1f - 4 * 0.009f); // 0.009 every quarter second
 
-        state.playerHp = 0.01f;
+        Life.playerHp = 0.01f;
         EngineHost.RunSeconds(1f);
-        Assert.False(player.isJumpAble);
-        Assert.False(player.isSkillAble);
-        Assert.Equal(3, player.playerActiveState);
+        Assert.False(Player.isJumpAble);
+        Assert.False(Player.isSkillAble);
+        Assert.Equal(3, Player.playerActiveState);
     }
 }

@@ -1,34 +1,27 @@
 using System.Linq;
-using GooglePlayGames;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R10, R11, R16, R17: hobby choice, pause and fast-forward, the life-clear achievements, companions.
-public class RunTests : LifeWorld
+public class RunTests : RunWorld
 {
     [Fact]
     public void WalkingTheDogBringsItAlongAsACompanion()
     {
-        BuildRun();
+        StartRun();
         InteractionObject dog = Interaction(60002, 150, 4);
-        life.playerAgeState = "Child";
-        life.playerHappy = 0.5f;
+        Life.playerAgeState = "Child";
+        Life.playerHappy = 0.5f;
 
-        Assert.True(Choose(dog), Errors());
+        Assert.True(Choose(), Errors());
         Assert.True(EngineHost.RunUntil(() => dog.state == 3, 300), Errors());
 
         SubObject companion = UnityEngine.Object.FindObjectOfType<SubObjectManager>().subObjects[0];
         Assert.True(companion.gameObject.activeSelf);
-        Assert.True(life.isDogWith);
-        Assert.Equal(1, menu.list_data[30]);
-        Assert.Equal(0.54f, life.playerHappy, 3);
-    }
-
-    // A signed-in player whose achievements Play Games records.
-    void SignIn()
-    {
-        PlayGamesPlatform.Activate();
-        Social.localUser.Authenticate((bool ok) => Assert.True(ok));
+        Assert.True(Life.isDogWith);
+        Assert.Equal(1, Menu.list_data[30]);
+        Assert.Equal(0.54f, Life.playerHappy, 3);
     }
 
     static double Reported(string id)
@@ -41,55 +34,54 @@ public class RunTests : LifeWorld
     [Fact]
     public void TheEndOfARichLifeReportsTheMiserAchievementWithItsToast()
     {
-        SignIn();
-        BuildRun();
-        life.playerAgeState = "Old";
-        life.money = 6000;
-        life.playerHappy = 0.9f;
-        game.noJump_Ac36 = game.noChoice_Ac37 = game.noCoin_Ac41 = true;
+        StartRun();
+        Life.playerAgeState = "Old";
+        Life.money = 6000;
+        Life.playerHappy = 0.9f;
+        Game.noJump_Ac36 = Game.noChoice_Ac37 = Game.noCoin_Ac41 = true;
         Interaction(60110, 150, 2, false);
 
-        Assert.True(EngineHost.RunUntil(() => menu.list_state[27], 300), Errors());
-        EngineHost.Step(2);
+        Assert.True(EngineHost.RunUntil(() => Menu.list_state[27], 300), Errors());
+        EngineHost.RunSeconds(1f);            // the toast shows its text once it has opened
         Assert.Equal(100, Reported("ACHIEVEMENT_ID_27"));
-        Assert.Equal("Miser", popups.GetComponentInChildren<PopUpUiCtl>().GetComponentInChildren<UILabel>().text);
-        Assert.True(player.isPlayermapEnd);
-        Assert.False(options.GetComponent<UIButton>().enabled);
-        Assert.Equal(2, menu.jewelryCount);
-        Assert.Equal(1, game.clearCount);
+        Assert.Equal("Miser", Popups.GetComponentInChildren<PopUpUiCtl>().GetComponentInChildren<UILabel>().text);
+        Assert.True(Player.isPlayermapEnd);
+        Assert.False(Options.GetComponent<UIButton>().enabled);
+        Assert.Equal(2, Menu.jewelryCount);
+        Assert.Equal(1, Game.clearCount);
     }
 
     [Fact]
     public void AQuietLifeEarnsTheNoJumpNoChoiceNoCoinAchievementsWithoutJewels()
     {
-        SignIn();
-        BuildRun();
-        life.money = 2222;
-        life.playerHappy = 0.5f;
+        StartRun();
+        Life.money = 2222;
+        Life.playerHappy = 0.5f;
         PlayerSkillManager skills = PlayerSkillManager.instance;
         skills.activeSkillLevel = skills.friendSkillLevel = skills.familySkillLevel = 5;
         Interaction(60110, 150, 2, false);
 
-        Assert.True(EngineHost.RunUntil(() => game.clearCount == 1, 300), Errors());
+        Assert.True(EngineHost.RunUntil(() => Game.clearCount == 1, 300), Errors());
         foreach (int i in new[] { 36, 37, 41, 42, 0 })
         {
-            Assert.True(menu.list_state[i], "achievement " + i);
+            Assert.True(Menu.list_state[i], "achievement " + i);
             Assert.Equal(100, Reported("ACHIEVEMENT_ID_" + i));
         }
-        Assert.False(menu.list_state[27]);
-        Assert.False(menu.list_state[1]);
-        Assert.Equal(1, menu.list_data[1]);
-        Assert.Equal(1, menu.jewelryCount);
+        Assert.False(Menu.list_state[27]);
+        Assert.False(Menu.list_state[1]);
+        Assert.Equal(1, Menu.list_data[1]);
+        Assert.Equal(1, Menu.jewelryCount);
     }
 
-    static readonly int[] Hobbies = { 60008, 60005, 60007, 60006 };   // dance, game, exercise, fishing
+    static readonly int[] Hobbies = { 60008, 60005, 60007, 60006 };   // dance, Game, exercise, fishing
 
     // The hobby tile: four slots, filled at its Start from the four hobby prefabs.
     ChoiceHobbyManager BuildHobbyTile()
     {
-        ChoiceHobbyManager tile = Add<ChoiceHobbyManager>(map, "HobbyTile");
-        for (int i = 0; i < 4; i++) Add<EVNENIAPosition>(tile.gameObject, "Slot" + i).transform.localPosition = new Vector3(100 + 150 * i, 0, 0);
-        tile.choiceHobbyObject = Hobbies.Select(id => Interaction(id, 0, 2, true, prefabs).gameObject).ToArray();
+        ChoiceHobbyManager tile = Add<ChoiceHobbyManager>("HobbyTile", Map.gameObject);
+        tile.transform.localPosition = Road(0);
+        for (int i = 0; i < 4; i++) Add<EVNENIAPosition>("Slot" + i, tile.gameObject).transform.localPosition = new Vector3(100 + 150 * i, 0, 0);
+        tile.choiceHobbyObject = Hobbies.Select(id => EventPrefab(id, 2).gameObject).ToArray();
         return tile;
     }
 
@@ -98,42 +90,42 @@ public class RunTests : LifeWorld
     [Fact]
     public void ChoosingTheHobbyInReachTakesItAndClosesTheOtherOffers()
     {
-        BuildRun();
-        life.playerAgeState = "Student";
+        StartRun();
+        Life.playerAgeState = "Student";
         ChoiceHobbyManager tile = BuildHobbyTile();
         EngineHost.Step();
         InteractionObject[] offered = tile.GetComponentsInChildren<InteractionObject>();
         Assert.Equal(3, offered.Length);
         Assert.DoesNotContain(offered, o => o.interactionID == Hobbies[3]);
 
-        Assert.True(Choose(offered[0]), Errors());
-        Assert.Equal(HobbyOf(offered[0]), life.playerHobby);
-        Assert.Equal(life.playerHobby, PlayerSkillManager.instance.playerHobby);
+        Assert.True(Choose(), Errors());
+        Assert.Equal(HobbyOf(offered[0]), Life.playerHobby);
+        Assert.Equal(Life.playerHobby, PlayerSkillManager.instance.playerHobby);
         Assert.True(PlayerSkillManager.instance.isActiveSkill);
-        Assert.Equal(1, menu.list_data[19]);
+        Assert.Equal(1, Menu.list_data[19]);
         EngineHost.Step();
         Assert.All(offered, o => Assert.False(o.transform.GetChild(o.transform.childCount - 1).gameObject.activeSelf));
 
-        Assert.True(EngineHost.RunUntil(() => !Body.isGetSkill, 300));
-        Assert.Equal(GameStateManager.mapSpeedX_1, game.entireMapSpeed.x);
-        Assert.True(player.isJumpAble);
+        Assert.True(EngineHost.RunUntil(() => !Look.isGetSkill, 300));
+        Assert.Equal(GameStateManager.mapSpeedX_1, Game.entireMapSpeed.x);
+        Assert.True(Player.isJumpAble);
     }
 
     [Fact]
     public void AfterTheNewHobbyAchievementAllFourAreOfferedAndAFourthNewOneMakesTheTalented()
     {
-        BuildRun();
-        menu.list_state[0] = true;
-        menu.list_data[19] = 3;
+        StartRun();
+        Menu.list_state[0] = true;
+        Menu.list_data[19] = 3;
         ChoiceHobbyManager tile = BuildHobbyTile();
         EngineHost.Step();
         InteractionObject[] offered = tile.GetComponentsInChildren<InteractionObject>();
         Assert.Equal(4, offered.Length);
 
-        Assert.True(Choose(offered[0]), Errors());
-        Assert.True(menu.list_state[19]);
-        Assert.Equal(1, menu.jewelryCount);
-        Assert.Equal("Talented in everything", popups.list_str[0]);
+        Assert.True(Choose(), Errors());
+        Assert.True(Menu.list_state[19]);
+        Assert.Equal(1, Menu.jewelryCount);
+        Assert.Equal("Talented in everything", Popups.list_str[0]);
         EngineHost.Step();
         Assert.All(offered, o => Assert.False(o.isChoiceActive));
     }
@@ -141,35 +133,33 @@ public class RunTests : LifeWorld
     [Fact]
     public void ThePauseButtonFreezesTheRunUntilThePauseScreenCloses()
     {
-        BuildRun();
-        var click = new EventDelegate(options, "Option_Button");
-        click.parameters[0] = new EventDelegate.Parameter { value = Go("OptionPanel", uiRoot, false) };
-        options.GetComponent<UIButton>().onClick.Add(click);
+        StartRun();
+        Wire(Options.gameObject, Options, "Option_Button", Server.pauseObject);
         EngineHost.Step(5);
 
-        EngineHost.Click(options.gameObject);
+        EngineHost.Click(Options.gameObject);
         EngineHost.Step();
-        Assert.True(options.gameDoingPauseUI.activeSelf);
-        Assert.True(options.isGamePause);
-        Assert.Equal(5, game.gameState);
-        Assert.Equal(RigidbodyConstraints2D.FreezeRotation, player.GetComponent<Rigidbody2D>().constraints);
-        float x = map.transform.position.x;
+        Assert.True(Options.gameDoingPauseUI.activeSelf);
+        Assert.True(Options.isGamePause);
+        Assert.Equal(5, Game.gameState);
+        Assert.Equal(RigidbodyConstraints2D.FreezeRotation, Player.GetComponent<Rigidbody2D>().constraints);
+        float x = Map.transform.position.x;
         EngineHost.Step(30);
-        Assert.Equal(x, map.transform.position.x);
+        Assert.Equal(x, Map.transform.position.x);
 
-        options.OffActiveGameDoingPause();
+        Options.OffActiveGameDoingPause();
         EngineHost.Step(2);
-        Assert.False(options.isGamePause);
-        Assert.Equal(2, game.gameState);
-        Assert.True(map.transform.position.x < x);
+        Assert.False(Options.isGamePause);
+        Assert.Equal(2, Game.gameState);
+        Assert.True(Map.transform.position.x < x);
     }
 
     [Fact]
     public void HoldingTheScreenFastForwardsWithTheCouponButNotDuringTheRewind()
     {
-        BuildRun();
-        TouchPressCtl touch = life.timeScaleTouch.AddComponent<TouchPressCtl>();
-        menu.localCoupon[0] = true;
+        StartRun();
+        TouchPressCtl touch = Life.timeScaleTouch.GetComponent<TouchPressCtl>();
+        Menu.localCoupon[0] = true;
         EngineHost.Step();
 
         touch.OnPressedTouchSection();
@@ -179,28 +169,41 @@ public class RunTests : LifeWorld
         EngineHost.Step();
         Assert.Equal(1f, Time.timeScale);
 
-        rewind.Rewind();
+        Rewind.Rewind();
         touch.OnPressedTouchSection();
         EngineHost.Step();
-        Assert.Equal(0, player.playStyle);
+        Assert.Equal(0, Player.playStyle);
         Assert.Equal(3f, Time.timeScale);
     }
 
+    // The HUD: the hp and happiness bars follow the life frame by frame, the money and gem counters catch up with their values.
     [Fact]
-    public void TheMoneyAndGemCountersCatchUpWithTheirValues()
+    public void TheHudBarsAndCountersFollowTheirValues()
     {
-        BuildRun();
-        UILabel money = Add<UILabel>(uiRoot, "Money");
+        StartRun();
+        UILabel money = Add<UILabel>("Money", UiRoot);
         money.gameObject.AddComponent<MoneyControll>();
-        UILabel gems = Add<UILabel>(uiRoot, "Gems");
+        UILabel gems = Add<UILabel>("Gems", UiRoot);
         gems.gameObject.AddComponent<CashControll>();
+        UI2DSprite hp = Add<UI2DSprite>("Hp", UiRoot);
+        hp.gameObject.AddComponent<HpControll>();
+        UI2DSprite happy = Add<UI2DSprite>("Happy", UiRoot);
+        happy.gameObject.AddComponent<HappyControll>();
         EngineHost.Step();
 
-        life.money = 120;
-        menu.Jewelry = 35;
+        Life.money = 120;
+        Menu.Jewelry = 35;
+        Life.playerHp = 0.7f;
+        Life.playerHappy = 0.4f;
         EngineHost.Step(10);
         Assert.Equal("120", money.text);
         Assert.Equal("35", gems.text);
         Assert.Equal(24, money.fontSize);
+        Assert.Equal(0.7f, hp.fillAmount, 3);
+        Assert.Equal(0.4f, happy.fillAmount, 3);
+
+        Life.playerHp = 0.25f;
+        EngineHost.Step();
+        Assert.Equal(0.25f, hp.fillAmount, 3);
     }
 }
