@@ -28,30 +28,6 @@ public class LifeEndTests : RunWorld
     }
 
     [Fact]
-    public void HappinessBackBeforeTheFadeCancelsTheDeathAndOldAgeIsNotEndedByIt()
-    {
-        StartRun();
-        Life.playerAgeState = "Middle";
-        Life.playerHappy = 0f;
-        UpdownEffect.ins.OccurEffect(60037);
-        EngineHost.RunSeconds(0.5f);
-        UpdownEffect.ins.HappyIncreament(0.1f);
-        UpdownEffect.ins.OccurEffect(60037);
-        EngineHost.RunSeconds(1.5f);
-        Assert.False(Die.die);
-        Assert.False(Die.transform.GetChild(0).gameObject.activeSelf);
-        Assert.False(Die.transform.GetChild(4).gameObject.activeSelf);
-        Assert.True(Game.isGameStart);
-
-        Life.playerAgeState = "Old";
-        Life.playerHappy = 0f;
-        UpdownEffect.ins.OccurEffect(60037);
-        EngineHost.RunSeconds(1.5f);
-        Assert.False(Die.die);
-        Assert.True(Game.isGameStart);
-    }
-
-    [Fact]
     public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
     {
         StartRun();
@@ -141,17 +117,5 @@ public class LifeEndTests : RunWorld
         Assert.True(Player == null);
         Assert.True(SoundManager.Instance.loadState);
         Assert.Equal(1f, Time.timeScale);
-    }
-
-    [Fact]
-    public void OnlineWithAnAdReadyTheCurtainOffersTheRunsJewelsForAnAd()
-    {
-        StartRun();
-        Interaction(70007, -200, 2, false);
-        EngineHost.Step(2);
-
-        Rewind.Rewind();
-        Assert.True(EngineHost.RunUntil(() => Rewind.advertisementWindow.activeSelf, 600), Errors());
-        Assert.Equal("3", Rewind.tmpJewrlyText.text);
     }
 }

@@ -248,10 +248,8 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L8_RestartReloadsMainPastTheTitleExitQuitsAndLoadAsks()
+    public void L8_LoadAsksASecondMuteUnmutesAndExitQuits()
     {
-        bool rebuilt = false;
-        EngineHost.RegisterScene(2, "Main", () => rebuilt = true);
         Ready();
         EnterLobby();
         Press(Button(Options, "Load_Button"));
@@ -262,12 +260,6 @@ public class LobbyRuleTests : LobbyWorld
         Assert.False(Options.checkingBox.activeSelf);
         Press(Button(Options, "GameExit_Button"));
         Assert.True(EngineHost.QuitRequested);
-
-        Buttons.noInterstitialAd = true;
-        Press(Button(Options, "Restart_Button"));
-        Assert.True(EngineHost.RunUntil(() => rebuilt, 60));
-        Assert.True(SoundManager.Instance.loadState);
-        Assert.True(Menu == null);
     }
 
     [Fact]

@@ -29,7 +29,7 @@ public class RunStatTests : RunWorld
     }
 
     [Fact]
-    public void UnhappinessAtZeroStartsDyingAndCheeringUpCallsItOffButAStudentNeverSinksThatLow()
+    public void UnhappinessAtZeroStartsDyingAndCheeringUpCallsItOffButAStudentOrAnOldLifeNeverEndsThatWay()
     {
         Adult();
         Life.playerHappy = 0.02f;
@@ -43,6 +43,9 @@ public class RunStatTests : RunWorld
         Assert.True(EngineHost.RunUntil(() => !Die.die, 30));
         Assert.False(Die.transform.GetChild(0).gameObject.activeSelf);
         Assert.Equal(0.02f, Life.playerHappy, 3);
+        EngineHost.RunSeconds(1.5f);
+        Assert.False(Die.transform.GetChild(4).gameObject.activeSelf);
+        Assert.True(Game.isGameStart);
 
         Life.playerAgeState = "Student";
         Life.playerHappy = 0.09f;
@@ -50,6 +53,13 @@ public class RunStatTests : RunWorld
         Assert.True(EngineHost.RunUntil(() => Life.studentTileBook == 1, 60));
         Assert.Equal(0.08f, Life.playerHappy, 3);
         Assert.False(Die.die);
+
+        Life.playerAgeState = "Old";          // nor is an old life ended by unhappiness
+        Life.playerHappy = 0f;
+        UpdownEffect.ins.OccurEffect(60037);
+        EngineHost.RunSeconds(1.5f);
+        Assert.False(Die.die);
+        Assert.True(Game.isGameStart);
     }
 
     [Fact]

@@ -305,8 +305,8 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S7: restart from the pause menu backs up, shows an interstitial and reloads Main when it closes;
-    // with ads removed it reloads at once.
+    // S7 and L8: restart from the pause menu backs up, shows an interstitial and reloads Main when it closes, past
+    // the title; with ads removed it reloads at once.
     [Theory]
     [InlineData(false, 1)]
     [InlineData(true, 0)]
@@ -323,6 +323,8 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(9, (int)Backup(PlayerId)["jewelry"]);
         Assert.Equal(shown, EngineHost.Log.Count(l => l.StartsWith("AdMob: showing interstitial")));
         Assert.True(EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 100));
+        Assert.True(SoundManager.Instance.loadState);
+        Assert.True(Menu == null);
     }
 
     // S8: the gem shop's packs are bought at the store: unpaid (the default) nothing is granted; paid, each pack
