@@ -162,9 +162,7 @@ public class LobbyJobTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        GameObject panel = Go("SharePanel", Go("ShareMenu", Lobby), false);
-        panel.transform.parent.gameObject.AddComponent<UI2DSprite>();
-        panel.AddComponent<MenuShareLanguageUI>().label = Label("Text", panel);
+        GameObject panel = SharePanel;
         int gems = Menu.Jewelry;
         Press(Button(Buttons, "Share_Button", panel));
         Assert.True(panel.activeSelf);
@@ -304,9 +302,7 @@ public class LobbyJobTests : LobbyWorld
         Ready();
         Assert.Equal(2, Buttons.veldeza_language);
         EnterLobby();
-        SingleTextManager single = Go("Single", Lobby, false).AddComponent<SingleTextManager>();
-        single.texts = new[] { "ko", "en", "ja", "zh-Hans", "zh-Hant", "pt", "es" };
-        single.text = Label("Text", single.gameObject);
+        SingleTextManager single = SingleText;
         single.gameObject.SetActive(true);
         Assert.Equal("ja", single.text.text);
         OpenShop();

@@ -232,7 +232,7 @@ public class LobbyRuleTests : LobbyWorld
         EngineHost.Settings["SystemLanguage"] = "Japanese";
         Ready();
         EnterLobby();
-        GameObject panel = Go("SharePanel", Go("ShareMenu", Lobby), false);
+        GameObject panel = SharePanel;
         int gems = Menu.Jewelry;
         Press(Button(Buttons, "Share_Button", panel));
         Press(Button(Buttons, "Share_No", panel));
@@ -240,7 +240,6 @@ public class LobbyRuleTests : LobbyWorld
         EngineHost.RunSeconds(6);
         Assert.Equal(gems, Menu.Jewelry);
         Assert.Empty(EngineHost.OpenedUrls);
-        panel.transform.parent.gameObject.AddComponent<UI2DSprite>();
         Press(Button(Buttons, "Share_Yes", panel));
         Assert.StartsWith("https://microblog.example/intent/tweet", EngineHost.OpenedUrls.Single());
         EngineHost.RunSeconds(5.1f);
@@ -317,9 +316,7 @@ public class LobbyRuleTests : LobbyWorld
         Ready();
         EnterLobby();
         PauseLanguageUI pause = PauseTexts;
-        SingleTextManager single = Go("Single", Lobby, false).AddComponent<SingleTextManager>();
-        single.texts = new[] { "ko", "en", "ja", "zh-Hans", "zh-Hant", "pt", "es" };
-        single.text = Label("Text", single.gameObject);
+        SingleTextManager single = SingleText;
         GameObject[] screens = { pause.gameObject, single.gameObject, CharPanel, AcGallery };
         void Reopen() { foreach (GameObject s in screens) { s.SetActive(false); s.SetActive(true); } }
 

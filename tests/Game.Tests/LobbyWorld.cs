@@ -12,7 +12,7 @@ using static Kit;
 public abstract class LobbyWorld : World
 {
     protected const string PlayerId = "local-player", DeviceId = "device-local-0001";
-    protected GameObject UiRoot, Prefabs, MapObj, Title, TapStart, Lobby, LobbyUI, Shop, Content, Grids, GemTab, AcGallery, Walls, BabyRoom, CharPanel, Babies;
+    protected GameObject UiRoot, Prefabs, MapObj, Title, TapStart, Lobby, LobbyUI, Shop, Content, Grids, GemTab, AcGallery, Walls, BabyRoom, CharPanel, Babies, SharePanel;
     protected MainMenuManager Menu;
     protected MainButtonManager Buttons;
     protected ServerManager Server;
@@ -27,6 +27,7 @@ public abstract class LobbyWorld : World
     protected DailyMissionCtl Daily;
     protected OptionButtonManager Options;
     protected PauseLanguageUI PauseTexts;
+    protected SingleTextManager SingleText;
     protected DogCtl Dogs;
     protected RewindManager Rewind;
     protected GoogleAdMobManager AdMob;
@@ -368,8 +369,14 @@ public abstract class LobbyWorld : World
             c.archievementText = Label("Count", c.gameObject);
             return c;
         }).ToArray();
-        Buttons.ShareMenuOffCtl = Add<ShareMenuOffCtl>("ShareMenu", Lobby);
+        Buttons.ShareMenuOffCtl = Add<ShareMenuOffCtl>("ShareMenu", Lobby);   // the share button with its badge and panel
+        Buttons.ShareMenuOffCtl.gameObject.AddComponent<UI2DSprite>();
         Buttons.ShareMenuOffCtl.target = Go("ShareBadge", Buttons.ShareMenuOffCtl.gameObject);
+        SharePanel = Go("SharePanel", Buttons.ShareMenuOffCtl.gameObject, false);
+        SharePanel.AddComponent<MenuShareLanguageUI>().label = Label("Text", SharePanel);
+        SingleText = Add<SingleTextManager>("SingleText", Lobby, false);
+        SingleText.texts = new[] { "ko", "en", "ja", "zh-Hans", "zh-Hant", "pt", "es" };
+        SingleText.text = Label("Text", SingleText.gameObject);
     }
 
     // Shop (Lobby child 4): 0 content: 0 grids (All, Character, Job, Place, Etc), 1, 2 buy popup (0 ask, 1 too few gems, 2 bought),
