@@ -5,21 +5,13 @@ using static Kit;
 // R6 adult job selection.
 public class RunJobTests : RunWorld
 {
-    InteractionObject AdultGate()
-    {
-        StartRun();
-        InteractionObject gate = Interaction(70004, 100f, choice: false);
-        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
-        return gate;
-    }
-
     [Fact]
     public void TwoUnlockedJobsSpinARouletteAndTheChoiceButtonTakesTheJobShown()
     {
         Life.studentTileDoctor = 9;
         Life.studentTileBook = 9;
-        AdultGate();
-        EngineHost.Step();
+        StartRun();
+        Meet(70004);
         GameObject roulette = Look.transform.GetChild(7).gameObject;
         Assert.True(roulette.activeSelf);
         Assert.Equal(0f, Game.entireMapSpeed.x);
@@ -41,8 +33,8 @@ public class RunJobTests : RunWorld
     public void OneUnlockedJobIsTakenAtTheGateWithoutRoulette()
     {
         Life.studentTileDrawing = 10;
-        AdultGate();
-        EngineHost.Step();
+        StartRun();
+        Meet(70004);
         Assert.False(Game.start_job_sellect);
         Assert.Equal("Artist", Life.playerJobName);
         Assert.Equal(8, Life.moneyIncreasement);

@@ -9,9 +9,7 @@ public class RunLifeEventTests : RunWorld
     public void BabyWalkingThroughTheDoorGrowsIntoAChild()
     {
         StartRun();
-        InteractionObject door = Interaction(70000, 100f, choice: false);
-        Assert.True(EngineHost.RunUntil(() => door.isEnter, 60));
-        EngineHost.Step();
+        InteractionObject door = Meet(70000);
 
         Assert.Equal("Child", Life.playerAgeState);
         Assert.True(Player.playerObjects[6].gameObject.activeSelf);
@@ -41,9 +39,7 @@ public class RunLifeEventTests : RunWorld
         StartRun();
         Life.childTileBoot = 3;
         Life.childTileCoin = 9;
-        InteractionObject door = Interaction(70001, 100f, choice: false);
-        Assert.True(EngineHost.RunUntil(() => door.isEnter, 60));
-        EngineHost.Step();
+        Meet(70001);
 
         Assert.Equal("Student", Life.playerAgeState);
         Assert.True(Player.playerObjects[9].gameObject.activeSelf);
@@ -67,9 +63,7 @@ public class RunLifeEventTests : RunWorld
         Life.playerAgeState = "Adult";
         Life.playerJobName = "Clerk";
         Life.money = 100;
-        InteractionObject bus = Interaction(60065, 100f, choice: false, states: 4);
-        Assert.True(EngineHost.RunUntil(() => bus.isEnter, 60));
-        EngineHost.Step();
+        InteractionObject bus = Meet(60065, 4);
 
         Assert.Equal(90, Life.money);
         Assert.All(Player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
@@ -92,9 +86,7 @@ public class RunLifeEventTests : RunWorld
         Life.playerAgeState = "Adult";
         Life.playerJobName = "Clerk";
         Life.isClerkBIgSuccess = 1;
-        InteractionObject gate = Interaction(60085, 100f, choice: false);
-        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
-        EngineHost.Step();
+        Meet(60085);
 
         Assert.Equal("Middle", Life.playerAgeState);
         Assert.True(Player.playerObjects[22].gameObject.activeSelf);
@@ -138,9 +130,7 @@ public class RunLifeEventTests : RunWorld
         StartRun();
         Life.playerAgeState = "Middle";
         Life.oldHouseType = 1;
-        InteractionObject gate = Interaction(60102, 100f, choice: false);
-        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
-        EngineHost.Step();
+        Meet(60102);
 
         Assert.Equal("Old", Life.playerAgeState);
         Assert.True(Player.playerObjects[32].gameObject.activeSelf);

@@ -52,9 +52,7 @@ public class RunStartTests : RunWorld
         Assert.False(bridge.tiles[1].gameObject.activeSelf);
 
         Life.studentTileDoctor = 9;
-        InteractionObject gate = Interaction(70004, 100f, choice: false);
-        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
-        EngineHost.Step();
+        Meet(70004);
 
         Assert.Equal("Adult", Life.playerAgeState);
         Assert.Equal(9, Map.transform.childCount); // the nursery, five stages, the gate, the job stage, the city

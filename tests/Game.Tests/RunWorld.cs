@@ -68,6 +68,15 @@ public abstract class RunWorld : LobbyWorld
     /// <summary>An event object as the map's tiles hold it: named by its id, its state sprites, a choice mark last.</summary>
     protected InteractionObject Interaction(int id, float distance, int states = 3, bool choice = true) => EventObject(OnRoad(id + "_event", distance), choice, states);
 
+    /// <summary>An automatic event (no choice) on the road ahead, met: runs until the player enters it, and a frame more.</summary>
+    protected InteractionObject Meet(int id, int states = 3)
+    {
+        InteractionObject gate = Interaction(id, 100f, states, choice: false);
+        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
+        EngineHost.Step();
+        return gate;
+    }
+
     /// <summary>An event prefab: the same object, off the map, for the tiles' populators to copy.</summary>
     protected InteractionObject EventPrefab(int id, int states = 3)
     {
