@@ -1,60 +1,14 @@
-// The tests' small helpers (used with `using static Kit;`): objects with blank placeholder art, buttons wired as the
-// scene wires them, clicks, the data files and the log.
+// The tests' own small helpers (used with `using static Kit;`, beside the start's SceneKit): a button of its own, clicks,
+// the data files, the log and the next random draw.
 using System.IO;
-using System.Linq;
 using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
 static class Kit
 {
-    /// <summary>A new object under parent (keeping the parent's frame, as a scene child does).</summary>
-    public static GameObject Go(string name, GameObject parent = null, bool active = true)
-    {
-        var go = new GameObject(name);
-        if (!active) go.SetActive(false);
-        if (parent != null) go.transform.SetParent(parent.transform, false);
-        return go;
-    }
-
-    public static T Add<T>(string name, GameObject parent = null, bool active = true) where T : Component => Go(name, parent, active).AddComponent<T>();
-
-    public static UILabel Label(string name, GameObject parent, string text = "")
-    {
-        UILabel l = Add<UILabel>(name, parent);
-        l.text = text;
-        return l;
-    }
-
-    /// <summary>n children named prefix0..prefix(n-1).</summary>
-    public static GameObject[] Many(string prefix, GameObject parent, int n, bool active = true) =>
-        Enumerable.Range(0, n).Select(i => Go(prefix + i, parent, active)).ToArray();
-
-    public static Sprite Sprite(string name) => new Sprite { name = name };
-    public static Sprite[] Sprites(string prefix, int n) => Enumerable.Range(0, n).Select(i => Sprite(prefix + i)).ToArray();
-
-    /// <summary>A sprite animation of blank frames at 10 frames a second.</summary>
-    public static UI2DSpriteAnimation Anim(string name, GameObject parent, int frames = 4, bool loop = true, bool active = true)
-    {
-        var anim = Add<UI2DSpriteAnimation>(name, parent, active);
-        anim.gameObject.AddComponent<UI2DSprite>();
-        anim.frames = Sprites(name, frames);
-        anim.framesPerSecond = 10;
-        anim.loop = loop;
-        return anim;
-    }
-
-    /// <summary>Gives go a UIButton whose onClick calls target.method with args, as the scene's buttons do.</summary>
-    public static GameObject Wire(GameObject go, MonoBehaviour target, string method, params object[] args)
-    {
-        var d = new EventDelegate(target, method);
-        for (int i = 0; i < args.Length; i++) d.parameters[i].value = args[i];
-        (go.GetComponent<UIButton>() ?? go.AddComponent<UIButton>()).onClick.Add(d);
-        return go;
-    }
-
     /// <summary>A button of its own whose click calls target.method with args.</summary>
-    public static GameObject Button(MonoBehaviour target, string method, params object[] args) => Wire(new GameObject(method), target, method, args);
+    public static GameObject Button(MonoBehaviour target, string method, params object[] args) => SceneKit.Wire(new GameObject(method), target, method, args);
 
     /// <summary>Clicks the object and runs frames, as a tap on the button does.</summary>
     public static void Press(GameObject button, int frames = 1)

@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
+using static SceneKit;
 
 // The lobby jobs L1-L13, each called the way its button, tap or message calls it on the lobby built by LobbyKit.
 public class LobbyJobTests : LobbyWorld

@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
+using static SceneKit;
 
 // The rules, branches and error paths the lobby jobs rest on.
 public class LobbyRuleTests : LobbyWorld

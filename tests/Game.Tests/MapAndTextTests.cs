@@ -56,9 +56,9 @@ public class MapAndTextTests : RunWorld
     public void MapBuilderPicksEachStagesTileByPattern()
     {
         Ready();
-        Map.stages = new[] { Stage("BabyP", 6, 100, 1), Stage("ChildP", 1, 200, 1), Stage("SchoolP", 3, 300, 1), Stage("StudentP", 1, 400, 1), Stage("BridgeP", 9, 500, 1) };
-        Map.oldMapStages = new[] { Stage("Old0P", 4, 10, 1), Stage("Old1P", 4, 20, 1), Stage("Old2P", 4, 30, 1) };
-        Map.deadMapStage = Stage("DeadP", 3, 40, 1);
+        Map.stages = new[] { Main.Stage("BabyP", 6, 100, 1), Main.Stage("ChildP", 1, 200, 1), Main.Stage("SchoolP", 3, 300, 1), Main.Stage("StudentP", 1, 400, 1), Main.Stage("BridgeP", 9, 500, 1) };
+        Map.oldMapStages = new[] { Main.Stage("Old0P", 4, 10, 1), Main.Stage("Old1P", 4, 20, 1), Main.Stage("Old2P", 4, 30, 1) };
+        Map.deadMapStage = Main.Stage("DeadP", 3, 40, 1);
         Game.mapKind = 3;
         Menu.buy_State_2[34] = true; // Seoul
 

@@ -1,7 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
-using static Kit;
+using static SceneKit;
 
 // P1-P2: the older map prototype (ScenesManager, VariableManager, TileMove, MapPatternManager) and its character
 // (Character, Player, Baby, LifeEvent, EventObject, ButtonManager).

@@ -1,6 +1,6 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
+using static SceneKit;
 
 // R7 coins and gems.
 public class RunItemTests : RunWorld

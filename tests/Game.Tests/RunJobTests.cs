@@ -1,6 +1,5 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
 
 // R6 adult job selection.
 public class RunJobTests : RunWorld

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
 
 // R3 jump and landing.
 public class RunJumpTests : RunWorld

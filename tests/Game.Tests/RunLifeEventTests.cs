@@ -1,6 +1,6 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
+using static SceneKit;
 
 // R5 automatic life events on contact.
 public class RunLifeEventTests : RunWorld

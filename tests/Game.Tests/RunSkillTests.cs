@@ -1,6 +1,5 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
 
 // R9 skills with cooldown.
 public class RunSkillTests : RunWorld

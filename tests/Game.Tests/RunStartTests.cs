@@ -1,6 +1,5 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
 
 // R1 start a run, R2 map scroll and extension per life stage.
 public class RunStartTests : RunWorld

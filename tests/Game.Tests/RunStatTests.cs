@@ -1,6 +1,5 @@
 using UnityEngine;
 using Xunit;
-using static Kit;
 
 // R8 stat changes and death checks.
 public class RunStatTests : RunWorld

@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
+using static SceneKit;
 
 // R10, R11, R16, R17: hobby choice, pause and fast-forward, the life-clear achievements, companions.
 public class RunTests : RunWorld

@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 using static Kit;
+using static SceneKit;
 
 public class ServiceJobTests : LobbyWorld
 {

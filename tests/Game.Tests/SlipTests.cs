@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 using static Kit;
+using static SceneKit;
 
 // Slips of the first commit in the run, the ending and the lobby (issue 8).
 public class SlipTests : RunWorld
