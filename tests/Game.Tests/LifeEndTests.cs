@@ -5,6 +5,7 @@ using static Kit;
 // R12-R15: early death, the old-age ending, the rewind of the life with its texts, the end of the run and the restart.
 public class LifeEndTests : RunWorld
 {
+    // R12, early death.
     [Fact]
     public void HappinessAtZeroEndsTheLifeAndSavesTheRunsJewels()
     {
@@ -27,6 +28,7 @@ public class LifeEndTests : RunWorld
         Assert.Equal(25, Saved().jewelry);
     }
 
+    // R13, the old-age ending.
     [Fact]
     public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
     {
@@ -54,6 +56,7 @@ public class LifeEndTests : RunWorld
         Assert.True(Ending.ga_Obj.transform.GetChild(7).gameObject.activeSelf);
     }
 
+    // R14, the rewind of the life with its texts.
     [Fact]
     public void TheRewindStopsAtTheEventThePlayerPlayedWithItsTextUntilATap()
     {
@@ -79,6 +82,7 @@ public class LifeEndTests : RunWorld
         Assert.Equal(GameStateManager.mapSpeedX_Rewind, Game.entireMapSpeed.x);
     }
 
+    // R14, the rewind of the life with its texts.
     [Fact]
     public void TheRewindTellsAChoiceThePlayerMadeAndPassesTheOnesHeLeft()
     {
@@ -99,6 +103,7 @@ public class LifeEndTests : RunWorld
         Assert.Equal(0, hobby.state);
     }
 
+    // R15, the end of the run and the restart.
     [Fact]
     public void TheRewindsLastGateClosesTheCurtainAndReloadsMain()
     {

@@ -7,6 +7,7 @@ using static SceneKit;
 // R10, R11, R16, R17: hobby choice, pause and fast-forward, the life-clear achievements, companions.
 public class RunTests : RunWorld
 {
+    // R17, companions.
     [Fact]
     public void WalkingTheDogBringsItAlongAsACompanion()
     {
@@ -32,6 +33,7 @@ public class RunTests : RunWorld
         return progress;
     }
 
+    // R16, the life-clear achievements.
     [Fact]
     public void TheEndOfARichLifeReportsTheMiserAchievementWithItsToast()
     {
@@ -52,6 +54,7 @@ public class RunTests : RunWorld
         Assert.Equal(1, Game.clearCount);
     }
 
+    // R16, the life-clear achievements.
     [Fact]
     public void AQuietLifeEarnsTheNoJumpNoChoiceNoCoinAchievementsWithoutJewels()
     {
@@ -74,7 +77,7 @@ public class RunTests : RunWorld
         Assert.Equal(1, Menu.jewelryCount);
     }
 
-    static readonly int[] Hobbies = { 60008, 60005, 60007, 60006 };   // dance, Game, exercise, fishing
+    static readonly int[] Hobbies = { 60008, 60005, 60007, 60006 };   // dance, game, exercise, fishing
 
     // The hobby tile: four slots, filled at its Start from the four hobby prefabs.
     ChoiceHobbyManager BuildHobbyTile()
@@ -88,6 +91,7 @@ public class RunTests : RunWorld
 
     static int HobbyOf(InteractionObject o) => System.Array.IndexOf(Hobbies, o.interactionID) switch { 0 => 1, 1 => 2, 2 => 3, _ => 4 };
 
+    // R10, hobby choice.
     [Fact]
     public void ChoosingTheHobbyInReachTakesItAndClosesTheOtherOffers()
     {
@@ -112,6 +116,7 @@ public class RunTests : RunWorld
         Assert.True(Player.isJumpAble);
     }
 
+    // R10, hobby choice.
     [Fact]
     public void AfterTheNewHobbyAchievementAllFourAreOfferedAndAFourthNewOneMakesTheTalented()
     {
@@ -131,6 +136,7 @@ public class RunTests : RunWorld
         Assert.All(offered, o => Assert.False(o.isChoiceActive));
     }
 
+    // R11, pause during a run.
     [Fact]
     public void ThePauseButtonFreezesTheRunUntilThePauseScreenCloses()
     {
@@ -155,6 +161,7 @@ public class RunTests : RunWorld
         Assert.True(Map.transform.position.x < x);
     }
 
+    // R11, fast-forward during a run.
     [Fact]
     public void HoldingTheScreenFastForwardsWithTheCouponButNotDuringTheRewind()
     {
