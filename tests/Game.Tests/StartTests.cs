@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
@@ -40,6 +41,8 @@ public class StartTests : World
         Assert.True(Host.Boot());
         Assert.True(File.Exists(Path.Combine(DataFolder, "veldeza_infor.gd")));
         Assert.Contains(printed, l => l.StartsWith("[host] save created: "));
+        using (FileStream f = File.OpenRead(Path.Combine(DataFolder, "veldeza_infor.gd")))   // the first save is the signed-in user's
+            Assert.Equal(signIn ? "local-player" : "noId", JsonUtility.FromJson<VELDEZADataClass>((string)new BinaryFormatter().Deserialize(f)).userId);
         MainMenuManager.Instance.Jewelry = 120;
         MainMenuManager.Instance.localCoupon[2] = true;
         EVNENIADataManager.instance.SaveVELDEZADataToLocal();
