@@ -1,6 +1,5 @@
 // Stand-in for the Google Mobile Ads plugin (GoogleMobileAds.Api): an ad loads on the next frame and, shown, opens on the next frame and plays for one second (60 frames, whatever Time.timeScale) to its end. The setting "Ads.Fail" = "true" makes every load fail. Events are raised on the engine's frames.
 using System;
-using System.Collections;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -133,11 +132,10 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    // The hidden object on whose frames the ads' events are raised, as the plugin raises them on Unity's main thread.
-    internal class AdRunner : MonoBehaviour
+    // The ads' events are raised on the engine's frames, through the plugins' hidden runner, as the plugin raises them on Unity's main thread.
+    static class AdRunner
     {
         internal const int PlayFrames = 60;
-        static AdRunner ins;
 
         internal static bool Fails
         {
@@ -146,20 +144,7 @@ namespace GoogleMobileAds.Api
 
         internal static void Later(int frames, Action action)
         {
-            if (ins == null)
-            {
-                GameObject go = new GameObject("[GoogleMobileAds]");
-                DontDestroyOnLoad(go);
-                ins = go.AddComponent<AdRunner>();
-            }
-            ins.StartCoroutine(Wait(frames, action));
-        }
-
-        static IEnumerator Wait(int frames, Action action)
-        {
-            for (int i = 0; i < frames; i++)
-                yield return null;
-            action();
+            PluginRunner.Later(frames, action);
         }
     }
 }

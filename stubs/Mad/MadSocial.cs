@@ -1,7 +1,5 @@
 // Stand-in for the maker's social-platform wrapper (MadSocialInterface) and its iOS Game Center client (MadIOSGC).
 // The game is built for Android, where there is no Game Center: init and login answer false on the next frame, no user id.
-using System;
-using System.Collections;
 using UnityEngine;
 
 namespace Mad
@@ -11,17 +9,11 @@ namespace Mad
         public delegate void InitDelegte(bool success);
         public delegate void LoginDelegte(bool success);
 
-        public void initialized(InitDelegte callback) { StartCoroutine(NextFrame(() => callback?.Invoke(false))); }
+        public void initialized(InitDelegte callback) { PluginRunner.Later(1, () => callback?.Invoke(false)); }
 
-        public void login(LoginDelegte callback) { StartCoroutine(NextFrame(() => callback?.Invoke(false))); }
+        public void login(LoginDelegte callback) { PluginRunner.Later(1, () => callback?.Invoke(false)); }
 
         public string getUserId() { return string.Empty; }
-
-        static IEnumerator NextFrame(Action answer)
-        {
-            yield return null;
-            answer();
-        }
     }
 
     public class MadIOSGC : MadSocialInterface

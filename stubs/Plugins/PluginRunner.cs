@@ -1,9 +1,9 @@
-// Stand-in for the main-thread callbacks of the native plugins (DOTween's update loop, Unity Ads, IGAWorks): a hidden object that runs their work on the engine's frames.
+// Stand-in for the main-thread callbacks of the native plugins (DOTween's update loop, Unity Ads, Google Mobile Ads, IGAWorks): a hidden object that runs their work on the engine's frames.
 using System;
 using System.Collections;
 using UnityEngine;
 
-internal class PluginRunner : MonoBehaviour
+public class PluginRunner : MonoBehaviour
 {
     static PluginRunner ins;
 
@@ -22,7 +22,7 @@ internal class PluginRunner : MonoBehaviour
         }
     }
 
-    internal static void Later(int frames, Action action)
+    public static void Later(int frames, Action action)
     {
         Ins.StartCoroutine(Wait(frames, action));
     }
