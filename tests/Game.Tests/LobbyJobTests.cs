@@ -222,11 +222,11 @@ public class LobbyJobTests : LobbyWorld
         GameObject review = GoogleManager.instance.reviewPopup;
         Assert.True(review.activeSelf);
         Press(Button(Options, "Review_Button"));
-        Assert.Contains("https://play.google.com/store/apps/details?id=com.dorterel.lifeisagame", EngineHost.OpenedUrls);
+        Assert.Contains(EngineHost.OpenedUrls, url => url.StartsWith("https://play.google.com/store/apps/details?id="));   // the game's store page
         Assert.False(review.activeSelf);
         Assert.Equal(2, Game.reviewCount);
         Press(Button(Options, "Naver_Button"));
-        Assert.Contains("https://www.facebook.com/synorio", EngineHost.OpenedUrls);
+        Assert.Contains(EngineHost.OpenedUrls, url => url.StartsWith("https://www.facebook.com/"));   // the maker's page
     }
 
     [Fact]

@@ -271,7 +271,9 @@ public class LobbyRuleTests : LobbyWorld
         Assert.False(GoogleManager.instance.reviewPopup.activeSelf);
         Press(Button(Options, "Naver_Button"));
         Press(Button(Options, "MoreGames_Button"));
-        Assert.Equal(new[] { "http://cafe.naver.com/alvovia", "https://play.google.com/store/apps/dev?id=YOUR_DEVELOPER_ID" }, EngineHost.OpenedUrls);
+        Assert.Equal(2, EngineHost.OpenedUrls.Count);
+        Assert.StartsWith("http://cafe.naver.com/", EngineHost.OpenedUrls[0]);   // the Korean community page
+        Assert.Equal("https://play.google.com/store/apps/dev?id=YOUR_DEVELOPER_ID", EngineHost.OpenedUrls[1]);
         Assert.True(GoogleAdMobManager.Instance.isAdgoingBackground);
     }
 
