@@ -8,7 +8,7 @@ using System.Linq;
 using UnityEngine;
 using static SceneKit;
 
-public class MainScene
+public partial class MainScene
 {
     /// <summary>NGUI's UI Root scales the screen's 720 pixels of height to 2 world units: positions and boxes below are in pixels.</summary>
     public const float UiScale = 2f / 720f;
