@@ -479,6 +479,9 @@ public partial class MainScene
         Rewind.touchPress = Life.timeScaleTouch;
         Rewind.advertisementWindow = Go("PlusAd", ui, false);
         Rewind.tmpJewrlyText = Label("PlusAdGems", Rewind.advertisementWindow);
+        Rewind.advertisementWindow.AddComponent<PlusAdvertiseCtl>();
+        Wire(Go("Yes", Rewind.advertisementWindow), Rewind, "YesPlusAd");
+        Wire(Go("No", Rewind.advertisementWindow), Rewind, "CancelPlusAd");
     }
 
     /// <summary>A stage prefab: patterns (named name + index) of tiles of that width side by side.</summary>

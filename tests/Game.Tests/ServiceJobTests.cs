@@ -270,13 +270,12 @@ public class ServiceJobTests : LobbyWorld
         Ready();
         EnterLobby();
         AdMob.isGameDoing = true;   // set by GameStateManager.GameStart for the run
-        Rewind.advertisementWindow.AddComponent<PlusAdvertiseCtl>();
         Rewind.SetCloseCurtain();
         EngineHost.RunSeconds(1f);
         Assert.True(Rewind.advertisementWindow.activeSelf);
         Assert.Equal("3", Rewind.tmpJewrlyText.text);
         if (answer == "back") EngineHost.PressKey(KeyCode.Escape);
-        else EngineHost.Click(Button(Rewind, answer));
+        else EngineHost.Click(Rewind.advertisementWindow.transform.Find(answer == "YesPlusAd" ? "Yes" : "No").gameObject);
         Assert.True(EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Main", 300));
         Assert.Equal(gems, Saved().jewelry);
     }
