@@ -1,18 +1,21 @@
 // The host's part of the start: the build list the code names and, for each scene, the objects that the code starts from
-// or looks up by name, wired as the scene would wire them, with blank placeholder art (Main: MainScene).
+// or looks up by name, wired as the scene would wire them, with blank placeholder art (Main: MainScene; the older map
+// prototype: PrototypeScene).
 using System.Collections.Generic;
 using UnityEngine;
 using static SceneKit;
 
 public static class Scenes
 {
-    public const string Intro = "Intro", Middle = "MiddleMainScene", Main = "Main", Loading = "Loading";
+    public const string Intro = "Intro", Middle = "MiddleMainScene", Main = "Main", Loading = "Loading", Prototype = "Prototype";
+    public const int PrototypeIndex = 4;
 
-    /// <summary>The build list: 0 sign-in and loading bar, 1 MiddleMainScene, 2 Main, 3 Loading; loaded hears each scene's name as it is built.</summary>
+    /// <summary>The build list: 0 sign-in and loading bar, 1 MiddleMainScene, 2 Main, 3 Loading, then 4 the older map prototype
+    /// (which no scene loads; the start's --prototype begins from it); loaded hears each scene's name as it is built.</summary>
     public static void Register(System.Action<string> loaded = null)
     {
-        string[] names = { Intro, Middle, Main, Loading };
-        System.Action[] builds = { BuildIntro, BuildMiddle, BuildMain, BuildLoading };
+        string[] names = { Intro, Middle, Main, Loading, Prototype };
+        System.Action[] builds = { BuildIntro, BuildMiddle, BuildMain, BuildLoading, () => BuildPrototype() };
         for (int i = 0; i < names.Length; i++)
         {
             string name = names[i];
@@ -68,4 +71,7 @@ public static class Scenes
         bg.AddComponent<NewLoadingBgCtl>().sprs = Sprites("loading_bg_", 3);
         Wake();
     }
+
+    // ---- scene 4: the older map prototype ----
+    public static PrototypeScene BuildPrototype() => PrototypeScene.Build();
 }
