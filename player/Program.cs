@@ -1,5 +1,6 @@
 // The start: loads scene 0 on the stand-in engine and plays as a player would (one tap on the title, Start, taps on Jump),
-// printing the game's log and the host's own lines. Options: --frames N (frames of the run, default 1200), --data DIR (the data folder).
+// printing the game's log and the host's own lines. Options: --frames N (frames of the run, default 1200), --data DIR (the data folder),
+// --prototype (the older map prototype's scene instead: PrototypeHost).
 using System;
 using System.IO;
 using UnityEngine;
@@ -10,16 +11,19 @@ public static class Program
     public static int Main(string[] args)
     {
         int frames = 1200;
+        bool prototype = false;
         string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "life-player");
         for (int i = 0; i < args.Length; i++)
         {
             if (args[i] == "--frames" && i + 1 < args.Length && int.TryParse(args[i + 1], out int n) && n >= 0) { frames = n; i++; }
             else if (args[i] == "--data" && i + 1 < args.Length) data = args[++i];
-            else { Console.Error.WriteLine("usage: player [--frames N] [--data DIR]"); return 2; }
+            else if (args[i] == "--prototype") prototype = true;
+            else { Console.Error.WriteLine("usage: player [--frames N] [--data DIR] [--prototype]"); return 2; }
         }
 
         EngineHost.Reset(Path.GetFullPath(data));
         Host.Out("[host] data folder: " + Application.persistentDataPath);
+        if (prototype) return PrototypeHost.Run();
         if (!Host.Boot()) return Fail("Main did not finish its start");
         if (!Host.OpenLobby()) return Fail("the lobby did not open");
         if (!Host.StartRun()) return Fail("the run did not start");
