@@ -548,6 +548,7 @@ public partial class MainScene
         BuildMap();
         BuildPlayer();
         BuildButtons();
+        BuildHud();
     }
 
     // The death screens: 0 black, 1-3 the smokers', 4 the end by unhappiness (animated), 5 the death on duty; the fade
@@ -674,9 +675,9 @@ public partial class MainScene
 
         var hobbies = Add<HobbySkillManager>("HobbyEffects", UiRoot);
         hobbies.playerObject = Player.gameObject;
-        hobbies.activeSKillObjects = Enumerable.Range(0, 4).Select(i => Go("hobbyEffect" + i, Prefabs)).ToArray();
         Add<FriendSkillManager>("FriendCalls", UiRoot).friendSkils = Enumerable.Range(0, 12).Select(i => Go("friendCall" + i, Prefabs)).ToArray();
         Add<FamliySkillManager>("FamilyCalls", UiRoot).famliySkils = new[] { Go("familyCall", Prefabs) };
+        BuildSkillHud(bar, hobbies);
     }
 
     static void SkillIcon<T>(GameObject parent) where T : Component

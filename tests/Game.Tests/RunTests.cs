@@ -184,34 +184,33 @@ public class RunTests : RunWorld
         Assert.Equal(3f, Time.timeScale);
     }
 
-    // The HUD: the hp and happiness bars follow the life frame by frame, the money and gem counters catch up with their values.
+    // R11, the HUD during a run: its bars and counters follow the life's values, the skill icons its levels.
     [Fact]
-    public void TheHudBarsAndCountersFollowTheirValues()
+    public void TheHudShowsTheLifesValuesAndTheSkillLevels()
     {
         StartRun();
-        UILabel money = Add<UILabel>("Money", UiRoot);
-        money.gameObject.AddComponent<MoneyControll>();
-        UILabel gems = Add<UILabel>("Gems", UiRoot);
-        gems.gameObject.AddComponent<CashControll>();
-        UI2DSprite hp = Add<UI2DSprite>("Hp", UiRoot);
-        hp.gameObject.AddComponent<HpControll>();
-        UI2DSprite happy = Add<UI2DSprite>("Happy", UiRoot);
-        happy.gameObject.AddComponent<HappyControll>();
-        EngineHost.Step();
-
-        Life.money = 120;
-        Menu.Jewelry = 35;
-        Life.playerHp = 0.7f;
-        Life.playerHappy = 0.4f;
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        Life.playerHappy = 0.5f;
+        Life.money = 100;
+        int gems = Menu.Jewelry;
+        ItemOnRoad(IndexManager.아이템_담배, 100f);
+        ItemOnRoad(IndexManager.아이템_보석, 200f);
+        Assert.True(EngineHost.RunUntil(() => Menu.Jewelry == gems + 1, 120), Errors());
         EngineHost.Step(10);
-        Assert.Equal("120", money.text);
-        Assert.Equal("35", gems.text);
-        Assert.Equal(24, money.fontSize);
-        Assert.Equal(0.7f, hp.fillAmount, 3);
-        Assert.Equal(0.4f, happy.fillAmount, 3);
 
-        Life.playerHp = 0.25f;
+        Assert.Equal("90", Main.MoneyLabel.text);
+        Assert.Equal(24, Main.MoneyLabel.fontSize);
+        Assert.Equal((gems + 1).ToString(), Main.CashLabel.text);
+        Assert.Equal(0.96f, Main.HpBar.fillAmount, 3);
+        Assert.Equal(0.528f, Main.HappyBar.fillAmount, 3);
+
+        Skills.isActiveSkill = true;
+        Skills.playerHobby = 2;
+        EngineHost.Click(HobbyButton);
         EngineHost.Step();
-        Assert.Equal(0.25f, hp.fillAmount, 3);
+        Assert.Equal("hobbyLevel1", Main.HobbyLevel.sprite2D.name);
+        Assert.Equal("friendLevel0", Main.FriendLevel.sprite2D.name);
+        Assert.Equal(0.608f, Main.HappyBar.fillAmount, 3);
     }
 }

@@ -58,19 +58,12 @@ public class SlipTests : RunWorld
     public void SkillLevelIconsKeepTheirLastSpritePastLevelSeven()
     {
         Ready();
-        var icons = new MonoBehaviour[] { Add<UI2DSprite>("Active", UiRoot).gameObject.AddComponent<ActiveSkillLevel>(),
-            Add<UI2DSprite>("Friend", UiRoot).gameObject.AddComponent<FriendSkillLevel>(), Add<UI2DSprite>("Family", UiRoot).gameObject.AddComponent<FamilySkillLevel>() };
-        var sprites = Sprites("level", 8);
-        ((ActiveSkillLevel)icons[0]).levelSprites = sprites;
-        ((FriendSkillLevel)icons[1]).levelSprites = sprites;
-        ((FamilySkillLevel)icons[2]).levelSprites = sprites;
-
         Skills.activeSkillLevel = Skills.friendSkillLevel = Skills.familySkillLevel = 7;
         EngineHost.Step();
         Skills.activeSkillLevel = Skills.friendSkillLevel = Skills.familySkillLevel = 8;   // levels go on past 7
         EngineHost.Step(3);
 
-        Assert.All(icons, icon => Assert.Same(sprites[7], icon.GetComponent<UI2DSprite>().sprite2D));
+        Assert.All(new[] { Main.HobbyLevel, Main.FriendLevel, Main.FamilyLevel }, icon => Assert.EndsWith("Level7", icon.sprite2D.name));
         Assert.DoesNotContain(EngineHost.Log, line => line.Contains("IndexOutOfRange"));
     }
 
