@@ -139,7 +139,7 @@ public partial class MainScene
         Popups.popup_Ui.AddComponent<PopUpUiCtl>();
 
         Market = Add<NewMarketDataManager>("NewMarket", s);
-        string[] pets = { "husky", "retriever", "goldPig", "penguin" };
+        string[] pets = { "husky", "retriever", "goldPig", "penguin", "skin4", "skin5" };
         Market.newMarketDatas = pets.Select((p, i) => new NewMarketData { itemName = p, price = 100 + 50 * i, spr = Sprite(p),
             korText = "ko " + p, engText = "en " + p, jpnText = "ja " + p, chnSimpleText = "zh-Hans " + p, chnDetailText = "zh-Hant " + p, portuText = "pt " + p, spnText = "es " + p }).ToArray();
         Market.newPurchaseCtl = Add<NewPurchaseCtl>("Purchase", s);
@@ -643,6 +643,7 @@ public partial class MainScene
         choice.map = MapObj.GetComponent<MapObject>();
         choice.rewardObj = Go("Reward", LobbyUI);
         Buttons.choiceBaby = choice;
+        BuildSkins(body);
     }
 
     // The game buttons (Jump, Choice; shown by ChoiceBaby, hidden by the rewind) and the skill bar: hobby, friend and family

@@ -175,13 +175,13 @@ public class LobbyRuleTests : LobbyWorld
         }
         Assert.Equal(1000 - 100 - 150 - 250, Menu.Jewelry);
         Assert.False(Menu.buy_State_2[46]);
-        Assert.Equal(new[] { false, true, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
+        Assert.Equal(new[] { false, true, false, true, false, false }, Market.newMarketDatas.Select(d => d.isUsing));
         Press(Button(Market, "PurchasePopup", 0));
         Assert.True(Market.informationObj.activeSelf);
         Assert.False(Market.newPurchaseCtl.purchaseObj.activeSelf);
 
         Press(Button(Market, "OnOffChange", 0));
-        Assert.Equal(new[] { true, false, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
+        Assert.Equal(new[] { true, false, false, true, false, false }, Market.newMarketDatas.Select(d => d.isUsing));
         Assert.True(MarketItems[0].onObj.activeSelf && MarketItems[1].offObj.activeSelf);
         Press(Button(Market, "OnOffChange", 3));
         Assert.True(Market.newMarketDatas[3].isUsing);

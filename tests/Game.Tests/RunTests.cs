@@ -213,4 +213,24 @@ public class RunTests : RunWorld
         Assert.Equal("friendLevel0", Main.FriendLevel.sprite2D.name);
         Assert.Equal(0.608f, Main.HappyBar.fillAmount, 3);
     }
+
+    // The skins: the house husband wears the one of the job he had (a singer's from the market's entry 5), a clerk none without entry 4.
+    [Fact]
+    public void TheHouseHusbandWearsTheSkinOfHisFormerJob()
+    {
+        Ready();
+        Market.newMarketDatas[5].isUsing = true;
+        StartRun();
+        UI2DSpriteAnimation walk = Player.playerObjects[30].stateAnimations[1];
+        foreach ((string job, string frame) in new[] { ("Clerk", "look30_State1_0"), ("Singer", "look30_State1_skin_0") })
+        {
+            ClearDieManager.Instance.job = job;
+            Player.playerAppearance = 30;
+            EngineHost.Step(2);
+            Assert.Equal(frame, walk.frames[0].name);
+            Player.playerAppearance = 0;
+            EngineHost.Step(2);
+        }
+        Assert.Same(walk.frames[0], walk.GetComponent<UI2DSprite>().sprite2D);
+    }
 }
