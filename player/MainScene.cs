@@ -139,7 +139,7 @@ public partial class MainScene
         Popups.popup_Ui.AddComponent<PopUpUiCtl>();
 
         Market = Add<NewMarketDataManager>("NewMarket", s);
-        string[] pets = { "husky", "retriever", "goldPig", "penguin" };
+        string[] pets = { "husky", "retriever", "goldPig", "penguin", "skin4", "skin5" };
         Market.newMarketDatas = pets.Select((p, i) => new NewMarketData { itemName = p, price = 100 + 50 * i, spr = Sprite(p),
             korText = "ko " + p, engText = "en " + p, jpnText = "ja " + p, chnSimpleText = "zh-Hans " + p, chnDetailText = "zh-Hant " + p, portuText = "pt " + p, spnText = "es " + p }).ToArray();
         Market.newPurchaseCtl = Add<NewPurchaseCtl>("Purchase", s);
@@ -548,6 +548,7 @@ public partial class MainScene
         BuildMap();
         BuildPlayer();
         BuildButtons();
+        BuildHud();
     }
 
     // The death screens: 0 black, 1-3 the smokers', 4 the end by unhappiness (animated), 5 the death on duty; the fade
@@ -642,6 +643,7 @@ public partial class MainScene
         choice.map = MapObj.GetComponent<MapObject>();
         choice.rewardObj = Go("Reward", LobbyUI);
         Buttons.choiceBaby = choice;
+        BuildSkins(body);
     }
 
     // The game buttons (Jump, Choice; shown by ChoiceBaby, hidden by the rewind) and the skill bar: hobby, friend and family
@@ -674,9 +676,9 @@ public partial class MainScene
 
         var hobbies = Add<HobbySkillManager>("HobbyEffects", UiRoot);
         hobbies.playerObject = Player.gameObject;
-        hobbies.activeSKillObjects = Enumerable.Range(0, 4).Select(i => Go("hobbyEffect" + i, Prefabs)).ToArray();
         Add<FriendSkillManager>("FriendCalls", UiRoot).friendSkils = Enumerable.Range(0, 12).Select(i => Go("friendCall" + i, Prefabs)).ToArray();
         Add<FamliySkillManager>("FamilyCalls", UiRoot).famliySkils = new[] { Go("familyCall", Prefabs) };
+        BuildSkillHud(bar, hobbies);
     }
 
     static void SkillIcon<T>(GameObject parent) where T : Component
