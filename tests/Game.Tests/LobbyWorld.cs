@@ -39,6 +39,7 @@ public abstract class LobbyWorld : World
 
     void Build()
     {
+        EngineHost.Settings["Server.Now"] = "2026-12-18T10:00:00";   // out of the hot hours (6-8, 13-15, 19-21), which pay 10 gems
         Add<ServerDataWithLogin>("Login");    // scene 0's sign-in, kept across loads
         Main = MainScene.Build();
     }
