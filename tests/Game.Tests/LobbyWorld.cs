@@ -39,6 +39,7 @@ public abstract class LobbyWorld : World
 
     void Build()
     {
+        EngineHost.Settings["Server.Now"] = "2026-12-18 10:00";   // outside the hot-time windows, unless a test sets its own
         Add<ServerDataWithLogin>("Login");    // scene 0's sign-in, kept across loads
         Main = MainScene.Build();
     }
