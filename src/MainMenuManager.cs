@@ -435,6 +435,7 @@ public class MainMenuManager : MonoBehaviour {
         uiPause.GetComponent<UI2DSprite>().enabled = true;
         uiPause.GetComponent<BoxCollider>().enabled = true;
         SettingShareRewardPrice();
+        ServerManager.instance.languageManager.SettingMainMenuLangauge(MainButtonManager.Instance.veldeza_language);
 
         if (!InAppPurchaser.Instance._iapInitComplete)
         {
