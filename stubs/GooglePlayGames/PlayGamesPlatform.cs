@@ -1,8 +1,9 @@
-// Stand-in for the Google Play Games plugin's platform (GooglePlayGames, GooglePlayGames.BasicApi): signs in a local player (id from the setting "PlayGames.PlayerId"; the setting "PlayGames.SignIn" = "fail" makes sign-in fail), records achievements in Application.persistentDataPath/playgames/achievements.json, and keeps saved games in files. Callbacks answer at once. A reset world starts signed out.
+// Stand-in for the Google Play Games plugin's platform (GooglePlayGames, GooglePlayGames.BasicApi): signs in a local player (id from the setting "PlayGames.PlayerId"; the setting "PlayGames.SignIn" = "fail" makes sign-in fail), records achievements in Application.persistentDataPath/playgames/achievements.json and lists every achievement the game defines (GPGSIds), and keeps saved games in files. Callbacks answer at once. A reset world starts signed out.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.Json;
 using GooglePlayGames.BasicApi;
 using GooglePlayGames.BasicApi.SavedGame;
@@ -119,11 +120,14 @@ namespace GooglePlayGames
                 callback(ok);
         }
 
-        // The achievements reported so far; none when signed out.
+        // Every achievement the game defines (the ids of GPGSIds, as the game's Play Games console holds them) with its
+        // recorded progress, or none; nothing when signed out.
         public void LoadAchievements(Action<IAchievement[]> callback)
         {
+            Dictionary<string, double> recorded = Recorded();
+            IEnumerable<string> defined = typeof(GPGSIds).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.IsLiteral).Select(f => (string)f.GetRawConstantValue());
             IAchievement[] list = user.authenticated
-                ? Recorded().Select(p => (IAchievement)new PlayGamesAchievement(p.Key, p.Value)).ToArray()
+                ? defined.Union(recorded.Keys).Select(id => (IAchievement)new PlayGamesAchievement(id, recorded.GetValueOrDefault(id))).ToArray()
                 : new IAchievement[0];
             if (callback != null)
                 callback(list);

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's controls (UIButton, sliders, UIInput, UIPopupList) and Localization: they hold their state and run their EventDelegates.
+// Stand-in for NGUI's controls (UIButton, UIEventTrigger, sliders, UIInput, UIPopupList) and Localization: they hold their state and run their EventDelegates.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -34,6 +34,24 @@ public class UIButton : UIButtonColor
 		UIButton prev = current;
 		current = this;
 		try { EventDelegate.Execute(onClick); }
+		finally { current = prev; }
+	}
+}
+
+// Runs its EventDelegates when a touch goes down on the object (onPress) and comes up (onRelease).
+public class UIEventTrigger : MonoBehaviour
+{
+	public static UIEventTrigger current;
+	public List<EventDelegate> onPress = new List<EventDelegate>();
+	public List<EventDelegate> onRelease = new List<EventDelegate>();
+
+	// Sent by a touch going down (true) or up (false) on the object.
+	void OnPress(bool pressed)
+	{
+		if (!enabled) return;
+		UIEventTrigger prev = current;
+		current = this;
+		try { EventDelegate.Execute(pressed ? onPress : onRelease); }
 		finally { current = prev; }
 	}
 }

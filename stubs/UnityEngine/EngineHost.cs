@@ -75,11 +75,14 @@ namespace UnityEngine
         /// <summary>Mouse button 0 / one touch at that screen position: down during the next frame, up the one after.</summary>
         public static void Tap(Vector3 screenPosition = default) { Input.pendingTap = true; Input.pendingPosition = screenPosition; }
         /// <summary>Sends OnClick now to every MonoBehaviour on target, as NGUI's UI camera does; an inactive target is not clicked.</summary>
-        public static void Click(GameObject target)
+        public static void Click(GameObject target) => SendTo(target, "OnClick", null);
+        /// <summary>Sends OnPress(pressed) now to every MonoBehaviour on target, as NGUI's UI camera does when a touch goes down on it (true) or up (false).</summary>
+        public static void Press(GameObject target, bool pressed) => SendTo(target, "OnPress", pressed);
+        static void SendTo(GameObject target, string message, object arg)
         {
-            if (!target || !target.activeInHierarchy) { Debug.LogWarning("Click on an inactive or missing object: " + target); return; }
+            if (!target || !target.activeInHierarchy) { Debug.LogWarning(message + " on an inactive or missing object: " + target); return; }
             foreach (Component c in target.components.ToArray())
-                if (c is MonoBehaviour mb && !mb.destroyed) World.Send(mb, "OnClick");
+                if (c is MonoBehaviour mb && !mb.destroyed) World.Send(mb, message, arg);
         }
 
         public static void ApplicationPause(bool paused) => SendAll("OnApplicationPause", paused);
