@@ -62,6 +62,7 @@ public partial class MainScene
         s.BuildOptions();
         s.BuildRewind();
         s.BuildRun();
+        s.BuildLobbyButtons();
         s.UiRoot.SetActive(true);
         return s;
     }
@@ -437,16 +438,16 @@ public partial class MainScene
         Dogs.husky = Go("Husky", Dogs.gameObject); Dogs.retriever = Go("Retriever", Dogs.gameObject); Dogs.goldPig = Go("GoldPig", Dogs.gameObject);
     }
 
-    // Options: the pause button of the lobby and the run, with the option panel's sliders, check boxes and links.
+    // Options: the pause button of the lobby and the run, with the pause panel's sliders, check boxes and links.
     void BuildOptions()
     {
-        GameObject o = Menu.uiPause;
+        GameObject o = Menu.uiPause, panel = Server.pauseObject;
         o.AddComponent<UIButton>();
         Options = o.AddComponent<OptionButtonManager>();
-        Options.musicSlider = Add<UISlider>("Music", o);
-        Options.soundSlider = Add<UISlider>("Sound", o);
-        Options.vibrateSpr = Go("VibrateCheck", o, false);
-        Options.checkingBox = Go("MuteCheck", o, false);
+        Options.musicSlider = Add<UISlider>("Music", panel);
+        Options.soundSlider = Add<UISlider>("Sound", panel);
+        Options.vibrateSpr = Go("VibrateCheck", panel, false);
+        Options.checkingBox = Go("MuteCheck", panel, false);
         Options.slideMenu = Go("SlideMenu", o);
         Options.gameDoingPauseUI = Go("RunPause", UiRoot, false);
         Options.gameDoingPauseUI.AddComponent<PauseTimeScaler>();
@@ -454,9 +455,9 @@ public partial class MainScene
         Options.b = Go("B", o, false);
         Options.exitPanel = Go("ExitPanel", o, false);
         Options.objs = new GameObject[0];
-        Options.uILabel = Label("UserId", o);
-        Options.faceLink = Add<UI2DSprite>("FaceLink", o);
-        Options.naverLink = Add<UI2DSprite>("NaverLink", o);
+        Options.uILabel = Label("UserId", panel);
+        Options.faceLink = Add<UI2DSprite>("FaceLink", panel);
+        Options.naverLink = Add<UI2DSprite>("NaverLink", panel);
         Options.gameDoingPauseImage = Sprite("pause");
     }
 

@@ -720,6 +720,13 @@ public class OptionButtonManager : MonoBehaviour
         });
     }
 
+    public void SaveCloudData()
+    {
+        VELDEZADataClass data = new VELDEZADataClass();
+        data.SettingValues();
+        PlayCloudDataManager.Instance.SaveToCloud(JsonUtility.ToJson(data));
+    }
+
     public void TestDongs()
     {
 

@@ -22,11 +22,10 @@ public class DailyMissionTests : RunWorld
         EngineHost.RunSeconds(3f);
         Assert.False(Rewind.dailyCtl.gameObject.activeSelf);
 
-        Goals.dailyMissionClearTime = new string[15];
-        Goals.dailyMissionisAble = new bool[15];
-        EVNENIADataManager.instance.LoadVELDEZADataFromLocal();
-
-        EngineHost.Click(Button(Daily, "OpenDailyWindow"));
+        Relaunch();
+        Ready();
+        EnterLobby();
+        Click("Lobby/LobyUI/DailyButton");
         DailyItem[] items = Daily.itemsParent.GetComponentsInChildren<DailyItem>();
         Assert.True(Daily.window.activeSelf);
         Assert.Equal("완료된 미션", items[0].uiLabel.text);

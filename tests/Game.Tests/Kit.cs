@@ -1,4 +1,4 @@
-// The tests' own small helpers (used with `using static Kit;`, beside the start's SceneKit): a button of its own, clicks,
+// The tests' own small helpers (used with `using static Kit;`, beside the start's SceneKit): clicks,
 // the data files, the log and the next random draw.
 using System.IO;
 using System.Text.Json;
@@ -7,9 +7,6 @@ using Xunit;
 
 static class Kit
 {
-    /// <summary>A button of its own whose click calls target.method with args.</summary>
-    public static GameObject Button(MonoBehaviour target, string method, params object[] args) => SceneKit.Wire(new GameObject(method), target, method, args);
-
     /// <summary>Clicks the object and runs frames, as a tap on the button does.</summary>
     public static void Press(GameObject button, int frames = 1)
     {

@@ -2,9 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
-using static SceneKit;
 
-// The lobby jobs L1-L13, each called the way its button, tap or message calls it on the lobby built by LobbyKit.
+// The lobby jobs L1-L13, each reached through the scene's own buttons, taps and messages.
 public class LobbyJobTests : LobbyWorld
 {
     [Fact]
@@ -27,20 +26,29 @@ public class LobbyJobTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        Menu.list_data[4] = 2;   // 2 of 5
+        Menu.list_data[4] = 8;   // 8 of 20
         Menu.list_data[9] = 7;   // past its 5
-        Press(Button(Buttons, "Achievement_Button"));
+        Click("Lobby/LobyUI/AchievementButton");
         GameObject list = AcGallery.transform.GetChild(1).gameObject;
         Assert.True(list.activeInHierarchy);
         Assert.False(AcGallery.transform.GetChild(0).gameObject.activeSelf);
-        Assert.Equal("2/5", Count(4).text);
+        Assert.Equal("8/20", Count(4).text);
         Assert.Equal(0.4f, Count(4).transform.parent.GetChild(0).GetComponent<UI2DSprite>().fillAmount, 3);
         Assert.Equal("5/5", Count(9).text);
+        Assert.Equal(new[] { "0/10", "0/30", "0/50" }, new[] { 31, 32, 33 }.Select(i => Count(i).text));   // the ad views the code counts to
         Assert.True(Menu.list_obj[9].transform.GetChild(1).gameObject.activeSelf);
         Assert.False(Menu.list_obj[9].transform.GetChild(0).gameObject.activeSelf);
         string title = JsonUtility.FromJson<ARCHIEVEMENTText>(Resources.Load<TextAsset>("1_ARCHIEVEMENTText").text).title[4];
         Assert.Equal(title, Menu.list_obj[4].GetComponentsInChildren<UILabel>()[0].text);
         Assert.Equal("0/1", Buttons.firearchievement[0].archievementText.text);
+
+        GameObject hint = Ui("Lobby/AcGallery/Hints/Hint"), entry = Ui("Lobby/AcGallery/Achievements/Ac4");
+        EngineHost.Press(entry, true);                  // held: its hint, title and how
+        EngineHost.RunSeconds(0.5f);
+        Assert.True(hint.activeSelf && hint.GetComponentInChildren<UILabel>().gameObject.activeSelf);
+        Assert.Equal(title + "\n" + JsonUtility.FromJson<ARCHIEVEMENTText>(Resources.Load<TextAsset>("1_ARCHIEVEMENTText").text).value[4], hint.GetComponentInChildren<UILabel>().text);
+        EngineHost.Press(entry, false);
+        Assert.False(hint.activeSelf);
     }
 
     UILabel Count(int i) => Menu.list_obj[i].transform.GetChild(3).GetChild(2).GetComponent<UILabel>();
@@ -51,25 +59,27 @@ public class LobbyJobTests : LobbyWorld
         Ready();
         EnterLobby();
         Menu.ga_State[2] = true;
-        Press(Button(Buttons, "Gallary_In_Button"));
+        Click("Lobby/LobyUI/AchievementButton");
+        Click("Lobby/AcGallery/GalleryTab");
         GameObject photo = Menu.list_Ga_Obj[2];
         Assert.True(photo.activeInHierarchy);
         Assert.Same(Menu.spr_Gallary[2], photo.transform.GetChild(0).GetComponent<UI2DSprite>().sprite2D);
         Assert.False(Menu.list_Ga_Obj[3].GetComponent<UIButton>().enabled);
 
-        Wire(photo, Buttons, "Gallary_Click_Photo", photo);
         Press(photo);
         Transform viewer = AcGallery.transform.GetChild(0).GetChild(3);
         Assert.True(viewer.GetChild(0).gameObject.activeSelf);
         Assert.Equal("[en]\r\n gallery 2", viewer.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
 
-        Press(Button(Buttons, "Gallary_Click_Yes"));
+        Click("Lobby/AcGallery/Gallery/Viewer/Caption/Yes");
         GameObject film = viewer.GetChild(1).GetChild(2).gameObject;
         Assert.True(film.activeSelf);
         Assert.False(viewer.GetChild(0).gameObject.activeSelf);
         Assert.Equal(7, film.GetComponent<UI2DSpriteAnimation>().framesPerSecond);
-        Press(Button(Buttons, "Gallary_Yes_Exit"));
+        Press(film);
         Assert.False(film.activeSelf);
+        Click("Lobby/AcGallery/Exit");
+        Assert.False(AcGallery.activeSelf);
     }
 
     [Fact]
@@ -87,15 +97,15 @@ public class LobbyJobTests : LobbyWorld
         Transform buy = Content.transform.GetChild(2);
         Assert.True(buy.gameObject.activeSelf);
         Assert.Equal("[en] shop 5", buy.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
-        Press(Button(Buttons, "Shop_In_Yes_Button", Gems.gameObject, buy.GetChild(1).gameObject));
+        Click("Lobby/Shop/Content/BuyPopup/Ask/Yes");
         Assert.Equal(85, Menu.Jewelry);
         Assert.Equal("85", Gems.text);
-        Press(Button(Buttons, "Shop_In_Bg_Button", buy.GetChild(2).gameObject));
+        Click("Lobby/Shop/Content/BuyPopup/Bought");
         Assert.False(buy.gameObject.activeSelf);
         Assert.True(item.transform.GetChild(2).gameObject.activeSelf);
         Assert.True(Menu.buy_State_2[5]);
 
-        Press(Button(Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
+        Click("Lobby/Shop/Exit");
         Assert.False(Shop.activeSelf);
         VELDEZADataClass saved = Saved();
         Assert.Equal(85, saved.jewelry);
@@ -108,21 +118,21 @@ public class LobbyJobTests : LobbyWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 500;
-        Press(Button(Market, "PurchasePopup", 0));
+        Click("Services/Shelf/husky");
         Assert.True(Market.newPurchaseCtl.purchaseObj.activeSelf);
         Assert.Equal("en husky", Market.purchaseText.text);
-        Press(Button(Market, "PurchaseItem"));
+        Click("Services/Purchase/Buy/Yes");
         Assert.Equal(400, Menu.Jewelry);
         Assert.Equal("400", Market.jewrlyText.text);
         Assert.True(Market.newPurchaseCtl.purchaseSuccessObj.activeSelf);
         Assert.True(MarketItems[0].soldOutObj.activeSelf);
         Assert.True(MarketItems[0].onObj.activeSelf);
         Assert.False(MarketItems[1].soldOutObj.activeSelf);
-        Press(Button(Market, "ClosePurchasePopup"));
+        Click("Services/Purchase/Success/Ok");
         Assert.False(Market.newPurchaseCtl.purchaseSuccessObj.activeSelf);
 
         OpenShop();
-        Press(Button(Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop));
+        Click("Lobby/Shop/Exit");
         Assert.True(Saved().newMarketDataSold[0]);
         Assert.True(Saved().newMarketDataUse[0]);
     }
@@ -133,26 +143,25 @@ public class LobbyJobTests : LobbyWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 40;
-        Press(Button(Buttons, "Character_Button", CharPanel));
+        Click("Lobby/LobyUI/CharTestButton");
         Transform start = CharPanel.transform.GetChild(0), questions = CharPanel.transform.GetChild(1);
         Assert.True(CharPanel.activeSelf);
         Assert.Equal("40", start.GetChild(1).GetChild(4).GetChild(0).GetComponent<UILabel>().text);
-        Press(Button(Buttons, "Char_Test_Start", start.gameObject, questions.gameObject));
+        Click("Lobby/CharTest/Start/Begin");
         Assert.Equal(10, Menu.Jewelry);
         Transform list = questions.GetChild(2);
         Assert.Equal("[en] char test question 0", list.GetChild(0).GetComponent<UILabel>().text);
-        GameObject next = Button(Buttons, "Char_next_list", questions.gameObject);
         for (int page = 0; page < 5; page++)
         {
             Assert.Equal("[en] char test answer " + page + "-1", list.GetChild(2).GetComponent<UILabel>().text);
-            Press(Wire(list.GetChild(2).gameObject, Buttons, "List_Sellect_Button", list.gameObject, list.GetChild(2).gameObject));
-            Press(next);
+            Click("Lobby/CharTest/Questions/List/Answer1");
+            Click("Lobby/CharTest/Questions/Next");
         }
         Transform result = CharPanel.transform.GetChild(2);
         Assert.True(result.gameObject.activeSelf);
         Assert.Equal("[en] char test result 1", result.GetChild(0).GetComponent<UILabel>().text);
         Assert.Same(Menu.result_bg[1], result.GetComponent<UI2DSprite>().sprite2D);
-        Press(Button(Buttons, "Char_Test_End", CharPanel));
+        Click("Lobby/CharTest/Result/End");
         Assert.False(CharPanel.activeSelf);
         Assert.Equal(4, Saved().charNum);
         Assert.Equal(10, Saved().jewelry);
@@ -165,10 +174,10 @@ public class LobbyJobTests : LobbyWorld
         EnterLobby();
         GameObject panel = SharePanel;
         int gems = Menu.Jewelry;
-        Press(Button(Buttons, "Share_Button", panel));
+        Click("Lobby/ShareMenu");
         Assert.True(panel.activeSelf);
         Assert.Equal("Share this post with 10 gems.", panel.GetComponent<MenuShareLanguageUI>().label.text);
-        Press(Button(Buttons, "Share_Yes", panel));
+        Click("Lobby/ShareMenu/SharePanel/Yes");
         Assert.Contains("https://social.example/sharer/sharer.php?u=https://social.example/gamestudio/videos/1002", EngineHost.OpenedUrls);
         Assert.True(Buttons.blackShareBlind.activeSelf);
         EngineHost.RunSeconds(5.1f);
@@ -178,7 +187,8 @@ public class LobbyJobTests : LobbyWorld
         Assert.False(Buttons.blackShareBlind.activeSelf);
         Assert.True(Saved().facebookReward);
 
-        Press(Button(Buttons, "Share_Yes", panel));
+        Click("Lobby/ShareMenu");
+        Click("Lobby/ShareMenu/SharePanel/Yes");
         EngineHost.RunSeconds(5.1f);
         Assert.Equal(gems + 10, Menu.Jewelry);
     }
@@ -189,20 +199,21 @@ public class LobbyJobTests : LobbyWorld
         Ready();
         EnterLobby();
         GameObject panel = Server.pauseObject;
-        Press(Button(Options, "Option_Button", panel));
+        Click("PauseButton");
         Assert.True(panel.activeSelf);
         Assert.Equal("local-player", Options.uILabel.text);
         Assert.False(Options.checkingBox.activeSelf);
         Assert.Equal(1f, Time.timeScale);
-        Press(Button(Options, "Sound_Check", Options.checkingBox));
+        Click("Services/Pause/Mute");
         Assert.True(Options.checkingBox.activeSelf);
         Assert.True(SoundManager.GetMusicMuted() && SoundManager.GetSoundMuted());
-        Options.musicSlider.value = 0.3f;
-        Press(Button(Options, "SetMusicVolume", Options.musicSlider));
+        Ui("Services/Pause/Music").GetComponent<UISlider>().value = 0.3f;   // dragged
         Assert.Equal(0.3f, SoundManager.GetMusicVolume(), 3);
-        Press(Button(Options, "Vibrate_Check", Options.vibrateSpr));
+        Ui("Services/Pause/Sound").GetComponent<UISlider>().value = 0.6f;
+        Assert.Equal(0.6f, SoundManager.GetSoundVolume(), 3);
+        Click("Services/Pause/Vibrate");
         Assert.Equal(1, PlayerPrefs.GetInt("VIBRATE"));
-        Press(Button(Options, "Option_Exit", panel));
+        Click("Services/Pause/Close");
         Assert.False(panel.activeSelf);
 
         Relaunch();                           // the settings are kept, and the next start's music plays with them
@@ -221,11 +232,12 @@ public class LobbyJobTests : LobbyWorld
         EnterLobby();
         GameObject review = GoogleManager.instance.reviewPopup;
         Assert.True(review.activeSelf);
-        Press(Button(Options, "Review_Button"));
+        Click("Services/GoogleManager/Review/Yes");
         Assert.Contains(EngineHost.OpenedUrls, url => url.StartsWith("https://play.google.com/store/apps/details?id="));   // the game's store page
         Assert.False(review.activeSelf);
         Assert.Equal(2, Game.reviewCount);
-        Press(Button(Options, "Naver_Button"));
+        Click("PauseButton");
+        Click("Services/Pause/FaceLink");
         Assert.Contains(EngineHost.OpenedUrls, url => url.StartsWith("https://www.facebook.com/"));   // the maker's page
     }
 
@@ -236,7 +248,7 @@ public class LobbyJobTests : LobbyWorld
         EnterLobby();
         Goals.dailyMissionisAble[1] = true;
         Goals.dailyMissionClearTime[1] = "1218";
-        Press(Button(Daily, "OpenDailyWindow"));
+        Click("Lobby/LobyUI/DailyButton");
         Assert.True(Daily.window.activeSelf);
         DailyItem[] slots = Daily.itemsParent.GetComponentsInChildren<DailyItem>();
         Assert.Equal("[en] daily mission 0", slots[0].uiLabel.text);
@@ -245,7 +257,7 @@ public class LobbyJobTests : LobbyWorld
         Assert.Same(Daily.isDoneSprite, slots[1].uI2DSprite.sprite2D);
         Assert.Equal("?", slots[2].uiLabel.text);
         Assert.Same(Daily.emptySprite, slots[2].uI2DSprite.sprite2D);
-        Press(Button(Daily, "CloseDailyWindow"));
+        Click("Lobby/DailyMission/Window/Close");
         Assert.False(Daily.window.activeSelf);
     }
 
@@ -257,7 +269,7 @@ public class LobbyJobTests : LobbyWorld
         EnterLobby();
         EngineHost.Step(3);
         Assert.Equal("1218", Server.marathonManager.localServerTime);
-        Press(Button(Server.marathonManager, "OnMarathon"));
+        Click("Lobby/LobyUI/MarathonButton");
         Assert.True(Server.marathonManager.marathon.activeSelf);
     }
 
@@ -266,7 +278,7 @@ public class LobbyJobTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        Press(Button(Buttons, "Gallary_Button", BabyRoom, AcGallery));
+        Click("Lobby/GalleryButton");
         GameObject curtain = Lobby.transform.GetChild(7).gameObject;
         Assert.True(curtain.activeSelf);
         EngineHost.RunSeconds(0.8f);
@@ -290,7 +302,7 @@ public class LobbyJobTests : LobbyWorld
         Assert.True(baby.GetComponent<TweenPosition>().enabled);
         Assert.True(baby.GetComponent<BoxCollider>().enabled);
 
-        Press(Button(Buttons, "Home_Button", AcGallery, BabyRoom));
+        Click("Lobby/BabyRoom/Home");
         EngineHost.RunSeconds(0.8f);
         Assert.False(BabyRoom.activeSelf);
         Assert.True(Buttons.uiStartButton.activeSelf);
@@ -303,6 +315,7 @@ public class LobbyJobTests : LobbyWorld
         Ready();
         Assert.Equal(2, Buttons.veldeza_language);
         EnterLobby();
+        Assert.Equal(new[] { "[ja] main menu 0", "[ja] main menu 1" }, Server.languageManager.textObjs.Select(l => l.text));
         SingleTextManager single = SingleText;
         single.gameObject.SetActive(true);
         Assert.Equal("ja", single.text.text);

@@ -2,7 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
-using static SceneKit;
 
 // The rules, branches and error paths the lobby jobs rest on.
 public class LobbyRuleTests : LobbyWorld
@@ -38,13 +37,13 @@ public class LobbyRuleTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        Menu.list_data[4] = 5;
+        Menu.list_data[4] = 20;
         Buttons.fireArchievementData[1] = 7;
-        Press(Button(Buttons, "Home_Button", AcGallery, BabyRoom));
+        Click("Lobby/GalleryButton");
         Assert.True(Menu.list_state[4]);
         Assert.True(Menu.icon.transform.GetChild(4).gameObject.activeSelf);
         Assert.False(Menu.icon.transform.GetChild(5).gameObject.activeSelf);
-        Press(Button(Buttons, "Achievement_Button"));
+        Click("Lobby/LobyUI/AchievementButton");
         ArchievementCtl fire = Buttons.firearchievement[1];
         Assert.Equal("7/5", fire.archievementText.text);
         Assert.Equal(1f, fire.archievementImg.fillAmount);
@@ -61,23 +60,10 @@ public class LobbyRuleTests : LobbyWorld
         Assert.Empty(shown());
         Assert.Empty(Popups.list_str);
 
-        ACposPopupManager hints = Add<ACposPopupManager>("Hints", Lobby);
-        hints.acPopupTextCtl = Add<AcPopupTextCtl>("Hint", hints.gameObject, false);
-        hints.acPopupTextCtl.gameObject.AddComponent<UI2DSprite>();
-        hints.acPopupTextCtl.gameObject.AddComponent<UI2DSpriteAnimation>().frames = Sprites("hint", 4);
-        hints.acPopupTextCtl.uILabel = Label("Text", hints.acPopupTextCtl.gameObject);
-        AC_Str str = Add<AC_Str>("Ac4Hint", Lobby);
-        str.korText = new[] { "ko title", "ko how" };
-        str.engText = new[] { "en title", "en how" };
-        GameObject press = Button(hints, "OnPressPopup", str);
-        Press(press);
-        Assert.True(hints.acPopupTextCtl.gameObject.activeSelf);
-        Assert.Equal("en title\nen how", hints.acPopupTextCtl.uILabel.text);
-        Buttons.veldeza_language = 0;
-        Press(press);
-        Assert.Equal("ko title\nko how", hints.acPopupTextCtl.uILabel.text);
-        Press(Button(hints, "OnReleasePopup"));
-        Assert.False(hints.acPopupTextCtl.gameObject.activeSelf);
+        Buttons.veldeza_language = 0;   // the hint in the language chosen now
+        EngineHost.Press(Ui("Lobby/AcGallery/Achievements/Ac4"), true);
+        ARCHIEVEMENTText korean = JsonUtility.FromJson<ARCHIEVEMENTText>(Resources.Load<TextAsset>("0_ARCHIEVEMENTText").text);
+        Assert.Equal(korean.title[4] + "\n" + korean.value[4], Ui("Lobby/AcGallery/Hints/Hint/Text").GetComponent<UILabel>().text);
     }
 
     [Fact]
@@ -86,20 +72,20 @@ public class LobbyRuleTests : LobbyWorld
         Ready();
         EnterLobby();
         Buttons.fireEndCount[1] = 1;
-        Press(Button(Buttons, "Gallary_In_Button"));
+        Click("Lobby/LobyUI/AchievementButton");
+        Click("Lobby/AcGallery/GalleryTab");
         GameObject photo = Menu.list_Ga_Obj[51];
         Assert.Same(Buttons.successSpr[1], photo.GetComponent<UI2DSprite>().sprite2D);
         Assert.True(photo.GetComponent<UIButton>().enabled);
         Assert.False(Menu.list_Ga_Obj[50].GetComponent<UIButton>().enabled);
-        photo.AddComponent<GallaryCtl>().checker = 1;
-        Press(Wire(photo, Buttons, "GallaryClickFireObj", photo));
+        Press(photo);
         Transform viewer = AcGallery.transform.GetChild(0).GetChild(3);
         Assert.Equal(Menu.ga_str_text[51], viewer.GetChild(0).GetChild(2).GetComponent<UILabel>().text);
-        Press(Button(Buttons, "Gallary_Click_Yes"));
+        Click("Lobby/AcGallery/Gallery/Viewer/Caption/Yes");
         Assert.True(viewer.GetChild(1).GetChild(51).gameObject.activeSelf);
 
         AcGallery.transform.GetChild(2).GetComponent<UIScrollBar>().value = 0.6f;
-        Press(Button(Buttons, "UiExit"));
+        Click("Lobby/AcGallery/Exit");
         Assert.False(AcGallery.activeSelf);
         Assert.Equal(0f, AcGallery.transform.GetChild(2).GetComponent<UIScrollBar>().value);
     }
@@ -113,18 +99,18 @@ public class LobbyRuleTests : LobbyWorld
         OpenShop();
         Transform buy = Content.transform.GetChild(2);
         Press(Item(35));
-        Press(Button(Buttons, "Shop_In_Yes_Button", Gems.gameObject, buy.GetChild(1).gameObject));
+        Click("Lobby/Shop/Content/BuyPopup/Ask/Yes");
         Assert.Equal(20, Menu.Jewelry);
         Assert.True(buy.GetChild(1).gameObject.activeSelf);
         Assert.Equal("There is not enough gems.", buy.GetChild(1).GetChild(0).GetComponent<UILabel>().text);
-        Press(Button(Buttons, "Shop_In_Bg_Button", buy.GetChild(1).gameObject));
+        Click("Lobby/Shop/Content/BuyPopup/TooFew");
         Assert.False(Menu.buy_State_1[35]);
         Assert.True(Item(35).transform.GetChild(1).gameObject.activeSelf);
 
         Menu.buy_State_1[35] = Menu.buy_State_1[36] = Menu.buy_State_1[50] = true;
         Menu.buy_State_2[35] = true;
         Transform tabs = Content.transform.GetChild(3), place = Grids.transform.GetChild(3);
-        Press(Button(Buttons, "Shop_Menu_Button", tabs.GetChild(3).gameObject));
+        Click("Lobby/Shop/Content/Tabs/Place");
         Assert.True(place.gameObject.activeSelf && !Grids.transform.GetChild(0).gameObject.activeSelf);
         Assert.True(tabs.GetChild(3).GetChild(0).gameObject.activeSelf);
         Assert.Equal("43", place.GetChild(0).GetChild(1).GetChild(0).GetComponent<UILabel>().text);
@@ -151,7 +137,7 @@ public class LobbyRuleTests : LobbyWorld
         Assert.Same(Menu.babyRoom_spr[0], Menu.babyRoom_bg.GetComponent<UI2DSprite>().sprite2D);
     }
 
-    GameObject Switch(int k) => Wire(Item(k).transform.GetChild(2).gameObject, Buttons, "Shop_OnOff_Change", Item(k).transform.GetChild(2).gameObject);
+    GameObject Switch(int k) => Item(k).transform.GetChild(2).gameObject;
 
     [Fact]
     public void L5_MarketRefusesTooFewGemsShowsSoldOutAndSwitchesPets()
@@ -159,9 +145,8 @@ public class LobbyRuleTests : LobbyWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 120;
-        GameObject buy = Button(Market, "PurchaseItem");
-        Press(Button(Market, "PurchasePopup", 1));
-        Press(buy);
+        Click("Services/Shelf/retriever");
+        Click("Services/Purchase/Buy/Yes");
         Assert.True(Market.newPurchaseCtl.purchaseFailObj.activeSelf);
         Assert.Equal(120, Menu.Jewelry);
         Assert.False(Market.newMarketDatas[1].isSoldout);
@@ -170,23 +155,24 @@ public class LobbyRuleTests : LobbyWorld
         Menu.buy_State_2[46] = true;
         foreach (int pet in new[] { 0, 1, 3 })
         {
-            Press(Button(Market, "PurchasePopup", pet));
-            Press(buy);
+            Press(MarketItems[pet].gameObject);
+            Click("Services/Purchase/Buy/Yes");
         }
         Assert.Equal(1000 - 100 - 150 - 250, Menu.Jewelry);
         Assert.False(Menu.buy_State_2[46]);
         Assert.Equal(new[] { false, true, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
-        Press(Button(Market, "PurchasePopup", 0));
+        Click("Services/Shelf/husky");
         Assert.True(Market.informationObj.activeSelf);
         Assert.False(Market.newPurchaseCtl.purchaseObj.activeSelf);
 
-        Press(Button(Market, "OnOffChange", 0));
+        Click("Services/SoldOutInfo/Ok");
+        Click("Services/Shelf/husky/Off");
         Assert.Equal(new[] { true, false, false, true }, Market.newMarketDatas.Select(d => d.isUsing));
         Assert.True(MarketItems[0].onObj.activeSelf && MarketItems[1].offObj.activeSelf);
-        Press(Button(Market, "OnOffChange", 3));
+        Press(MarketItems[3].onObj);
         Assert.True(Market.newMarketDatas[3].isUsing);
         Menu.list_state[7] = true;
-        Press(Button(Market, "ClosePurchasePopup"));
+        Click("Services/Purchase/Success/Ok");
         Assert.True(Buttons.penguinObj.activeSelf);
         Assert.True(Buttons.gold_title.transform.GetChild(0).gameObject.activeSelf);
 
@@ -204,26 +190,24 @@ public class LobbyRuleTests : LobbyWorld
         Ready();
         EnterLobby();
         Menu.Jewelry = 29;
-        Transform start = CharPanel.transform.GetChild(0), questions = CharPanel.transform.GetChild(1), list = questions.GetChild(2);
-        GameObject begin = Button(Buttons, "Char_Test_Start", start.gameObject, questions.gameObject);
-        Press(Button(Buttons, "Character_Button", CharPanel));
-        Press(begin);
+        Transform questions = CharPanel.transform.GetChild(1);
+        Click("Lobby/LobyUI/CharTestButton");
+        Click("Lobby/CharTest/Start/Begin");
         Assert.False(questions.gameObject.activeSelf);
         Assert.Equal(29, Menu.Jewelry);
 
         Menu.Jewelry = 30;
-        Press(begin);
-        GameObject next = Button(Buttons, "Char_next_list", questions.gameObject);
-        Press(next);
+        Click("Lobby/CharTest/Start/Begin");
+        Click("Lobby/CharTest/Questions/Next");
         Assert.Equal(1, Menu.page_count);
         int[] answers = { 4, 4, 1, 1, 1 };
         foreach (int a in answers)
         {
-            Press(Wire(list.GetChild(a + 1).gameObject, Buttons, "List_Sellect_Button", list.gameObject, list.GetChild(a + 1).gameObject));
-            Press(next);
+            Click("Lobby/CharTest/Questions/List/Answer" + a);
+            Click("Lobby/CharTest/Questions/Next");
         }
         Assert.Equal(4, Buttons.char_num);
-        Press(Button(Buttons, "Char_Test_End", CharPanel));
+        Click("Lobby/CharTest/Result/End");
         Assert.Equal(0, Saved().charNum);
     }
 
@@ -235,13 +219,14 @@ public class LobbyRuleTests : LobbyWorld
         EnterLobby();
         GameObject panel = SharePanel;
         int gems = Menu.Jewelry;
-        Press(Button(Buttons, "Share_Button", panel));
-        Press(Button(Buttons, "Share_No", panel));
+        Click("Lobby/ShareMenu");
+        Click("Lobby/ShareMenu/SharePanel/No");
         Assert.False(panel.activeSelf);
         EngineHost.RunSeconds(6);
         Assert.Equal(gems, Menu.Jewelry);
         Assert.Empty(EngineHost.OpenedUrls);
-        Press(Button(Buttons, "Share_Yes", panel));
+        Click("Lobby/ShareMenu");
+        Click("Lobby/ShareMenu/SharePanel/Yes");
         Assert.StartsWith("https://microblog.example/intent/tweet", EngineHost.OpenedUrls.Single());
         EngineHost.RunSeconds(5.1f);
         Assert.Equal("共有ありがとうございます。 あなたは宝石10個を受けました。", Notice.text);
@@ -252,13 +237,16 @@ public class LobbyRuleTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        Press(Button(Options, "Load_Button"));
+        Click("PauseButton");
+        Click("Services/Pause/Load");
         Assert.True(GoogleManager.instance.alertLoad.activeSelf);
-        Press(Button(Options, "Sound_Check", Options.checkingBox));
-        Press(Button(Options, "Sound_Check", Options.checkingBox));
+        Click("Services/GoogleManager/AlertLoad/No");
+        Assert.False(GoogleManager.instance.alertLoad.activeSelf);
+        Click("Services/Pause/Mute");
+        Click("Services/Pause/Mute");
         Assert.False(SoundManager.GetMusicMuted() || SoundManager.GetSoundMuted());
         Assert.False(Options.checkingBox.activeSelf);
-        Press(Button(Options, "GameExit_Button"));
+        Click("Services/Pause/Quit");
         Assert.True(EngineHost.QuitRequested);
     }
 
@@ -269,8 +257,9 @@ public class LobbyRuleTests : LobbyWorld
         Ready();
         EnterLobby();
         Assert.False(GoogleManager.instance.reviewPopup.activeSelf);
-        Press(Button(Options, "Naver_Button"));
-        Press(Button(Options, "MoreGames_Button"));
+        Click("PauseButton");
+        Click("Services/Pause/NaverLink");
+        Click("Services/Pause/MoreGames");
         Assert.Equal(2, EngineHost.OpenedUrls.Count);
         Assert.StartsWith("http://cafe.naver.com/", EngineHost.OpenedUrls[0]);   // the Korean community page
         Assert.Equal("https://play.google.com/store/apps/dev?id=YOUR_DEVELOPER_ID", EngineHost.OpenedUrls[1]);
@@ -282,7 +271,7 @@ public class LobbyRuleTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        GameObject open = Button(Daily, "OpenDailyWindow");
+        GameObject open = Ui("Lobby/LobyUI/DailyButton");
         Press(open);
         Buttons.veldeza_language = 6;
         Press(open);
@@ -298,7 +287,7 @@ public class LobbyRuleTests : LobbyWorld
         Market.newMarketDatas[2].isUsing = true;
         Ready();
         EnterLobby();
-        Press(Button(Buttons, "Gallary_Button", BabyRoom, AcGallery));
+        Click("Lobby/GalleryButton");
         EngineHost.RunSeconds(0.8f);
         Transform[] babies = Enumerable.Range(0, 3).Select(i => Babies.transform.GetChild(i)).ToArray();
         foreach (Transform b in babies) b.GetComponent<TweenPosition>().enabled = false;

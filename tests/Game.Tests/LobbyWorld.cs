@@ -83,12 +83,19 @@ public abstract class LobbyWorld : World
         EngineHost.Step(frames);
     }
 
-    /// <summary>The lobby's shop button (Market_Button with the shop and its first two tabs).</summary>
-    protected void OpenShop()
+    /// <summary>The scene's object at that path under UI Root (an inactive one too).</summary>
+    protected GameObject Ui(string path)
     {
-        Transform tabs = Content.transform.GetChild(3);
-        Press(Button(Buttons, "Market_Button", Shop, tabs.GetChild(0).gameObject, tabs.GetChild(1).gameObject));
+        Transform t = UiRoot.transform.Find(path);
+        Assert.True(t != null, "no " + path + " under UI Root");
+        return t.gameObject;
     }
+
+    /// <summary>A tap on the scene's button at that path under UI Root, then frames run.</summary>
+    protected void Click(string path, int frames = 1) => Press(Ui(path), frames);
+
+    /// <summary>The lobby's shop button.</summary>
+    protected void OpenShop() => Click("Lobby/LobyUI/ShopButton");
 
     /// <summary>Item k of the shop's "All" grid.</summary>
     protected GameObject Item(int k) => Grids.transform.GetChild(0).GetChild(k).gameObject;

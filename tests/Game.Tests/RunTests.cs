@@ -141,7 +141,6 @@ public class RunTests : RunWorld
     public void ThePauseButtonFreezesTheRunUntilThePauseScreenCloses()
     {
         StartRun();
-        Wire(Options.gameObject, Options, "Option_Button", Server.pauseObject);
         EngineHost.Step(5);
 
         EngineHost.Click(Options.gameObject);
@@ -154,8 +153,7 @@ public class RunTests : RunWorld
         EngineHost.Step(30);
         Assert.Equal(x, Map.transform.position.x);
 
-        Options.OffActiveGameDoingPause();
-        EngineHost.Step(2);
+        Click("RunPause/Resume", 2);
         Assert.False(Options.isGamePause);
         Assert.Equal(2, Game.gameState);
         Assert.True(Map.transform.position.x < x);

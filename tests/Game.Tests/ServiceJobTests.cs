@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 using static Kit;
-using static SceneKit;
 
 public class ServiceJobTests : LobbyWorld
 {
@@ -25,13 +24,13 @@ public class ServiceJobTests : LobbyWorld
         EngineHost.Step();
     }
 
-    /// <summary>The shop's coupon input holding code, opened, and the enter button (Cupon_Input).</summary>
+    /// <summary>The shop's coupon input (its first item) opened and code typed in; the popup's enter button.</summary>
     GameObject CouponInput(string code)
     {
-        GameObject input = Shop.transform.GetChild(3).gameObject;
-        input.SetActive(true);
-        input.GetComponent<UIInput>().value = code;
-        return Button(Buttons, "Cupon_Input", input, input, Shop.transform.GetChild(5).gameObject);
+        if (!Shop.activeSelf) OpenShop();
+        Press(Item(0));
+        Ui("Lobby/Shop/CouponInput").GetComponent<UIInput>().value = code;
+        return Ui("Lobby/Shop/CouponPopup/Enter");
     }
 
     // S2: with no save on the device, a new one is made and backed up when the server has none; later the
@@ -109,11 +108,13 @@ public class ServiceJobTests : LobbyWorld
     {
         Ready();
         English();
+        EnterLobby();
         Menu.Jewelry = 33;
-        Server.pauseObject.SetActive(true);
-        Press(Button(Options, "SaveServerData"), 2);
+        Click("PauseButton");
+        Click("Services/Pause/Save", 2);
         Assert.True(Google.alertSave.activeSelf);
-        Press(Button(Server, "UserDataBackup"), 2);   // the alert's yes
+        Click("Services/GoogleManager/AlertSave/Yes", 2);
+        Assert.False(Google.alertSave.activeSelf);
         Assert.Equal("Data Saved Success", Notice.text);
         Assert.Equal(33, (int)Backup(PlayerId)["jewelry"]);
         Assert.False(Server.ProcessPopupObj.activeSelf);
@@ -127,21 +128,25 @@ public class ServiceJobTests : LobbyWorld
     {
         Ready();
         English();
-        Server.pauseObject.SetActive(true);
+        EnterLobby();
+        Click("PauseButton");
         Menu.Jewelry = 12;
         EngineHost.Settings["InternetReachability"] = "NotReachable";
-        Press(Button(Server, "UserDataBackup"), 2);
+        Click("Services/Pause/Save");
+        Click("Services/GoogleManager/AlertSave/Yes", 2);
         Assert.Equal("Please check your internet connection.", Notice.text);
         Assert.Equal(0, (int)Backup(PlayerId)["jewelry"]);
 
         EngineHost.Settings["InternetReachability"] = "ReachableViaLocalAreaNetwork";
-        Press(Button(Server, "UserDataRestore"), 2);   // the load alert's yes
+        Click("Services/Pause/Load");
+        Click("Services/GoogleManager/AlertLoad/Yes", 2);
         Assert.Equal("Data loading completed", Notice.text);
         Assert.Equal(0, Menu.Jewelry);
 
         File.Delete(Path.Combine(ServerFolder, "users", PlayerId + ".json"));
         Menu.Jewelry = 12;
-        Press(Button(Server, "UserDataRestore"));
+        Click("Services/Pause/Load");
+        Click("Services/GoogleManager/AlertLoad/Yes");
         Assert.Equal("No data on server", Notice.text);
         EngineHost.Step();
         Assert.Equal("Data Saved Success", Notice.text);
@@ -191,31 +196,33 @@ public class ServiceJobTests : LobbyWorld
         ServerFile("coupons.json", "{\"GEMS50\":{\"item\":{\"type\":\"jewelry\",\"value\":50},\"usedBy\":[]}}");
         Ready();
         English();
-        GameObject enter = CouponInput("GEMS50"), input = Shop.transform.GetChild(3).gameObject;
-        Press(enter, 2);
+        EnterLobby();
+        GameObject input = Ui("Lobby/Shop/CouponInput");
+        Press(CouponInput("GEMS50"), 2);
         Assert.Equal(50, Menu.Jewelry);
         Assert.Contains("50", Notice.text);
         Assert.False(input.activeSelf);
         Assert.Equal(50, Saved().jewelry);
         Assert.Equal(50, (int)Backup(PlayerId)["jewelry"]);
 
-        input.SetActive(true);
-        Press(enter, 2);
+        Press(CouponInput("GEMS50"), 2);
         Assert.Equal("A coupon has already been used.", Notice.text);
         Assert.Equal(50, Menu.Jewelry);
         NoErrors();
     }
 
-    // S5: the game's own codes are kept locally; an unknown code is refused; server codes need a sign-in.
+    // S5: the game's own codes are kept locally; an unknown or empty code is refused; server codes need a sign-in.
     [Theory]
     [InlineData("COUPON_CODE_3", true, "Coupon has been entered.")]
     [InlineData("UNKNOWN", true, "A coupon has already been used.")]
+    [InlineData("", true, "A coupon has already been used.")]
     [InlineData("GEMS50", false, "Login is required.")]
     public void CouponCodesFollowTheirKind(string code, bool signIn, string popup)
     {
         ServerFile("coupons.json", "{\"GEMS50\":{\"item\":{\"type\":\"jewelry\",\"value\":50},\"usedBy\":[]}}");
         Ready(signIn);
         English();
+        EnterLobby();
         Press(CouponInput(code), 2);
         Assert.Equal(popup, Notice.text);
         Assert.Equal(0, Menu.Jewelry);
@@ -228,10 +235,10 @@ public class ServiceJobTests : LobbyWorld
     {
         Ready();
         EnterLobby();
-        Press(Button(Buttons, "FreeReward_Button"), 2);
+        Click("Lobby/LobyUI/FreeRewardButton", 2);
         GameObject panel = Lobby.transform.GetChild(2).gameObject;
         Assert.True(panel.activeSelf);
-        Press(Button(Buttons, "FreeReward_Button_Yes"), 2);
+        Click("Lobby/FreeRewardPopup/Yes", 2);
         Assert.Equal(0, Menu.Jewelry);
         EngineHost.Step(61);
         Assert.Equal(4, Menu.Jewelry);
@@ -252,8 +259,8 @@ public class ServiceJobTests : LobbyWorld
         Ready();
         EnterLobby();
         Menu.movie_skip_count = ticket ? 1 : 0;
-        Press(Button(Buttons, "FreeReward_Button"), 2);
-        Press(Button(Buttons, "FreeReward_Button_Yes"), 62);
+        Click("Lobby/LobyUI/FreeRewardButton", 2);
+        Click("Lobby/FreeRewardPopup/Yes", 62);
         Assert.Equal(gems, Menu.Jewelry);
         Assert.Equal(!ticket, Google.alertAdmob.activeSelf);
         Assert.Equal(0, Menu.movie_skip_count);
@@ -290,7 +297,7 @@ public class ServiceJobTests : LobbyWorld
         Ready();
         EnterLobby();
         Buttons.noInterstitialAd = noAds;
-        GameObject exit = Button(Buttons, "Shop_UiExit", Shop.transform.GetChild(2).gameObject, Shop);
+        GameObject exit = Ui("Lobby/Shop/Exit");
         for (int i = 0; i < 3; i++)
         {
             OpenShop();
@@ -300,6 +307,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(shown, EngineHost.Log.Count(l => l.StartsWith("AdMob: showing interstitial")));
         Assert.Equal(0, PlayerPrefs.GetInt("AdTime"));
         EngineHost.Step(70);
+        OpenShop();
         Press(exit, 2);
         Assert.Equal(1, PlayerPrefs.GetInt("AdTime"));
         NoErrors();
@@ -316,9 +324,9 @@ public class ServiceJobTests : LobbyWorld
         EnterLobby();
         Buttons.noInterstitialAd = noAds;
         Menu.Jewelry = 9;
-        Press(Button(Options, "Option_Button", Server.pauseObject), 2);
+        Click("PauseButton", 2);
         Assert.True(Server.pauseObject.activeSelf);
-        Press(Button(Options, "Restart_Button"));
+        Click("Services/Pause/Restart");
         Assert.True(Server.RestartPopupObject.activeSelf);
         Assert.Equal(9, (int)Backup(PlayerId)["jewelry"]);
         Assert.Equal(shown, EngineHost.Log.Count(l => l.StartsWith("AdMob: showing interstitial")));
@@ -336,7 +344,7 @@ public class ServiceJobTests : LobbyWorld
         English();
         EnterLobby();
         OpenShop();
-        Press(Button(Buttons, "Jewelry_Button", Content.transform.GetChild(3).GetChild(0).gameObject, GemTab));
+        Click("Lobby/Shop/Content/GemTab");
         Transform[] prices = Content.transform.GetChild(5).GetChild(0).Cast<Transform>().ToArray();
         GameObject confirm = Content.transform.GetChild(6).gameObject;
         void Buy(Transform price)
@@ -383,9 +391,9 @@ public class ServiceJobTests : LobbyWorld
         Ready();
         Menu.isFireWork = true;   // the fireman pack is owned, so the banner offers the police pack
         EnterLobby();
-        Press(Button(LobbyAd, "OpenPurchaseAlert"), 2);
+        Press(LobbyAd.targets.First(t => t.activeInHierarchy), 2);
         Assert.StartsWith("루비 150개, 경찰관", LobbyAd.uILabel.text);
-        Press(Button(LobbyAd, "PurchasePackage"), 2);
+        Click("Lobby/PurchaseAlert/Yes", 2);
         Assert.False(LobbyAd.purchaseAlert.activeSelf);
         Assert.False(Server.purchaseProcessPopup.gameObject.activeSelf);
         Assert.Equal(paid ? 150 : 0, Menu.Jewelry);
@@ -406,7 +414,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.False(Gdpr.window.activeSelf);
         EngineHost.RunSeconds(3f);
         Assert.True(Gdpr.window.activeSelf);
-        Press(Button(Gdpr, "CheckAccept"), 2);
+        Click("Services/GDPRWindow/Window/Accept", 2);
         Assert.True(Gdpr.checkButtonObj.activeSelf);
         EngineHost.RunSeconds(1f);
         Assert.False(Gdpr.window.activeSelf);
@@ -428,25 +436,36 @@ public class ServiceJobTests : LobbyWorld
         Assert.False(Gdpr.window.activeSelf);
     }
 
-    // S10: signing in from the options moves the player to the Play Games account, and the next press
-    // syncs the achievements earned in the game to it.
+    // S10: signing in from the options moves the player to the Play Games account; the next press syncs the
+    // achievements earned in the game to every achievement Play Games lists; the cloud save is listed and loaded back.
     [Fact]
-    public void SignInFromOptionsThenSyncAchievements()
+    public void SignInFromOptionsSyncsAchievementsAndSavesToTheCloud()
     {
         Ready(signIn: false);
         English();
-        Server.pauseObject.SetActive(true);
-        Press(Button(Options, "ShowRewardUI"), 2);
+        EnterLobby();
+        Click("PauseButton");
+        Click("Services/Pause/SignIn", 2);
         Assert.True(Social.localUser.authenticated);
         Assert.Equal("USER ID : " + PlayerId, Server.userId.text);
         Assert.NotNull(Backup(PlayerId));
 
         Menu.list_state[0] = true;
-        Social.ReportProgress(GPGSIds.achievement_1, 0, null);   // known to Play Games, not yet earned there
-        Press(Button(Options, "ShowRewardUI"), 2);
+        Click("Services/Pause/SignIn", 2);
         UnityEngine.SocialPlatforms.IAchievement[] list = null;
         Social.LoadAchievements(a => list = a);
+        Assert.Equal(typeof(GPGSIds).GetFields().Length, list.Length);
         Assert.True(list.Single(a => a.id == GPGSIds.achievement_1).completed);
+        Assert.False(list.Single(a => a.id == GPGSIds.achievement_6).completed);
+
+        Menu.Jewelry = 42;
+        Click("Services/Pause/CloudSave", 2);
+        Click("Services/Pause/CloudList", 2);
+        Assert.Contains("Data Count is :1", EngineHost.Log);
+        Menu.Jewelry = 0;
+        Click("Services/Pause/CloudLoad", 2);
+        Assert.Equal(42, Menu.Jewelry);
+        Assert.Equal(42, Saved().jewelry);
         NoErrors();
     }
 
@@ -457,20 +476,22 @@ public class ServiceJobTests : LobbyWorld
     {
         Ready(signIn: false);
         English();
+        EnterLobby();
+        Click("PauseButton");
         EngineHost.Settings["PlayGames.SignIn"] = "fail";
-        Press(Button(Options, "ShowRewardUI"), 2);
+        Click("Services/Pause/SignIn", 2);
         Assert.False(Social.localUser.authenticated);
         Assert.Equal("Login is required.", Notice.text);
         Assert.Equal("USER ID : " + DeviceId, Server.userId.text);
 
         EngineHost.Settings.Remove("PlayGames.SignIn");
-        Press(Button(Options, "ShowRewardUI"), 2);
-        Press(Button(Server, "CallDataFromGoogleDrive"), 2);
+        Click("Services/Pause/SignIn", 2);
+        Click("Services/Pause/CloudLoad", 2);
         Assert.Equal("No data.", Notice.text);
 
-        Press(Button(Options, "GameLogout"), 2);
+        Click("Services/Pause/SignOut", 2);
         Assert.False(Social.localUser.authenticated);
-        Press(Button(Server, "CallDataFromGoogleDrive"), 2);
+        Click("Services/Pause/CloudLoad", 2);
         Assert.Equal("Google login failed.", Notice.text);
     }
 
@@ -492,49 +513,62 @@ public class ServiceJobTests : LobbyWorld
             EngineHost.Log.Where(l => l.StartsWith("IGAWorks:")).TakeLast(3));
     }
 
-    // S12: the back key closes the popup on top, but not a panel whose sub-panel is open.
+    // S12: the back key in the lobby asks to quit, unless a popup is open (it closes that first); the exit question's no
+    // closes it, its yes quits; in the shop it closes the coupon input (clearing it), then the shop (saved), before asking.
     [Fact]
-    public void BackKeyClosesThePopup()
+    public void BackKeyInTheLobbyAndTheShop()
     {
         Ready();
-        SetUpBack popup = Go("Popup", Lobby).AddComponent<SetUpBack>();
-        SetUpBack panel = Go("Panel", Lobby).AddComponent<SetUpBack>();
-        panel.id = 1;
-        panel.a = Go("SubPanel", Lobby);
-        panel.b = Go("Other", Lobby, false);
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step(2);
-        Assert.False(popup.gameObject.activeSelf);
-        Assert.True(panel.gameObject.activeSelf);
+        EnterLobby();
+        void Back() { EngineHost.PressKey(KeyCode.Escape); EngineHost.Step(2); }
+        Click("Lobby/ShareMenu");
+        Back();
+        Assert.False(SharePanel.activeSelf);
+        Assert.False(Options.exitPanel.activeSelf);
+        Back();
+        Assert.True(Options.exitPanel.activeSelf);
+        Click("PauseButton/ExitPanel/No");
+        Assert.False(Options.exitPanel.activeSelf);
+
+        GameObject input = Ui("Lobby/Shop/CouponInput");
+        CouponInput("ABC");   // typed, not entered
+        Back();
+        Assert.False(input.activeSelf || Ui("Lobby/Shop/CouponPopup").activeSelf);
+        Assert.Equal("", input.GetComponent<UIInput>().value);
+        Assert.True(Shop.activeSelf);
+        Menu.Jewelry = 7;
+        Back();
+        Assert.False(Shop.activeSelf);
+        Assert.Equal(7, Saved().jewelry);
+        Assert.False(Options.exitPanel.activeSelf);
+        Back();
+        Assert.True(Options.exitPanel.activeSelf);
+        Back();
+        Assert.True(Options.exitPanel.activeSelf);
+        Click("PauseButton/ExitPanel/Yes");
+        Assert.True(EngineHost.QuitRequested);
         NoErrors();
     }
 
-    // S12: in the lobby the back key closes the coupon input (clearing it) and otherwise asks to quit.
+    // S12: the gallery closes on the back key only once its caption is closed.
     [Fact]
-    public void BackKeyInTheLobby()
+    public void BackKeyClosesTheGalleryCaptionFirst()
     {
         Ready();
-        OpenShop();
-        GameObject input = Shop.transform.GetChild(3).gameObject, back = Shop.transform.GetChild(5).gameObject;
-        input.SetActive(true);
-        back.SetActive(true);
-        UserInputBackkey lobby = Lobby.AddComponent<UserInputBackkey>();
-        lobby.type = 6;
-        lobby.homeExitObj = new[] { input };
-        lobby.exitPanel = Options.exitPanel;
-        input.GetComponent<UIInput>().value = "ABC";
-        UserInputBackkey coupon = input.AddComponent<UserInputBackkey>();
-        coupon.type = 4;
-        coupon.couponObj = new[] { input, back };
+        EnterLobby();
+        Menu.ga_State[2] = true;
+        Click("Lobby/LobyUI/AchievementButton");
+        Click("Lobby/AcGallery/GalleryTab");
+        Click("Lobby/AcGallery/Gallery/Photos/Photo2");
+        GameObject caption = Ui("Lobby/AcGallery/Gallery/Viewer/Caption");
+        Assert.True(caption.activeSelf);
         EngineHost.PressKey(KeyCode.Escape);
         EngineHost.Step(2);
-        Assert.False(input.activeSelf);
-        Assert.False(back.activeSelf);
-        Assert.Equal("", input.GetComponent<UIInput>().value);
+        Assert.False(caption.activeSelf);
+        Assert.True(AcGallery.activeSelf);
+        EngineHost.PressKey(KeyCode.Escape);
+        EngineHost.Step(2);
+        Assert.False(AcGallery.activeSelf);
         Assert.False(Options.exitPanel.activeSelf);
-        EngineHost.PressKey(KeyCode.Escape);
-        EngineHost.Step(2);
-        Assert.True(Options.exitPanel.activeSelf);
-        NoErrors();
     }
 }

@@ -50,7 +50,7 @@ public class SlipTests : RunWorld
         EnterLobby();                         // MainMenuCall readies the store
         var asked = new List<string>();
         UnityPurchasing.PaymentHandler = id => { asked.Add(id); return false; };
-        EngineHost.Click(Button(Buttons, "PurchasePolice", Menu.policePopupManager.gameObject));
+        Click("Lobby/Manager/PolicePopup/Buy");
         Assert.Equal(new[] { "package_police" }, asked);
     }
 
