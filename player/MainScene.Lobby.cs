@@ -9,10 +9,10 @@ using static SceneKit;
 public partial class MainScene
 {
     /// <summary>Achievement entry → the end that the code checks (PlayerObjects.4.cs, PlayerObjects.5.cs/.6.cs, Die_Manager, Items, the ad managers); the others keep 5.</summary>
-    public static readonly (int entry, int end)[] AchievementEnds = { (0, 1), (1, 2), (2, 5), (3, 10), (4, 20), (5, 50), (6, 100), (7, 200),
+    static readonly (int entry, int end)[] AchievementEnds = { (0, 1), (1, 2), (2, 5), (3, 10), (4, 20), (5, 50), (6, 100), (7, 200),
         (19, 4), (20, 4), (21, 2), (22, 2), (23, 8), (24, 5), (25, 5), (26, 5), (30, 50), (31, 10), (32, 30), (33, 50), (40, 4), (45, 5) };
 
-    public GameObject PauseButton, PausePanel, ItemTab;
+    GameObject ItemTab;   // the shop's item tab, beside the gem tab
 
     void BuildLobbyButtons()
     {
@@ -82,7 +82,7 @@ public partial class MainScene
     // free reward, daily missions, marathon, the side menu; the share button, the baby-room/home button and the banner.
     void BuildLobbyBar()
     {
-        ItemTab = Go("ItemTab", Go("Top", Content));   // the shop's item tab beside the gem tab (Content child 9)
+        ItemTab = Go("ItemTab", Go("Top", Content));   // Content child 9
         Go("On", ItemTab); Go("Off", ItemTab, false);
         Button("AchievementButton", LobbyUI, Buttons, "Achievement_Button");
         Button("ShopButton", LobbyUI, Buttons, "Market_Button", Shop, ItemTab, GemTab);
@@ -221,8 +221,8 @@ public partial class MainScene
     // save and load (server and cloud), Play Games, restart, exit, help, the links and review; the run's pause and the exit question.
     void BuildOptionButtons()
     {
-        PauseButton = Wire(Menu.uiPause, Options, "Option_Button", Server.pauseObject);
-        GameObject p = PausePanel = Server.pauseObject;
+        Wire(Menu.uiPause, Options, "Option_Button", Server.pauseObject);
+        GameObject p = Server.pauseObject;
         Button("Close", p, Options, "Option_Exit", p);
         Button("Mute", p, Options, "Sound_Check", Options.checkingBox);
         Button("Vibrate", p, Options, "Vibrate_Check", Options.vibrateSpr);
