@@ -543,6 +543,11 @@ public partial class MainScene
             SubObject sub = Add<SubObject>("Sub" + i, companions.gameObject, false);
             sub.frameRate = 6;
             sub.childObjects = new[] { Anim("Frames", sub.gameObject) };
+            if (i == 0 || i >= 13)      // the dogs jump with the player
+            {
+                sub.gameObject.AddComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
+                sub.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(40f, 30f);
+            }
             return sub;
         }).ToArray();
         BuildMap();
@@ -578,18 +583,14 @@ public partial class MainScene
         }
     }
 
-    // The map: the nursery the run starts in, and the stage prefabs it builds from (two baby patterns, the child's, three
-    // school, the student's, nine bridges, a job stage a job, nine city patterns, three of each old house).
+    // The map: the nursery the run starts in, and the stage prefabs it builds a life from (MainScene.Map.cs).
     void BuildMap()
     {
         Map = MapObj.AddComponent<NewMapPatternManager>();
         var nursery = Add<BabyDepth>("Nursery", MapObj);
         nursery.babyobj = new[] { Add<UI2DSprite>("baby0", nursery.gameObject).gameObject, Add<UI2DSprite>("baby1", nursery.gameObject).gameObject };
         nursery.etcs = new GameObject[0];
-        Map.stages = new[] { Stage("baby_", 2), Stage("child_", 1), Stage("school_", 3), Stage("school2_", 1), Stage("bridge_", 9) };
-        Map.adultStages = Enumerable.Range(0, 9).Select(i => Stage("job" + i + "_", 1)).ToArray();
-        Map.stages2 = new[] { Stage("city_", 9) };
-        Map.oldMapStages = new[] { Stage("old0_", 3), Stage("old1_", 3), Stage("old2_", 3) };
+        BuildMapStages();
     }
 
     // The player (switched on by ChoiceBaby) with its 58 appearances of 21 state animations and a job icon (child 7), the
@@ -688,7 +689,7 @@ public partial class MainScene
 
     static List<GameObject> Pool(GameObject parent, string name) => Enumerable.Range(0, 6).Select(i =>
     {
-        var anim = Anim(name + i, parent, loop: false, active: false);
+        var anim = Anim(name + i, parent, active: false);     // CoinEffect hides it on its last frame
         anim.gameObject.AddComponent<CoinEffect>();
         return anim.gameObject;
     }).ToList();

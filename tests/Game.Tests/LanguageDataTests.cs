@@ -74,7 +74,11 @@ public class LanguageDataTests : RunWorld
         EngineHost.Settings["SystemLanguage"] = "Portuguese";
         StartRun();
         OpenScreens();
-        InteractionObject waterMan = Interaction(60086, 2000f);
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        Meet(60078);
+        Meet(60079);
+        InteractionObject waterMan = Ahead(60086, 2000f);
         waterMan.isPlayerInteractive = true;
         waterMan.isRewindObject = true;                   // met during the run and kept for the rewind
         EngineHost.Step();

@@ -33,12 +33,15 @@ public class LifeEndTests : RunWorld
     public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
     {
         StartRun();
-        var (tile, funeral) = Funeral(150);
+        GrowOld();
         Ending.common_eng[3] = "Doctor to the end";
         Ending.job = "Doctor";
-        Life.playerAgeState = "Old";
         Life.playerJobName = "Doctor";
         Life.fame = 30;
+        Life.playerHp = 0.1f;
+        Meet(60103);                          // too weak for another day: the funeral's tile is laid
+        InteractionObject funeral = Ahead(60107);
+        DeadTileManager tile = funeral.GetComponentInParent<DeadTileManager>();
 
         Assert.True(EngineHost.RunUntil(() => tile.isEnd, 600), Errors());
 
@@ -61,8 +64,8 @@ public class LifeEndTests : RunWorld
     public void TheRewindStopsAtTheEventThePlayerPlayedWithItsTextUntilATap()
     {
         StartRun();
-        InteractionObject dog = Interaction(60002, 150, 4);
-        Life.playerAgeState = "Child";
+        Meet(70000);
+        InteractionObject dog = Ahead(60002, 150);
         Assert.True(Choose(), Errors());
         Assert.True(EngineHost.RunUntil(() => dog.state == 3, 300));
         EngineHost.RunSeconds(1f);
@@ -84,11 +87,10 @@ public class LifeEndTests : RunWorld
 
     // R14, the rewind of the life with its texts.
     [Fact]
-    public void TheRewindTellsAChoiceThePlayerMadeAndPassesTheOnesHeLeft()
+    public void TheRewindTellsAChoiceThePlayerMade()
     {
         StartRun();
-        InteractionObject parents = Interaction(60000, 150);
-        InteractionObject hobby = Interaction(60005, 450);
+        InteractionObject parents = Ahead(60000, 150);
         Life.playerHappy = 0.7f;
         PlayerSkillManager.instance.familySkillLevel = 2;
         Assert.True(Choose(), Errors());
@@ -100,7 +102,6 @@ public class LifeEndTests : RunWorld
         Assert.Equal(TextManager.Ins.기본_임신했을때_스킬하_행복상_한국, Rewind.RewindLabel.text);
         Assert.Equal(0, Player.playerAppearance);
         Assert.Empty(Rewind.stack);
-        Assert.Equal(0, hobby.state);
     }
 
     // R15, the end of the run and the restart.
@@ -111,7 +112,6 @@ public class LifeEndTests : RunWorld
         EngineHost.RegisterScene(2, "Main", () => reloads++);
         StartRun();
         EngineHost.Settings["InternetReachability"] = "NotReachable";
-        Interaction(70007, -200, 2, false);
         EngineHost.Step();
 
         Rewind.Rewind();

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
@@ -12,8 +13,8 @@ public class MapAndTextTests : RunWorld
     {
         EngineHost.Settings["SystemLanguage"] = "Korean";
         StartRun();
-        InteractionObject pregnancy = Interaction(60000, 2000f);
-        InteractionObject earlier = Interaction(60017, 2000f);
+        InteractionObject pregnancy = Ahead(60000, 2000f);
+        InteractionObject earlier = Map.GetComponentsInChildren<InteractionObject>().First(o => o.interactionID == 60001);
         pregnancy.isRewindObject = earlier.isRewindObject = true;   // met during the run and kept for the rewind
         EngineHost.Step();
         PlayerStateManager.playerCharacterType = CharacterType.Inside;

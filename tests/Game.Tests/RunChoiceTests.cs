@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
@@ -5,10 +6,14 @@ using static Kit;
 // R4 choices at events.
 public class RunChoiceTests : RunWorld
 {
+    // The first school friend (60010-60013, SchoolTileManager seats them at random) of a student, reached.
     InteractionObject ReachFriend()
     {
         StartRun();
-        InteractionObject friend = Interaction(60010, 120f);
+        Meet(70001);
+        EngineHost.Step();
+        int id = SchoolTileManager.instance.GetComponentsInChildren<InteractionObject>().Select(o => o.interactionID).First(i => i >= 60010 && i <= 60013);
+        InteractionObject friend = Ahead(id, 120f);
         Assert.True(EngineHost.RunUntil(() => Look.isTriggerEnter, 60));
         return friend;
     }
@@ -28,7 +33,7 @@ public class RunChoiceTests : RunWorld
         Assert.False(friend.childObjects[friend.childObjects.Length - 1].gameObject.activeSelf);
         Assert.Equal(1f, Life.fame);
         Assert.True(Skills.isFreindSkill);
-        Assert.Equal(new[] { 0 }, Life.friendData.ToArray());
+        Assert.Equal(new[] { friend.interactionID - 60010 }, Life.friendData.ToArray());
         Assert.Same(friend, Rewind.stack.Peek().interaction);
     }
 
@@ -44,7 +49,7 @@ public class RunChoiceTests : RunWorld
         Assert.False(Skills.isFreindSkill);
         Assert.Equal(1, Game.friend_reject_Ac35);
 
-        InteractionObject passedBy = Interaction(60010, 120f);
+        InteractionObject passedBy = Ahead(60014, 120f);
         EngineHost.RunSeconds(1.5f);
         Assert.Equal(0, passedBy.state);
         Assert.True(passedBy.isChoiceActive);
@@ -54,7 +59,9 @@ public class RunChoiceTests : RunWorld
     public void AnActedOutChoiceStopsTheRunUntilItsAnimationEnds()
     {
         StartRun();
-        InteractionObject oldMan = Interaction(60019, 120f);
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        InteractionObject oldMan = Ahead(60019, 120f);
         Assert.True(EngineHost.RunUntil(() => Look.isTriggerEnter, 60));
         EngineHost.Click(ChoiceButton);
         SeedNextPercent(50f, true);

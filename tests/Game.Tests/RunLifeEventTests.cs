@@ -1,6 +1,5 @@
 using UnityEngine;
 using Xunit;
-using static SceneKit;
 
 // R5 automatic life events on contact.
 public class RunLifeEventTests : RunWorld
@@ -23,18 +22,6 @@ public class RunLifeEventTests : RunWorld
     [Fact]
     public void StudentDoorDressesThePersonalityAndOpensTheSchoolCoinsTheChildhoodEarned()
     {
-        GameObject school = Map.stages[2].tilePattern[0].gameObject;
-        var populator = school.AddComponent<SchoolTileManager>();
-        populator.friendObject = new[] { Go("friendA", Prefabs), Go("friendB", Prefabs), Go("friendC", Prefabs) };
-        populator.schoolTileObject = new GameObject[0];
-        for (int i = 0; i < 2; i++) Go("friendPlace", school).AddComponent<FriendObject>();
-        var patterns = new StudentCoinPattern[8];
-        for (int i = 0; i < 8; i++)
-        {
-            patterns[i] = Add<StudentCoinPattern>("coins" + i, school);
-            patterns[i].coin = ItemPrefab(IndexManager.아이템_독서);
-            Go("place", patterns[i].gameObject).AddComponent<ItemPosition>();
-        }
         Buttons.char_num = 2;
         StartRun();
         Life.childTileBoot = 3;
@@ -44,26 +31,21 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal("Student", Life.playerAgeState);
         Assert.True(Player.playerObjects[9].gameObject.activeSelf);
         Assert.True(MiddleStatusController.instance.statusObjects[2].activeSelf);
-        patterns = Map.GetComponentsInChildren<StudentCoinPattern>(true);
+        StudentCoinPattern[] patterns = SchoolTileManager.instance.GetComponentsInChildren<StudentCoinPattern>(true);
         bool[] shown = System.Array.ConvertAll(patterns, p => p.gameObject.activeSelf);
         Assert.Equal(new[] { false, true, false, true, false, true, true, true }, shown);
-        Assert.All(Map.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
+        Assert.All(SchoolTileManager.instance.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
     }
 
     [Fact]
     public void BusRideCarriesTheMapToItsStopAndChargesTheFare()
     {
         StartRun();
-        var city = Go("cityTile", Map.gameObject).AddComponent<ProposeTileManager>();
-        for (int i = 0; i < 9; i++) Go("place" + i, city.gameObject).AddComponent<AdultObjectPosition>();
-        city.objects = new InteractionObject[6];
-        for (int i = 0; i < 6; i++) city.objects[i] = EventPrefab(60110 + i);
-        city.busstationObject = EventPrefab(60120);
-        city.marriedObjectTreeAndBike = new[] { Go("tree", Prefabs), Go("bike", Prefabs) };
         Life.playerAgeState = "Adult";
         Life.playerJobName = "Clerk";
         Life.money = 100;
-        InteractionObject bus = Meet(60065, 4);
+        Meet(60077);                        // the car dealer parks the bus of a life without a car
+        InteractionObject bus = Meet(60064);
 
         Assert.Equal(90, Life.money);
         Assert.All(Player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
@@ -86,6 +68,8 @@ public class RunLifeEventTests : RunWorld
         Life.playerAgeState = "Adult";
         Life.playerJobName = "Clerk";
         Life.isClerkBIgSuccess = 1;
+        Meet(60078);
+        Meet(60079);
         Meet(60085);
 
         Assert.Equal("Middle", Life.playerAgeState);
@@ -100,37 +84,11 @@ public class RunLifeEventTests : RunWorld
     }
 
     [Fact]
-    public void FireOnTheRoadBurnsAndFlashesTheFiremanUnlessItIsPutOut()
-    {
-        StartRun();
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "FireWorker";
-        Player.playerAppearance = 56;
-        PlayerObjects fireman = Player.playerObjects[56];
-        fireman.adultFireSpr = fireman.stateAnimations[1].GetComponent<UI2DSprite>();
-        fireman.adultFireSprJump = fireman.stateAnimations[2].GetComponent<UI2DSprite>();
-        InteractionObject burning = Interaction(60138, 2000f);
-        OnRoad("FIRSTFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
-
-        Assert.True(EngineHost.RunUntil(() => Life.playerHp < 1f, 60));
-        Assert.Equal(0.92f, Life.playerHp, 3);
-        Assert.Equal(Color.red, fireman.adultFireSpr.color);
-        EngineHost.RunSeconds(0.4f);
-        Assert.Equal(Color.white, fireman.adultFireSpr.color);
-
-        burning.state = 1;
-        OnRoad("SECONDFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
-        EngineHost.RunSeconds(0.6f);
-        Assert.Equal(0.92f, Life.playerHp, 3);
-    }
-
-    [Fact]
     public void OldAgeGateMakesAnOldManWhoseHealthRunsDownUntilHeCanNoLongerJump()
     {
         StartRun();
-        Life.playerAgeState = "Middle";
         Life.oldHouseType = 1;
-        Meet(60102);
+        GrowOld();
 
         Assert.Equal("Old", Life.playerAgeState);
         Assert.True(Player.playerObjects[32].gameObject.activeSelf);

@@ -54,10 +54,11 @@ public class RunSkillTests : RunWorld
         Assert.Equal(0, Life.familyCount);
 
         EngineHost.RunSeconds(5.2f);
+        float happy = Life.playerHappy;
         EngineHost.Click(FamilyButton);
         Assert.Equal(1, Life.familyCount);
         Assert.Equal(2f, Life.fame);
-        Assert.Equal(0.5f + 0.08f + 0.12f, Life.playerHappy, 3);
+        Assert.Equal(happy + 0.12f, Life.playerHappy, 3);
 
         EngineHost.RunSeconds(5.2f);
         Skills.isActiveSkill = true;

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -47,17 +48,16 @@ public class RunStartTests : RunWorld
         TileManager school = Map.transform.GetChild(3).GetComponent<TileManager>();
         TileManager bridge = Map.transform.GetChild(5).GetComponent<TileManager>();
         Assert.False(baby.tiles[0].gameObject.activeSelf);
-        Assert.True(school.tiles[0].gameObject.activeSelf);
-        Assert.False(bridge.tiles[1].gameObject.activeSelf);
+        Assert.True(baby.tiles[2].gameObject.activeSelf);
+        Assert.False(baby.tiles[9].gameObject.activeSelf);
+        Assert.False(school.tiles[0].gameObject.activeSelf);
 
         Life.studentTileDoctor = 9;
         Meet(70004);
 
         Assert.Equal("Adult", Life.playerAgeState);
-        Assert.Equal(9, Map.transform.childCount); // the nursery, five stages, the gate, the job stage, the city
-        Transform job = Map.transform.GetChild(7);
-        Assert.StartsWith("job1_0", job.name);
-        Assert.Equal(bridge.transform.localPosition.x + 800f, job.localPosition.x, 1);
-        Assert.StartsWith("city_0", Map.transform.GetChild(8).name);
+        string[] built = Enumerable.Range(6, Map.transform.childCount - 6).Select(i => Map.transform.GetChild(i).name).ToArray();
+        Assert.Equal(new[] { "job1_0(Clone)", "city_0(Clone)", "flower_0(Clone)", "propose_0(Clone)", "newlywed_0(Clone)" }, built);
+        Assert.Equal(bridge.transform.localPosition.x + 1200f, Map.transform.GetChild(6).localPosition.x, 1);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -17,28 +18,40 @@ public class RunStatTests : RunWorld
     public void ACigaretteCostsHealthAndMoneyButCheersUpWithArrowsShown()
     {
         Adult();
-        ItemOnRoad(IndexManager.아이템_담배, 100f);
+        ItemAhead(IndexManager.아이템_담배);
+        var arrows = TopUIRoot.instance.GetComponentsInChildren<UpdownEffectDestroyer>();
         Assert.True(EngineHost.RunUntil(() => Life.aduleTabaco == 1, 60));
 
         Assert.Equal(0.96f, Life.playerHp, 3);
         Assert.Equal(90, Life.money);
         Assert.Equal(0.528f, Life.playerHappy, 3);
-        Assert.Equal(3, TopUIRoot.instance.GetComponentsInChildren<UpdownEffectDestroyer>().Length);
+        Assert.Equal(3, TopUIRoot.instance.GetComponentsInChildren<UpdownEffectDestroyer>().Except(arrows).Count());
         Assert.False(Die.die);
     }
 
     [Fact]
     public void UnhappinessAtZeroStartsDyingAndCheeringUpCallsItOffButAStudentOrAnOldLifeNeverEndsThatWay()
     {
-        Adult();
+        StartRun();
+        Meet(70001);
+        Life.playerHappy = 0.09f;
+        ItemAhead(IndexManager.아이템_독서, 60f);
+        Assert.True(EngineHost.RunUntil(() => Life.studentTileBook == 1, 60));
+        Assert.Equal(0.08f, Life.playerHappy, 3);
+        Assert.False(Die.die);
+
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        Meet(60078);
+        Meet(60079);                            // the middle-aged bachelor's overtime
         Life.playerHappy = 0.02f;
-        ItemOnRoad(IndexManager.아이템_시계, 100f);
+        ItemAhead(IndexManager.아이템_시계);
         Assert.True(EngineHost.RunUntil(() => Die.die, 60));
         Assert.Equal(0f, Life.playerHappy);
         Assert.Equal("자살", Die.kind_die);
         Assert.True(Die.transform.GetChild(0).gameObject.activeSelf);
 
-        ItemOnRoad(IndexManager.아이템_럭비, 60f);
+        ItemAhead(IndexManager.아이템_럭비, 60f);
         Assert.True(EngineHost.RunUntil(() => !Die.die, 30));
         Assert.False(Die.transform.GetChild(0).gameObject.activeSelf);
         Assert.Equal(0.02f, Life.playerHappy, 3);
@@ -46,13 +59,7 @@ public class RunStatTests : RunWorld
         Assert.False(Die.transform.GetChild(4).gameObject.activeSelf);
         Assert.True(Game.isGameStart);
 
-        Life.playerAgeState = "Student";
-        Life.playerHappy = 0.09f;
-        ItemOnRoad(IndexManager.아이템_독서, 60f);
-        Assert.True(EngineHost.RunUntil(() => Life.studentTileBook == 1, 60));
-        Assert.Equal(0.08f, Life.playerHappy, 3);
-        Assert.False(Die.die);
-
+        Assert.True(EngineHost.RunUntil(() => Life.playerAgeState == "Middle", 300));    // the middle-age gate passed
         Life.playerAgeState = "Old";          // nor is an old life ended by unhappiness
         Life.playerHappy = 0f;
         UpdownEffect.ins.OccurEffect(60037);
@@ -67,7 +74,7 @@ public class RunStatTests : RunWorld
         Adult();
         Life.aduleTabaco = 6;
         Life.money = -195;
-        ItemOnRoad(IndexManager.아이템_담배, 100f);
+        ItemAhead(IndexManager.아이템_담배);
         Assert.True(EngineHost.RunUntil(() => Die.die, 60));
         Assert.Equal("담배청년", Die.kind_die);
         Assert.Equal(-200, Life.money);

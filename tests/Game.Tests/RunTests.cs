@@ -12,8 +12,8 @@ public class RunTests : RunWorld
     public void WalkingTheDogBringsItAlongAsACompanion()
     {
         StartRun();
-        InteractionObject dog = Interaction(60002, 150, 4);
-        Life.playerAgeState = "Child";
+        Meet(70000);
+        InteractionObject dog = Ahead(60002, 150);
         Life.playerHappy = 0.5f;
 
         Assert.True(Choose(), Errors());
@@ -38,11 +38,12 @@ public class RunTests : RunWorld
     public void TheEndOfARichLifeReportsTheMiserAchievementWithItsToast()
     {
         StartRun();
-        Life.playerAgeState = "Old";
+        GrowOld(0.1f);
         Life.money = 6000;
         Life.playerHappy = 0.9f;
         Game.noJump_Ac36 = Game.noChoice_Ac37 = Game.noCoin_Ac41 = true;
-        Interaction(60110, 150, 2, false);
+        Meet(60103);
+        Ahead(60110, 150);
 
         Assert.True(EngineHost.RunUntil(() => Menu.list_state[27], 300), Errors());
         EngineHost.RunSeconds(1f);            // the toast shows its text once it has opened
@@ -59,11 +60,13 @@ public class RunTests : RunWorld
     public void AQuietLifeEarnsTheNoJumpNoChoiceNoCoinAchievementsWithoutJewels()
     {
         StartRun();
+        GrowOld(0.1f);
+        Meet(60103);
         Life.money = 2222;
         Life.playerHappy = 0.5f;
         PlayerSkillManager skills = PlayerSkillManager.instance;
         skills.activeSkillLevel = skills.friendSkillLevel = skills.familySkillLevel = 5;
-        Interaction(60110, 150, 2, false);
+        Ahead(60110, 150);
 
         Assert.True(EngineHost.RunUntil(() => Game.clearCount == 1, 300), Errors());
         foreach (int i in new[] { 36, 37, 41, 42, 0 })
@@ -79,14 +82,11 @@ public class RunTests : RunWorld
 
     static readonly int[] Hobbies = { 60008, 60005, 60007, 60006 };   // dance, game, exercise, fishing
 
-    // The hobby tile: four slots, filled at its Start from the four hobby prefabs.
-    ChoiceHobbyManager BuildHobbyTile()
+    // The students' hobby tile (four slots, filled at its Start from the four hobby prefabs), reached by a student.
+    ChoiceHobbyManager HobbyTile()
     {
-        ChoiceHobbyManager tile = Add<ChoiceHobbyManager>("HobbyTile", Map.gameObject);
-        tile.transform.localPosition = Road(0);
-        for (int i = 0; i < 4; i++) Add<EVNENIAPosition>("Slot" + i, tile.gameObject).transform.localPosition = new Vector3(100 + 150 * i, 0, 0);
-        tile.choiceHobbyObject = Hobbies.Select(id => EventPrefab(id, 2).gameObject).ToArray();
-        return tile;
+        Meet(70001);
+        return ChoiceHobbyManager.instance;
     }
 
     static int HobbyOf(InteractionObject o) => System.Array.IndexOf(Hobbies, o.interactionID) switch { 0 => 1, 1 => 2, 2 => 3, _ => 4 };
@@ -96,13 +96,12 @@ public class RunTests : RunWorld
     public void ChoosingTheHobbyInReachTakesItAndClosesTheOtherOffers()
     {
         StartRun();
-        Life.playerAgeState = "Student";
-        ChoiceHobbyManager tile = BuildHobbyTile();
-        EngineHost.Step();
+        ChoiceHobbyManager tile = HobbyTile();
         InteractionObject[] offered = tile.GetComponentsInChildren<InteractionObject>();
         Assert.Equal(3, offered.Length);
         Assert.DoesNotContain(offered, o => o.interactionID == Hobbies[3]);
 
+        Ahead(offered[0].interactionID, 120);
         Assert.True(Choose(), Errors());
         Assert.Equal(HobbyOf(offered[0]), Life.playerHobby);
         Assert.Equal(Life.playerHobby, PlayerSkillManager.instance.playerHobby);
@@ -120,14 +119,15 @@ public class RunTests : RunWorld
     [Fact]
     public void AfterTheNewHobbyAchievementAllFourAreOfferedAndAFourthNewOneMakesTheTalented()
     {
-        StartRun();
+        Ready();
         Menu.list_state[0] = true;
         Menu.list_data[19] = 3;
-        ChoiceHobbyManager tile = BuildHobbyTile();
-        EngineHost.Step();
+        StartRun();
+        ChoiceHobbyManager tile = HobbyTile();
         InteractionObject[] offered = tile.GetComponentsInChildren<InteractionObject>();
         Assert.Equal(4, offered.Length);
 
+        Ahead(offered[0].interactionID, 120);
         Assert.True(Choose(), Errors());
         Assert.True(Menu.list_state[19]);
         Assert.Equal(1, Menu.jewelryCount);

@@ -1,9 +1,9 @@
-// The tests' world of a run: the run's objects of MainScene named as the tests use them, and the run's steps and the
-// objects a test lays on the road (items, events, the funeral tile).
+// The tests' world of a run: the run's objects of MainScene named as the tests use them, and the run's steps: the map
+// scrolled on to the scene's own events, doors and items, and the choice button pressed in an event's box.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
-using static SceneKit;
 
 public abstract class RunWorld : LobbyWorld
 {
@@ -24,70 +24,43 @@ public abstract class RunWorld : LobbyWorld
     /// <summary>The appearance the player shows now.</summary>
     protected PlayerObjects Look => Player.playerObjects[Player.playerAppearance];
 
-    /// <summary>The map's local position distance units ahead of the player, at the player's height.</summary>
-    protected Vector3 Road(float distance) => new Vector3(Player.transform.localPosition.x - Map.transform.localPosition.x + distance, -68.3f, 0f);
-
-    /// <summary>A map object with a trigger box, distance units ahead of the player on the scrolling map.</summary>
-    protected GameObject OnRoad(string name, float distance)
+    /// <summary>The scene's next map object of that id (an event or a door on the map's stages) that the player has not met,
+    /// brought distance units ahead of the player by scrolling the map on, as walking there does.</summary>
+    protected InteractionObject Ahead(int id, float distance = 100f)
     {
-        var go = Go(name, Map.gameObject);
-        go.transform.localPosition = Road(distance);
-        var box = go.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(40f, 60f);
-        return go;
+        EngineHost.Step(2);                 // the stages laid in the last frame start
+        InteractionObject next = Map.GetComponentsInChildren<InteractionObject>()
+            .Where(o => o.name.StartsWith(id + "_") && !o.isEnter && o.transform.position.x > Player.transform.position.x)
+            .OrderBy(o => o.transform.position.x).FirstOrDefault();
+        Assert.True(next != null, "no " + id + " ahead on the map");
+        Scroll(next.transform, distance);
+        return next;
     }
 
-    /// <summary>An item prefab (Items with its trigger box) of that type.</summary>
-    protected GameObject ItemPrefab(int type)
-    {
-        var item = Go("item" + type, Prefabs);
-        item.AddComponent<UISpriteAnimation>();
-        var box = item.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(30f, 30f);
-        item.AddComponent<Items>().ownType = type;
-        return item;
-    }
+    /// <summary>Scrolls the map on until target stands distance units ahead of the player.</summary>
+    protected void Scroll(Transform target, float distance) =>
+        Map.transform.position += new Vector3(Player.transform.position.x + distance * MainScene.UiScale - target.position.x, 0f, 0f);
 
-    /// <summary>An item of that type laid on the road, distance units ahead of the player.</summary>
-    protected Items ItemOnRoad(int type, float distance)
+    /// <summary>The scene's next automatic event or door of that id, met: runs until the player enters it, and a frame more.</summary>
+    protected InteractionObject Meet(int id)
     {
-        GameObject item = Object.Instantiate(ItemPrefab(type));
-        item.transform.SetParent(Map.transform, false);
-        item.transform.localPosition = Road(distance);
-        return item.GetComponent<Items>();
-    }
-
-    /// <summary>An event object as the map's tiles hold it: named by its id, its state sprites, a choice mark last.</summary>
-    protected InteractionObject Interaction(int id, float distance, int states = 3, bool choice = true) => EventObject(OnRoad(id + "_event", distance), choice, states);
-
-    /// <summary>An automatic event (no choice) on the road ahead, met: runs until the player enters it, and a frame more.</summary>
-    protected InteractionObject Meet(int id, int states = 3)
-    {
-        InteractionObject gate = Interaction(id, 100f, states, choice: false);
-        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60));
+        InteractionObject gate = Ahead(id);
+        Assert.True(EngineHost.RunUntil(() => gate.isEnter, 60), Errors());
         EngineHost.Step();
         return gate;
     }
 
-    /// <summary>An event prefab: the same object, off the map, for the tiles' populators to copy.</summary>
-    protected InteractionObject EventPrefab(int id, int states = 3)
+    /// <summary>The scene's next item of that type that a coin pattern laid on the map, brought distance units ahead (the
+    /// items laid before it left behind).</summary>
+    protected Items ItemAhead(int type, float distance = 20f)
     {
-        var go = Go(id + "_event", Prefabs);
-        var box = go.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(40f, 60f);
-        return EventObject(go, true, states);
-    }
-
-    static InteractionObject EventObject(GameObject go, bool choice, int states)
-    {
-        for (int i = 0; i < states; i++) Anim("State" + i, go);
-        Add<UI2DSprite>("Choice", go);
-        var interaction = go.AddComponent<InteractionObject>();
-        interaction.isChoiceActive = choice;
-        return interaction;
+        EngineHost.Step(2);
+        Items next = Map.GetComponentsInChildren<Items>(true)
+            .Where(i => i.ownType == type && !i.isEat && i.transform.position.x > Player.transform.position.x)
+            .OrderBy(i => i.transform.position.x).FirstOrDefault();
+        Assert.True(next != null, "no item " + type + " ahead on the map");
+        Scroll(next.transform, distance);
+        return next;
     }
 
     /// <summary>Runs until the player stands in an event's box, then presses the choice button; false if it never got there.</summary>
@@ -99,16 +72,16 @@ public abstract class RunWorld : LobbyWorld
         return true;
     }
 
-    /// <summary>The funeral tile on the road: eight markers, the funeral (60107) distance ahead and the three wreaths by fame.</summary>
-    protected (DeadTileManager, InteractionObject) Funeral(float distance)
+    /// <summary>The grown-up life of a young clerk without a wife, walked on to its old age (the newlyweds' gate, the
+    /// bachelor's flat, the middle age, the last bridge's gate), with that much health left.</summary>
+    protected void GrowOld(float hp = 1f)
     {
-        DeadTileManager tile = Add<DeadTileManager>("DeadTile", Map.gameObject);
-        tile.transform.localPosition = Road(0);
-        for (int i = 0; i < 8; i++) Add<AdultObjectPosition>("Marker" + i, tile.gameObject);
-        tile.jomoonObject = new[] { Go("WreathPoor", Prefabs), Go("WreathPlain", Prefabs), Go("WreathGrand", Prefabs) };
-        tile.friendObjects = new GameObject[5];
-        InteractionObject funeral = Interaction(60107, distance, 3, false);
-        funeral.transform.SetParent(tile.transform, true);
-        return (tile, funeral);
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = "Clerk";
+        Meet(60078);
+        Meet(60079);
+        Meet(60085);
+        Life.playerHp = hp;
+        Meet(60102);
     }
 }

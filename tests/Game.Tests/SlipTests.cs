@@ -78,7 +78,7 @@ public class SlipTests : RunWorld
     public void FuneralFameIsCountedInWholeThirds()
     {
         Ready();
-        var (tile, _) = Funeral(150f);
+        DeadTileManager tile = Map.deadMapStage.tilePattern[0].GetComponent<DeadTileManager>();
         Life.fame = 23;
         tile.CommonStart();
         Assert.Equal(7f, Life.fame);          // the ending's fame page compares whole numbers (4 to 7: the middle one)
