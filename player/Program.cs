@@ -1,6 +1,8 @@
-// The start: loads scene 0 on the stand-in engine and plays as a player would (one tap on the title, Start, taps on Jump),
-// printing the game's log and the host's own lines. Options: --frames N (frames of the run, default 1200), --data DIR (the data folder).
+// The start: loads scene 0 on the stand-in engine and plays one whole life as a player would (one tap on the title, Start,
+// Jump, Choice, taps on the rewind and the ending), printing the game's log and the host's own lines. Options: --frames N
+// (an upper bound on the frames of the run, default 60000), --data DIR (the data folder).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -9,7 +11,7 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        int frames = 1200;
+        int frames = 60000;
         string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "life-player");
         for (int i = 0; i < args.Length; i++)
         {
@@ -23,11 +25,11 @@ public static class Program
         if (!Host.Boot()) return Fail("Main did not finish its start");
         if (!Host.OpenLobby()) return Fail("the lobby did not open");
         if (!Host.StartRun()) return Fail("the run did not start");
-        Host.Run(frames);
+        bool lived = Host.Run(frames);
         EngineHost.ApplicationQuit();
         PlayerPrefs.Save();
         Host.Out("[host] done after " + EngineHost.Frame + " frames");
-        return 0;
+        return lived ? 0 : Fail("the life did not end in the lobby");
     }
 
     static int Fail(string what)
@@ -37,7 +39,7 @@ public static class Program
     }
 }
 
-/// <summary>The host's steps: boot from scene 0 to a ready Main, the first tap, Start, and the run with taps on Jump.</summary>
+/// <summary>The host's steps: boot from scene 0 to a ready Main, the first tap, Start, and one life played to its end.</summary>
 public static class Host
 {
     public static Action<string> Out = Console.WriteLine;
@@ -81,21 +83,92 @@ public static class Host
         return true;
     }
 
-    /// <summary>Runs the game for that many frames, tapping Jump every second and a half, and prints the life's state once a second of game time.</summary>
-    public static void Run(int frames)
+    /// <summary>Plays one life as a player would, for at most that many frames: Jump every second and a half, Choice
+    /// when the player stands in a choice event's box or the job roulette spins, a tap on each rewind text, a click on each
+    /// ending card, No on the gem offer. Prints each stage change, each event met and its outcome, the death or the
+    /// ending, the rewind and the gems after; true when the life ended and the lobby is open again.</summary>
+    public static bool Run(int frames)
     {
-        GameObject jump = GameObject.Find("UI Root/GameUI/Jump");
+        var game = GameStateManager.Instance;
+        var life = PlayerStateManager.Instance;
+        var rewind = RewindManager.Ins;
+        var player = PlayerObjectManager.ins;
+        GameObject jump = GameObject.Find("UI Root/GameUI/Jump"), choice = GameObject.Find("UI Root/GameUI/Choice");
+        GameObject no = rewind.advertisementWindow.transform.Find("No").gameObject, root = GameObject.Find("UI Root");
+        var seen = new Dictionary<InteractionObject, int>();
+        var clicked = new HashSet<UIButton>();
+        string stage = null, job = null;
+        bool dying = false, rewinding = false, chose = false, declined = false;
+        int roulette = 0, gems = MainMenuManager.Instance.Jewelry;
         float start = Time.time;
-        int shown = 0;
         for (int i = 1; i <= frames; i++)
         {
-            if (i % 90 == 0 && jump != null && jump.activeInHierarchy) EngineHost.Click(jump);
+            if (player == null)       // Main was loaded again: the run is over
+            {
+                Out("[host] the run is over: Main loaded again");
+                if (!EngineHost.RunUntil(MainReady, 600) || !OpenLobby()) return false;
+                Out("[host] back in the lobby with " + MainMenuManager.Instance.Jewelry + " gems");
+                return true;
+            }
+            string at = string.Format(System.Globalization.CultureInfo.InvariantCulture, "[host] {0,5:0.0}s ", Time.time - start);
+            string state = string.Format(System.Globalization.CultureInfo.InvariantCulture, "hp {0:0.00}  happiness {1:0.00}  money {2}  gems {3}",
+                life.playerHp, life.playerHappy, life.money, MainMenuManager.Instance.Jewelry);
+            if (life.playerAgeState != stage || life.playerJobName != job)
+            {
+                stage = life.playerAgeState; job = life.playerJobName;
+                Out(at + "stage " + stage + (string.IsNullOrEmpty(job) ? "" : " (" + job + ")") + "  " + state);
+            }
+            foreach (InteractionObject o in root.GetComponentsInChildren<InteractionObject>())
+            {
+                int now = o.isEnter || o.isInterActive || o.state != 0 ? o.state : -1;
+                if (now < 0 || (seen.TryGetValue(o, out int was) && was == now)) continue;
+                Out(at + (seen.ContainsKey(o) ? "  event " : "event ") + o.interactionID + (seen.ContainsKey(o) ? " → state " : " met, state ") + now + "  " + state);
+                seen[o] = now;
+            }
+            if (Die_Manager.Instance.die != dying)
+            {
+                dying = Die_Manager.Instance.die;
+                Out(at + (dying ? "dying: " + Die_Manager.Instance.kind_die : "saved from dying") + "  " + state);
+            }
+            if (game.IsRewind && !rewinding)
+            {
+                rewinding = true;
+                Out(at + "the rewind begins  " + state);
+            }
+
+            if (game.start_job_sellect && ++roulette % 45 == 0) EngineHost.Click(choice);          // the job roulette: stop it
+            else if (player.playerObjects[player.playerAppearance].isTriggerEnter && !game.IsRewind && choice.activeInHierarchy)
+            {
+                if (!chose) EngineHost.Click(choice);
+                chose = true;
+            }
+            else chose = false;
+            if (i % 90 == 0 && jump.activeInHierarchy && !game.IsRewind) EngineHost.Click(jump);
+            if (rewind.RewindLabel.gameObject.activeInHierarchy)
+            {
+                Out(at + "rewind text: " + rewind.RewindLabel.text);
+                EngineHost.Tap();
+            }
+            foreach (UIButton card in ClearDieManager.Instance.ga_Obj.GetComponentsInChildren<UIButton>())
+            {
+                if (!clicked.Add(card)) continue;
+                Out(at + "ending card " + card.name + ": " + card.GetComponentInChildren<UILabel>().text);
+                EngineHost.Click(card.gameObject);
+            }
+            if (no.activeInHierarchy && !declined)
+            {
+                declined = true;
+                Out(at + "the gem offer: No");
+                EngineHost.Click(no);
+            }
             EngineHost.Step();
-            if ((int)(Time.time - start) <= shown) continue;
-            shown = (int)(Time.time - start);
-            PlayerStateManager s = PlayerStateManager.Instance;
-            Out(string.Format(System.Globalization.CultureInfo.InvariantCulture, "[host] {0,3}s  stage {1}  hp {2:0.00}  happiness {3:0.00}  money {4}",
-                shown, s.playerAgeState, s.playerHp, s.playerHappy, s.money));
+            if (player != null && MainMenuManager.Instance.Jewelry != gems)
+            {
+                Out(at + "gems " + gems + " → " + MainMenuManager.Instance.Jewelry);
+                gems = MainMenuManager.Instance.Jewelry;
+            }
         }
+        Out("[host] stopped after " + frames + " frames: stage " + life.playerAgeState);
+        return false;
     }
 }
