@@ -50,12 +50,12 @@ public partial class MainScene
         return item;
     }
 
-    /// <summary>A coin pattern at x with n ItemPosition places, 60 pixels apart at the player's height.</summary>
-    static T Coins<T>(GameObject parent, float x, int n) where T : Component
+    /// <summary>A coin pattern at x with n ItemPosition places, step pixels apart at the player's height.</summary>
+    static T Coins<T>(GameObject parent, float x, int n, float step = 60f) where T : Component
     {
         T pattern = Add<T>(typeof(T).Name, parent);
         pattern.transform.localPosition = new Vector3(x, 0f, 0f);
-        for (int i = 0; i < n; i++) Add<ItemPosition>("place" + i, pattern.gameObject).transform.localPosition = new Vector3(60f * i, Floor, 0f);
+        for (int i = 0; i < n; i++) Add<ItemPosition>("place" + i, pattern.gameObject).transform.localPosition = new Vector3(step * i, Floor, 0f);
         return pattern;
     }
 
@@ -79,11 +79,11 @@ public partial class MainScene
         BoxCollider2D box = start.AddComponent<BoxCollider2D>();
         box.isTrigger = true;
         box.size = new Vector2(20f, 400f);
-        CoinPatternManager wages = Coins<CoinPatternManager>(pattern, x + 200f, 8);
+        CoinPatternManager wages = Coins<CoinPatternManager>(pattern, x + 200f, 5);
         wages.coin = coin;
         GameObject over = Go("OverItem", pattern);
         over.tag = "OverItem";
-        over.transform.localPosition = new Vector3(x + 750f, Floor, 0f);
+        over.transform.localPosition = new Vector3(x + 600f, Floor, 0f);
         box = over.AddComponent<BoxCollider2D>();
         box.isTrigger = true;
         box.size = new Vector2(20f, 400f);
@@ -114,7 +114,7 @@ public partial class MainScene
     static readonly int[][] MiddleJobEvents =
     {
         new[] { 60086, 60087 }, new[] { 60091 }, new[] { 60095 }, new[] { 60090 }, new[] { 60094 }, new[] { 60092 },
-        new[] { 60097 }, new[] { 60093 }, new[] { 60138 },
+        new[] { 60097 }, new[] { 60093 }, new[] { 60140, 60141 },
     };
 
     void BuildMapStages()
@@ -159,7 +159,7 @@ public partial class MainScene
         GameObject[] studyItems = studies.Distinct().ToDictionary(t => t, ItemPrefab) is var byType ? studies.Select(t => byType[t]).ToArray() : null;
         InteractionObject[] friends = EventPrefabs(true, IndexManager.상호작용_학생_친구1, IndexManager.상호작용_학생_친구2, IndexManager.상호작용_학생_친구3, IndexManager.상호작용_학생_친구4);
         InteractionObject[] schoolObjects = EventPrefabs(true, IndexManager.상호작용_일진, IndexManager.상호작용_자판기, IndexManager.상호작용_말뚝박기);
-        Map.stages[2] = Stage("school_", 3, 11, (p, i) =>
+        Map.stages[2] = Stage("school_", 3, 12, (p, i) =>
         {
             SchoolTileManager school = p.AddComponent<SchoolTileManager>();
             school.friendObject = friends.Select(f => f.gameObject).ToArray();
@@ -167,7 +167,7 @@ public partial class MainScene
             Event(p, IndexManager.아동학생문, 100f, false);
             Event(p, IndexManager.복도교실문, 300f, false);
             for (int k = 0; k < 8; k++)
-                Coins<StudentCoinPattern>(p, 450f + 480f * k, 7).coin = studyItems[k];
+                Coins<StudentCoinPattern>(p, 450f + 500f * k, 12, 40f).coin = studyItems[k];
             for (int k = 0; k < 3; k++)
             {
                 GameObject place = Go("friend" + k, p);
@@ -175,7 +175,7 @@ public partial class MainScene
                 place.transform.localPosition = new Vector3(900f + 250f * k, 0f, 0f);
             }
             for (int k = 0; k < 4; k++) Add<SchoolTileObject>("object" + k, p).transform.localPosition = new Vector3(1800f + 150f * k, 0f, 0f);
-            Event(p, IndexManager.교실복도문, 4300f, false);
+            Event(p, IndexManager.교실복도문, 4600f, false);
         });
 
         // The students' tile: the hobbies (ChoiceHobbyManager fills its slots), the comic book fight.
@@ -200,8 +200,10 @@ public partial class MainScene
         GameObject[] food = { money, ItemPrefab(IndexManager.아이템_역기), ItemPrefab(IndexManager.아이템_럭비), ItemPrefab(IndexManager.아이템_초밥),
             ItemPrefab(IndexManager.아이템_라면), ItemPrefab(IndexManager.아이템_치킨), ItemPrefab(IndexManager.아이템_담배) };
         GameObject[] decor = EventPrefabs(false, IndexManager.상호작용_회사원히어로, IndexManager.상호작용_안두인, IndexManager.상호작용_백의의천사, IndexManager.상호작용_늙은친구).Select(o => o.gameObject).ToArray();
-        Action<GameObject, int[], bool> job = (p, events, middle) =>
+        Action<GameObject, int, bool> job = (p, j, middle) =>
         {
+            int[] events = (middle ? MiddleJobEvents : YoungJobEvents)[j];
+            if (j == 8) Fires(p, Event(p, IndexManager.상호작용_소방관큰불, 2600f));
             p.AddComponent<AdultTileManager>().adultInteractiveObjects = decor;
             Places(p, 200f, 4, 600f);
             if (middle) Event(p, IndexManager.상호작용_직장인중년모듈, 50f, false);
@@ -214,11 +216,7 @@ public partial class MainScene
                 coins.cash = gem;
             }
         };
-        Map.adultStages = Enumerable.Range(0, 9).Select(j => Stage("job" + j + "_", 1, 11, (p, i) =>
-        {
-            job(p, YoungJobEvents[j], false);
-            if (j == 8) Fires(p, Event(p, IndexManager.상호작용_소방관큰불, 2600f));
-        })).ToArray();
+        Map.adultStages = Enumerable.Range(0, 9).Select(j => Stage("job" + j + "_", 1, 11, (p, i) => job(p, j, false))).ToArray();
 
         // The city: the car dealer (60077 parks the car bought, or the bus, on the road), the flower truck, the
         // girls to propose to behind the proposal door, and the newlyweds' house gate.
@@ -235,13 +233,13 @@ public partial class MainScene
         {
             Stage("city_", 9, 13, (p, i) =>
             {
-                Event(p, IndexManager.상호작용_스포츠카, 600f);
-                Event(p, IndexManager.상호작용_세단차, 1200f);
-                Event(p, IndexManager.상호작용_작은차, 1800f);
-                Event(p, IndexManager.상호작용_트럭, 2400f);
-                Event(p, IndexManager.상호작용_자동차생성충돌, 3000f, false);
+                Event(p, IndexManager.상호작용_스포츠카, 200f);
+                Event(p, IndexManager.상호작용_세단차, 450f);
+                Event(p, IndexManager.상호작용_작은차, 700f);
+                Event(p, IndexManager.상호작용_트럭, 950f);
+                Event(p, IndexManager.상호작용_자동차생성충돌, 1150f, false);
                 p.AddComponent<CarmoveTileManager>().carObjects = cars;
-                Places(p, 1800f, 1);         // the car stands at twice its marker's place
+                Places(p, 650f, 1);          // the car stands at twice its marker's place, where the ride to -20822 begins
             }),
             Stage("flower_", 1, 4, (p, i) =>
             {
@@ -272,7 +270,7 @@ public partial class MainScene
             IndexManager.상호작용_부인4_임신, IndexManager.상호작용_부인5_임신, IndexManager.상호작용_부인6_임신, IndexManager.상호작용_부인7_임신, IndexManager.상호작용_부인8_임신);
         InteractionObject[] atHome = EventPrefabs(false, IndexManager.상호작용_부인1, IndexManager.상호작용_부인2, IndexManager.상호작용_부인3,
             IndexManager.상호작용_부인4, IndexManager.상호작용_부인5, IndexManager.상호작용_부인6, IndexManager.상호작용_부인7, IndexManager.상호작용_부인8);
-        Map.marriageStaqge = Stage("marriage_", 1, 6, (p, i) =>
+        Map.marriageStaqge = Stage("marriage_", 1, 8, (p, i) =>
         {
             MarriageHouseTileManager house = p.AddComponent<MarriageHouseTileManager>();
             Places(p, 700f, 3, 300f);
@@ -283,6 +281,9 @@ public partial class MainScene
             house.cleaningWifes = atHome;
             house.oldDog = oldDogs[0]; house.oldHusky = oldDogs[1]; house.oldRetriever = oldDogs[2]; house.oldGoldPig = oldDogs[3];
             Event(p, IndexManager.상호작용_신혼집1층모듈, 2000f, false);
+            // Upstairs (the stairs lift the map 45 degrees until the second floor's module): the househusband's way.
+            Event(p, IndexManager.상호작용_신혼집2층모듈, 2100f, false).transform.localPosition += new Vector3(0f, 500f, 0f);
+            Event(p, IndexManager.상호작용_가정주부모듈, 2700f, false).transform.localPosition += new Vector3(0f, 260f, 0f);
         });
         Map.nonMarriageStaqge = Stage("single_", 1, 5, (p, i) =>
         {
@@ -304,10 +305,10 @@ public partial class MainScene
         GameObject clock = ItemPrefab(IndexManager.아이템_시계), drink = ItemPrefab(IndexManager.아이템_럭비);
         Map.middleBridge = Stage("middleBridge_", 9, 3, (p, i) =>
         {
-            Coins<MiddleCoinPattern>(p, 200f, 5).coin = clock;
-            Coins<MiddleCoinPattern>(p, 700f, 5).coin = drink;
+            Coins<MiddleCoinPattern>(p, 200f, 2).coin = clock;
+            Coins<MiddleCoinPattern>(p, 500f, 4).coin = drink;
         });
-        Map.middleAdultStages = Enumerable.Range(0, 9).Select(j => Stage("middleJob" + j + "_", 1, 11, (p, i) => job(p, MiddleJobEvents[j], true))).ToArray();
+        Map.middleAdultStages = Enumerable.Range(0, 9).Select(j => Stage("middleJob" + j + "_", 1, 11, (p, i) => job(p, j, true))).ToArray();
         Map.forthBridge = Stage("forthBridge_", 9, 2, (p, i) => p.AddComponent<BridgeCoupon>().target = Many("coupon", p, 2, false));
         Map.realEstate = Stage("realEstate_", 1, 5, (p, i) =>
         {

@@ -619,6 +619,11 @@ public partial class MainScene
                 if (s == 7) anim.gameObject.SetActive(false); else animations.Add(anim);
             }
             look.stateAnimations = animations.ToArray();
+            if (i == 56 || i == 57)     // the firemen flash red in the flames, walking and jumping
+            {
+                look.adultFireSpr = animations[1].GetComponent<UI2DSprite>();
+                look.adultFireSprJump = animations[2].GetComponent<UI2DSprite>();
+            }
         }
 
         Ground = Go("Ground", UiRoot);

@@ -97,7 +97,7 @@ public static class Host
         GameObject no = rewind.advertisementWindow.transform.Find("No").gameObject, root = GameObject.Find("UI Root");
         var seen = new Dictionary<InteractionObject, int>();
         var clicked = new HashSet<UIButton>();
-        string stage = null, job = null;
+        string stage = null, job = null, companions = "hobby 0";
         bool dying = false, rewinding = false, chose = false, declined = false;
         int roulette = 0, gems = MainMenuManager.Instance.Jewelry;
         float start = Time.time;
@@ -117,7 +117,13 @@ public static class Host
             {
                 stage = life.playerAgeState; job = life.playerJobName;
                 Out(at + "stage " + stage + (string.IsNullOrEmpty(job) ? "" : " (" + job + ")") + "  " + state);
+                if (stage == "Adult" && !game.IsRewind)
+                    Out(at + string.Format("school coins: book {0}, doctor {1}, drawing {2}, soccer {3}, music {4}",
+                        life.studentTileBook, life.studentTileDoctor, life.studentTileDrawing, life.studentTileSoccer, life.studentTileMusic));
             }
+            string with = "hobby " + life.playerHobby + (life.isDogWith ? ", the dog along" : "") + (life.girlFriendType != 0 ? ", wife " + life.girlFriendType : "")
+                + (life.friendData.Count > 0 ? ", friends " + life.friendData.Count : "");
+            if (with != companions && !game.IsRewind) Out(at + (companions = with));
             foreach (InteractionObject o in root.GetComponentsInChildren<InteractionObject>())
             {
                 int now = o.isEnter || o.isInterActive || o.state != 0 ? o.state : -1;
@@ -136,10 +142,18 @@ public static class Host
                 Out(at + "the rewind begins  " + state);
             }
 
-            if (game.start_job_sellect && ++roulette % 45 == 0) EngineHost.Click(choice);          // the job roulette: stop it
+            if (game.start_job_sellect && ++roulette % 45 == 0)          // the job roulette: stop it
+            {
+                Out(at + "Choice on the job roulette");
+                EngineHost.Click(choice);
+            }
             else if (player.playerObjects[player.playerAppearance].isTriggerEnter && !game.IsRewind && choice.activeInHierarchy)
             {
-                if (!chose) EngineHost.Click(choice);
+                if (!chose)
+                {
+                    Out(at + "Choice");
+                    EngineHost.Click(choice);
+                }
                 chose = true;
             }
             else chose = false;

@@ -74,8 +74,7 @@ public class LanguageDataTests : RunWorld
         EngineHost.Settings["SystemLanguage"] = "Portuguese";
         StartRun();
         OpenScreens();
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Meet(60078);
         Meet(60079);
         InteractionObject waterMan = Ahead(60086, 2000f);

@@ -59,8 +59,7 @@ public class RunChoiceTests : RunWorld
     public void AnActedOutChoiceStopsTheRunUntilItsAnimationEnds()
     {
         StartRun();
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         InteractionObject oldMan = Ahead(60019, 120f);
         Assert.True(EngineHost.RunUntil(() => Look.isTriggerEnter, 60));
         EngineHost.Click(ChoiceButton);

@@ -29,8 +29,8 @@ public class RunItemTests : RunWorld
         Assert.True(CoinEffectPool.instance.poolGameObjects.Exists(o => o.activeSelf));
         EngineHost.RunSeconds(2f);
 
-        Assert.Equal(8 * 40, Life.money);
-        Assert.Equal(8 * 40, ClearDieManager.Instance.money_accumulate);
+        Assert.Equal(5 * 40, Life.money);
+        Assert.Equal(5 * 40, ClearDieManager.Instance.money_accumulate);
         Assert.Empty(pattern.GetComponentsInChildren<Items>());
         Assert.True(Game.noCoin_Ac41);
     }

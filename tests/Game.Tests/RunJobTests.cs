@@ -1,16 +1,17 @@
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R6 adult job selection.
 public class RunJobTests : RunWorld
 {
     [Fact]
-    public void TwoUnlockedJobsSpinARouletteAndTheChoiceButtonTakesTheJobShown()
+    public void TheSchoolCoinsOfAStudentWhoNeverJumpsSpinARouletteAndTheChoiceButtonTakesTheJobShown()
     {
-        Life.studentTileDoctor = 9;
-        Life.studentTileBook = 9;
         StartRun();
-        Meet(70004);
+        Meet(70001);                          // a childhood of few drawings and bulbs: books, balls and stethoscopes
+        Assert.True(EngineHost.RunUntil(() => Game.start_job_sellect, 60 * 30), Errors());
+        Assert.True(Life.studentTileBook >= 9 && Life.studentTileDoctor >= 9 && Life.studentTileSoccer >= 9);
         GameObject roulette = Look.transform.GetChild(7).gameObject;
         Assert.True(roulette.activeSelf);
         Assert.Equal(0f, Game.entireMapSpeed.x);

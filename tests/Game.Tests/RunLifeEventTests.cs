@@ -1,5 +1,7 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R5 automatic life events on contact.
 public class RunLifeEventTests : RunWorld
@@ -41,8 +43,7 @@ public class RunLifeEventTests : RunWorld
     public void BusRideCarriesTheMapToItsStopAndChargesTheFare()
     {
         StartRun();
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Life.money = 100;
         Meet(60077);                        // the car dealer parks the bus of a life without a car
         InteractionObject bus = Meet(60064);
@@ -60,13 +61,43 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal(3, Life.isPetalsState);
     }
 
+    // The proposal (70006) to a girl of the city, accepted: she comes along (R17), and the newlyweds' house leads on to
+    // middle age.
+    [Fact]
+    public void AnAcceptedProposalBringsTheWifeAlongAndTheNewlywedsHouseLeadsToMiddleAge()
+    {
+        StartRun();
+        Grown("Clerk");
+        Meet(70006);
+        Assert.Equal(9, Player.playerActiveState);
+        InteractionObject girl = Map.GetComponentInChildren<ProposeTileManager>().GetComponentsInChildren<InteractionObject>().First(o => o.interactionID >= 60066 && o.interactionID <= 60072);
+        Ahead(girl.interactionID, 120f);
+        SeedNextPercent(Life.marryPercent, true);
+        Assert.True(Choose(), Errors());
+
+        Assert.True(Life.isMarried);
+        Assert.Equal(girl.interactionID - 60065, Life.girlFriendType);
+        Assert.Equal(1, girl.state);
+        Assert.True(EngineHost.RunUntil(() => SubObjectManager.ins.subObjects.Any(o => o.gameObject.activeSelf), 300), Errors());
+        Meet(60078);
+        Assert.StartsWith("marriage_0", Map.transform.GetChild(Map.transform.childCount - 1).name);
+        SeedNextPercent(Life.percentBaby, false);
+        Meet(60081);
+        Assert.Equal(0, Life.babyType);
+        Assert.Single(Map.GetComponentInChildren<MarriageHouseTileManager>().GetComponentsInChildren<InteractionObject>(),
+            o => o.interactionID == girl.interactionID);   // she keeps the house
+        Meet(60083);
+        Meet(60085);
+        Assert.Equal("Middle", Life.playerAgeState);
+        Assert.True(Player.playerObjects[22].gameObject.activeSelf);
+    }
+
     [Fact]
     public void MiddleAgeMakesTheSuccessfulClerkABossWithAnAchievementAndSlowlyWearsHimDown()
     {
         StartRun();
         Buttons.veldeza_language = 1;
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Life.isClerkBIgSuccess = 1;
         Meet(60078);
         Meet(60079);
@@ -81,6 +112,42 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal(1, Menu.jewelryCount);
         EngineHost.RunSeconds(2.1f);
         Assert.Equal(1f - 3 * 0.008f, Life.playerHp, 3);
+    }
+
+    // The fireman's road: the fire he puts out (60138, chosen) leaves its flames harmless; the flames of a fire left
+    // burning scorch him, flashing red, and the last of them kills him on duty (R12).
+    [Fact]
+    public void FlamesOfAFireLeftBurningScorchTheFiremanAndTheLastKillsHimOnDuty()
+    {
+        StartRun();
+        Grown("FireWorker");
+        Player.playerAppearance = 56;
+        PlayerObjects fireman = Player.playerObjects[56];
+        Transform Flame(string name) => Map.GetComponentsInChildren<FireTurnOffCheck>().Last(f => f.name == name).transform;
+
+        Ahead(60138, 120f);
+        SeedNextPercent(70f, true);
+        Assert.True(Choose(), Errors());
+        Assert.True(EngineHost.RunUntil(() => Game.entireMapSpeed.x != 0f, 300));
+        Scroll(Flame("FIRSTFIRE"), 100f);
+        Assert.False(EngineHost.RunUntil(() => fireman.adultFireSpr.color == Color.red, 36));
+
+        Meet(60078);
+        Meet(60079);
+        Meet(60085);                           // the middle-aged fireman leaves his next fire burning
+        fireman = Player.playerObjects[57];
+        Ahead(60138, 400f);
+        float hp = Life.playerHp;
+        Scroll(Flame("SECONDFIRE"), 100f);
+        Assert.True(EngineHost.RunUntil(() => fireman.adultFireSpr.color == Color.red, 60));
+        Assert.Equal(hp - 0.08f, Life.playerHp, 3);
+        EngineHost.RunSeconds(0.4f);
+        Assert.Equal(Color.white, fireman.adultFireSpr.color);
+
+        Scroll(Flame("DIEFIRE"), 100f);
+        Assert.True(EngineHost.RunUntil(() => Die.die, 60), Errors());
+        Assert.Equal("청년_순직", Die.kind_die);
+        Assert.Equal(20, Player.playerActiveState);
     }
 
     [Fact]

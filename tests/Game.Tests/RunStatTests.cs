@@ -8,8 +8,7 @@ public class RunStatTests : RunWorld
     void Adult()
     {
         StartRun();
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Life.playerHappy = 0.5f;
         Life.money = 100;
     }
@@ -40,8 +39,7 @@ public class RunStatTests : RunWorld
         Assert.Equal(0.08f, Life.playerHappy, 3);
         Assert.False(Die.die);
 
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Meet(60078);
         Meet(60079);                            // the middle-aged bachelor's overtime
         Life.playerHappy = 0.02f;

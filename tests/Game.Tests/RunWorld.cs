@@ -72,12 +72,18 @@ public abstract class RunWorld : LobbyWorld
         return true;
     }
 
+    /// <summary>The life grown up into that job (the map lays the job's tile and the city on).</summary>
+    protected void Grown(string job)
+    {
+        Life.playerAgeState = "Adult";
+        Life.playerJobName = job;
+    }
+
     /// <summary>The grown-up life of a young clerk without a wife, walked on to its old age (the newlyweds' gate, the
     /// bachelor's flat, the middle age, the last bridge's gate), with that much health left.</summary>
     protected void GrowOld(float hp = 1f)
     {
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Meet(60078);
         Meet(60079);
         Meet(60085);
