@@ -129,6 +129,7 @@ public static class Host
                 int now = o.isEnter || o.isInterActive || o.state != 0 ? o.state : -1;
                 if (now < 0 || (seen.TryGetValue(o, out int was) && was == now)) continue;
                 Out(at + (seen.ContainsKey(o) ? "  event " : "event ") + o.interactionID + (seen.ContainsKey(o) ? " → state " : " met, state ") + now + "  " + state);
+                if (o.interactionID == IndexManager.상호작용_거지죽음 && !seen.ContainsKey(o)) Out(at + "the funeral");
                 seen[o] = now;
             }
             if (Die_Manager.Instance.die != dying)
