@@ -1,6 +1,7 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
-using static SceneKit;
+using static Kit;
 
 // R5 automatic life events on contact.
 public class RunLifeEventTests : RunWorld
@@ -23,18 +24,6 @@ public class RunLifeEventTests : RunWorld
     [Fact]
     public void StudentDoorDressesThePersonalityAndOpensTheSchoolCoinsTheChildhoodEarned()
     {
-        GameObject school = Map.stages[2].tilePattern[0].gameObject;
-        var populator = school.AddComponent<SchoolTileManager>();
-        populator.friendObject = new[] { Go("friendA", Prefabs), Go("friendB", Prefabs), Go("friendC", Prefabs) };
-        populator.schoolTileObject = new GameObject[0];
-        for (int i = 0; i < 2; i++) Go("friendPlace", school).AddComponent<FriendObject>();
-        var patterns = new StudentCoinPattern[8];
-        for (int i = 0; i < 8; i++)
-        {
-            patterns[i] = Add<StudentCoinPattern>("coins" + i, school);
-            patterns[i].coin = ItemPrefab(IndexManager.아이템_독서);
-            Go("place", patterns[i].gameObject).AddComponent<ItemPosition>();
-        }
         Buttons.char_num = 2;
         StartRun();
         Life.childTileBoot = 3;
@@ -44,26 +33,20 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal("Student", Life.playerAgeState);
         Assert.True(Player.playerObjects[9].gameObject.activeSelf);
         Assert.True(MiddleStatusController.instance.statusObjects[2].activeSelf);
-        patterns = Map.GetComponentsInChildren<StudentCoinPattern>(true);
+        StudentCoinPattern[] patterns = SchoolTileManager.instance.GetComponentsInChildren<StudentCoinPattern>(true);
         bool[] shown = System.Array.ConvertAll(patterns, p => p.gameObject.activeSelf);
         Assert.Equal(new[] { false, true, false, true, false, true, true, true }, shown);
-        Assert.All(Map.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
+        Assert.All(SchoolTileManager.instance.GetComponentsInChildren<FriendObject>(), place => Assert.Equal(1, place.transform.childCount));
     }
 
     [Fact]
     public void BusRideCarriesTheMapToItsStopAndChargesTheFare()
     {
         StartRun();
-        var city = Go("cityTile", Map.gameObject).AddComponent<ProposeTileManager>();
-        for (int i = 0; i < 9; i++) Go("place" + i, city.gameObject).AddComponent<AdultObjectPosition>();
-        city.objects = new InteractionObject[6];
-        for (int i = 0; i < 6; i++) city.objects[i] = EventPrefab(60110 + i);
-        city.busstationObject = EventPrefab(60120);
-        city.marriedObjectTreeAndBike = new[] { Go("tree", Prefabs), Go("bike", Prefabs) };
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Life.money = 100;
-        InteractionObject bus = Meet(60065, 4);
+        Meet(60077);                        // the car dealer parks the bus of a life without a car
+        InteractionObject bus = Meet(60064);
 
         Assert.Equal(90, Life.money);
         Assert.All(Player.playerObjects, look => Assert.False(look.gameObject.activeSelf));
@@ -78,14 +61,46 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal(3, Life.isPetalsState);
     }
 
+    // The proposal (70006) to a girl of the city, accepted: she comes along (R17), and the newlyweds' house leads on to
+    // middle age.
+    [Fact]
+    public void AnAcceptedProposalBringsTheWifeAlongAndTheNewlywedsHouseLeadsToMiddleAge()
+    {
+        StartRun();
+        Grown("Clerk");
+        Meet(70006);
+        Assert.Equal(9, Player.playerActiveState);
+        InteractionObject girl = Map.GetComponentInChildren<ProposeTileManager>().GetComponentsInChildren<InteractionObject>().First(o => o.interactionID >= 60066 && o.interactionID <= 60072);
+        Ahead(girl.interactionID, 120f);
+        SeedNextPercent(Life.marryPercent, true);
+        Assert.True(Choose(), Errors());
+
+        Assert.True(Life.isMarried);
+        Assert.Equal(girl.interactionID - 60065, Life.girlFriendType);
+        Assert.Equal(1, girl.state);
+        Assert.True(EngineHost.RunUntil(() => SubObjectManager.ins.subObjects.Any(o => o.gameObject.activeSelf), 300), Errors());
+        Meet(60078);
+        Assert.StartsWith("marriage_0", Map.transform.GetChild(Map.transform.childCount - 1).name);
+        SeedNextPercent(Life.percentBaby, false);
+        Meet(60081);
+        Assert.Equal(0, Life.babyType);
+        Assert.Single(Map.GetComponentInChildren<MarriageHouseTileManager>().GetComponentsInChildren<InteractionObject>(),
+            o => o.interactionID == girl.interactionID);   // she keeps the house
+        Meet(60083);
+        Meet(60085);
+        Assert.Equal("Middle", Life.playerAgeState);
+        Assert.True(Player.playerObjects[22].gameObject.activeSelf);
+    }
+
     [Fact]
     public void MiddleAgeMakesTheSuccessfulClerkABossWithAnAchievementAndSlowlyWearsHimDown()
     {
         StartRun();
         Buttons.veldeza_language = 1;
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "Clerk";
+        Grown("Clerk");
         Life.isClerkBIgSuccess = 1;
+        Meet(60078);
+        Meet(60079);
         Meet(60085);
 
         Assert.Equal("Middle", Life.playerAgeState);
@@ -99,38 +114,48 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal(1f - 3 * 0.008f, Life.playerHp, 3);
     }
 
+    // The fireman's road: the fire he puts out (60138, chosen) leaves its flames harmless; the flames of a fire left
+    // burning scorch him, flashing red, and the last of them kills him on duty (R12).
     [Fact]
-    public void FireOnTheRoadBurnsAndFlashesTheFiremanUnlessItIsPutOut()
+    public void FlamesOfAFireLeftBurningScorchTheFiremanAndTheLastKillsHimOnDuty()
     {
         StartRun();
-        Life.playerAgeState = "Adult";
-        Life.playerJobName = "FireWorker";
+        Grown("FireWorker");
         Player.playerAppearance = 56;
         PlayerObjects fireman = Player.playerObjects[56];
-        fireman.adultFireSpr = fireman.stateAnimations[1].GetComponent<UI2DSprite>();
-        fireman.adultFireSprJump = fireman.stateAnimations[2].GetComponent<UI2DSprite>();
-        InteractionObject burning = Interaction(60138, 2000f);
-        OnRoad("FIRSTFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
+        Transform Flame(string name) => Map.GetComponentsInChildren<FireTurnOffCheck>().Last(f => f.name == name).transform;
 
-        Assert.True(EngineHost.RunUntil(() => Life.playerHp < 1f, 60));
-        Assert.Equal(0.92f, Life.playerHp, 3);
-        Assert.Equal(Color.red, fireman.adultFireSpr.color);
+        Ahead(60138, 120f);
+        SeedNextPercent(70f, true);
+        Assert.True(Choose(), Errors());
+        Assert.True(EngineHost.RunUntil(() => Game.entireMapSpeed.x != 0f, 300));
+        Scroll(Flame("FIRSTFIRE"), 100f);
+        Assert.False(EngineHost.RunUntil(() => fireman.adultFireSpr.color == Color.red, 36));
+
+        Meet(60078);
+        Meet(60079);
+        Meet(60085);                           // the middle-aged fireman leaves his next fire burning
+        fireman = Player.playerObjects[57];
+        Ahead(60138, 400f);
+        float hp = Life.playerHp;
+        Scroll(Flame("SECONDFIRE"), 100f);
+        Assert.True(EngineHost.RunUntil(() => fireman.adultFireSpr.color == Color.red, 60));
+        Assert.Equal(hp - 0.08f, Life.playerHp, 3);
         EngineHost.RunSeconds(0.4f);
         Assert.Equal(Color.white, fireman.adultFireSpr.color);
 
-        burning.state = 1;
-        OnRoad("SECONDFIRE", 100f).AddComponent<FireTurnOffCheck>().fireObj = burning;
-        EngineHost.RunSeconds(0.6f);
-        Assert.Equal(0.92f, Life.playerHp, 3);
+        Scroll(Flame("DIEFIRE"), 100f);
+        Assert.True(EngineHost.RunUntil(() => Die.die, 60), Errors());
+        Assert.Equal("청년_순직", Die.kind_die);
+        Assert.Equal(20, Player.playerActiveState);
     }
 
     [Fact]
     public void OldAgeGateMakesAnOldManWhoseHealthRunsDownUntilHeCanNoLongerJump()
     {
         StartRun();
-        Life.playerAgeState = "Middle";
         Life.oldHouseType = 1;
-        Meet(60102);
+        GrowOld();
 
         Assert.Equal("Old", Life.playerAgeState);
         Assert.True(Player.playerObjects[32].gameObject.activeSelf);
