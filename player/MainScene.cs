@@ -49,6 +49,7 @@ public partial class MainScene
     {
         var s = new MainScene();
         s.Prefabs = Go("Prefabs", null, false);                       // templates, as prefabs are: never woken
+        EngineHost.MarkPrefabs(s.Prefabs);
         s.UiRoot = Go("UI Root", null, false);
         s.UiRoot.transform.localScale = Vector3.one * UiScale;
         s.Title = s.FadeIn("Title_Logo");

@@ -50,6 +50,10 @@ namespace UnityEngine
             return dir;
         }
 
+        /// <summary>The objects below root stand for prefab assets: root stays inactive, so they are never woken, yet
+        /// GetComponent(s)InChildren on them finds their active parts, as on an asset.</summary>
+        public static void MarkPrefabs(GameObject root) => root.prefabRoot = true;
+
         /// <summary>build creates the scene's objects.</summary>
         public static void RegisterScene(int buildIndex, string name, Action build) => World.scenes[buildIndex] = new World.SceneEntry { name = name, build = build };
 

@@ -10,7 +10,7 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool active = true, dontDestroy;
+        internal bool active = true, dontDestroy, prefabRoot;
         /// <summary>Whether the activation messages of this object were last sent as active (so each change fires once).</summary>
         internal bool shown = true;
         readonly Transform m_Transform;
@@ -31,6 +31,8 @@ namespace UnityEngine
         public bool CompareTag(string tag) => this.tag == tag;
         public bool activeSelf => active;
         public bool activeInHierarchy => active && !destroyed && (m_Transform.p == null || m_Transform.p.gameObject.activeInHierarchy);
+        /// <summary>Active up to a root of prefabs (EngineHost.MarkPrefabs): an asset, never woken, whose active parts lookups find.</summary>
+        bool activeInPrefab => active && !destroyed && m_Transform.p != null && (m_Transform.p.gameObject.prefabRoot || m_Transform.p.gameObject.activeInPrefab);
 
         /// <summary>Fires OnEnable/OnDisable (and a first Awake) on the behaviours of every object below whose activeInHierarchy changes.</summary>
         public void SetActive(bool value)
@@ -98,7 +100,7 @@ namespace UnityEngine
         internal List<GameObject> Tree(bool includeInactive)
         {
             var list = new List<GameObject>();
-            if (includeInactive || activeInHierarchy) Collect(list, includeInactive);
+            if (includeInactive || activeInHierarchy || activeInPrefab) Collect(list, includeInactive);
             return list;
         }
         void Collect(List<GameObject> list, bool includeInactive)

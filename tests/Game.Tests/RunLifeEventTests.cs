@@ -63,8 +63,7 @@ public class RunLifeEventTests : RunWorld
 
     // The proposal (70006) to a girl of the city, accepted: she comes along (R17), and the newlyweds' house leads on to
     // middle age.
-    [Fact]
-    public void AnAcceptedProposalBringsTheWifeAlongAndTheNewlywedsHouseLeadsToMiddleAge()
+    InteractionObject Married()
     {
         StartRun();
         Grown("Clerk");
@@ -74,6 +73,13 @@ public class RunLifeEventTests : RunWorld
         Ahead(girl.interactionID, 120f);
         SeedNextPercent(Life.marryPercent, true);
         Assert.True(Choose(), Errors());
+        return girl;
+    }
+
+    [Fact]
+    public void AnAcceptedProposalBringsTheWifeAlongAndTheNewlywedsHouseLeadsToMiddleAge()
+    {
+        InteractionObject girl = Married();
 
         Assert.True(Life.isMarried);
         Assert.Equal(girl.interactionID - 60065, Life.girlFriendType);
@@ -90,6 +96,28 @@ public class RunLifeEventTests : RunWorld
         Meet(60085);
         Assert.Equal("Middle", Life.playerAgeState);
         Assert.True(Player.playerObjects[22].gameObject.activeSelf);
+    }
+
+    // With a baby on the way the pregnant wife keeps the house and the stairs (60080) become a choice: up them the
+    // second floor (60084) leads to the househusband's tile (60118) and his middle age.
+    [Fact]
+    public void WithABabyOnTheWayTheStairsLeadUpToTheHousehusbandsMiddleAge()
+    {
+        Married();
+        Meet(60078);
+        SeedNextPercent(Life.percentBaby, true);
+        Meet(60081);
+        Assert.NotEqual(0, Life.babyType);
+        InteractionObject stairs = Ahead(60080, 120f);
+        Assert.True(stairs.isChoiceActive);
+        Assert.True(EngineHost.RunUntil(() => stairs.transform.position.x - Player.transform.position.x < 0.02f, 300));
+        EngineHost.Step(2);
+        EngineHost.Click(ChoiceButton);
+        EngineHost.Step(3);
+        Assert.True(Life.isSecondFloor);
+        Assert.True(EngineHost.RunUntil(() => Life.playerJobName == "Jooboo", 900), Errors());
+        Assert.True(EngineHost.RunUntil(() => Life.playerAgeState == "Middle", 900), Errors());
+        Assert.Equal(30, Player.playerAppearance);
     }
 
     [Fact]
