@@ -577,6 +577,8 @@ public partial class MainScene
         Ending = Add<ClearDieManager>("Ending", UiRoot);
         Ending.ga_Obj = Go("EndingCards", UiRoot, false);
         Ending.ga_Obj.AddComponent<TweenAlpha>().enabled = false;
+        foreach (var texts in typeof(ClearDieManager).GetFields().Where(f => f.FieldType == typeof(string[])))   // the cards' texts, named by list and entry
+            texts.SetValue(Ending, Enumerable.Range(0, ((string[])texts.GetValue(Ending)).Length).Select(i => texts.Name + " " + i).ToArray());
         for (int i = 0; i < 53; i++)
         {
             GameObject card = Go("Card" + i, Ending.ga_Obj, false);

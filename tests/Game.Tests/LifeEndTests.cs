@@ -34,7 +34,6 @@ public class LifeEndTests : RunWorld
     {
         StartRun();
         GrowOld();
-        Ending.common_eng[3] = "Doctor to the end";
         Ending.job = "Doctor";
         Life.playerJobName = "Doctor";
         Life.fame = 30;
@@ -48,7 +47,7 @@ public class LifeEndTests : RunWorld
         GameObject card = Ending.ga_Obj.transform.GetChild(31).gameObject;
         Assert.True(Ending.ga_Obj.activeSelf);
         Assert.True(card.activeSelf);
-        Assert.Equal("Doctor to the end", card.GetComponentInChildren<UILabel>().text);
+        Assert.Equal("common_eng 3", card.GetComponentInChildren<UILabel>().text);
         Assert.True(Menu.ga_State[31]);
         Assert.Single(tile.GetComponentsInChildren<AdultObjectPosition>()[7].GetComponentsInChildren<Transform>(), t => t.name == "WreathGrand(Clone)");
         Assert.Equal(2, funeral.state);
