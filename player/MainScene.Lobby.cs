@@ -35,14 +35,12 @@ public partial class MainScene
         return t.gameObject;
     }
 
-    /// <summary>Press and release on go call target.press(arg) and target.release(), as NGUI's UIEventTrigger does.</summary>
-    static void Trigger(GameObject go, MonoBehaviour target, string press, string release, object arg = null)
+    /// <summary>Press and release on go call target.press(pressArgs) and target.release(), as NGUI's UIEventTrigger does.</summary>
+    static void Trigger(GameObject go, MonoBehaviour target, string press, string release, params object[] pressArgs)
     {
         UIEventTrigger t = go.AddComponent<UIEventTrigger>();
-        var down = new EventDelegate(target, press);
-        if (arg != null) down.parameters[0].value = arg;
-        t.onPress.Add(down);
-        t.onRelease.Add(new EventDelegate(target, release));
+        t.onPress.Add(Call(target, press, pressArgs));
+        t.onRelease.Add(Call(target, release));
     }
 
     // The back key: in the lobby it asks to quit (in a run, to leave it) unless a panel is open (the question itself is
@@ -226,8 +224,8 @@ public partial class MainScene
         Button("Close", p, Options, "Option_Exit", p);
         Button("Mute", p, Options, "Sound_Check", Options.checkingBox);
         Button("Vibrate", p, Options, "Vibrate_Check", Options.vibrateSpr);
-        Options.musicSlider.onChange.Add(Slider(Options.musicSlider, "SetMusicVolume"));
-        Options.soundSlider.onChange.Add(Slider(Options.soundSlider, "SetSoundVolume"));
+        Options.musicSlider.onChange.Add(Call(Options, "SetMusicVolume", Options.musicSlider));
+        Options.soundSlider.onChange.Add(Call(Options, "SetSoundVolume", Options.soundSlider));
         Button("Save", p, Options, "SaveServerData");
         Button("Load", p, Options, "Load_Button");
         Button("SignIn", p, Options, "ShowRewardUI");
@@ -252,12 +250,5 @@ public partial class MainScene
         Button("Yes", Options.exitPanel, Options, "SetClickYes");
         Button("No", Options.exitPanel, Options, "SetClickNo");
         Trigger(Life.timeScaleTouch, Life.timeScaleTouch.GetComponent<TouchPressCtl>(), "OnPressedTouchSection", "OnUpTouchSection");
-    }
-
-    EventDelegate Slider(UISlider slider, string method)
-    {
-        var d = new EventDelegate(Options, method);
-        d.parameters[0].value = slider;
-        return d;
     }
 }

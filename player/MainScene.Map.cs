@@ -21,14 +21,21 @@ public partial class MainScene
         return stage;
     }
 
-    /// <summary>An event (or door) at x: named by its id, a trigger box taller than a jump, its state animations, the choice mark last.</summary>
-    static InteractionObject Event(GameObject parent, int id, float x, bool choice = true, int states = 8)
+    /// <summary>An object at x at the player's height with a trigger box of that width, taller than a jump.</summary>
+    static GameObject Marker(string name, GameObject parent, float x, float width)
     {
-        GameObject go = Go(id + "_event", parent);
+        GameObject go = Go(name, parent);
         go.transform.localPosition = new Vector3(x, Floor, 0f);
         BoxCollider2D box = go.AddComponent<BoxCollider2D>();
         box.isTrigger = true;
-        box.size = new Vector2(80f, 400f);
+        box.size = new Vector2(width, 400f);
+        return go;
+    }
+
+    /// <summary>An event (or door) at x: named by its id, a trigger box taller than a jump, its state animations, the choice mark last.</summary>
+    static InteractionObject Event(GameObject parent, int id, float x, bool choice = true, int states = 8)
+    {
+        GameObject go = Marker(id + "_event", parent, x, 80f);
         for (int i = 0; i < states; i++) Anim("State" + i, go, loop: false);
         Add<UI2DSprite>("Choice", go);
         InteractionObject interaction = go.AddComponent<InteractionObject>();
@@ -73,20 +80,9 @@ public partial class MainScene
     // The wage coins of a working tile: a StartItem trigger that starts its CoinPatternManager, an OverItem trigger after them.
     void Wages(GameObject pattern, float x, GameObject coin)
     {
-        GameObject start = Go("StartItem", pattern);
-        start.tag = "StartItem";
-        start.transform.localPosition = new Vector3(x, Floor, 0f);
-        BoxCollider2D box = start.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(20f, 400f);
-        CoinPatternManager wages = Coins<CoinPatternManager>(pattern, x + 200f, 5);
-        wages.coin = coin;
-        GameObject over = Go("OverItem", pattern);
-        over.tag = "OverItem";
-        over.transform.localPosition = new Vector3(x + 600f, Floor, 0f);
-        box = over.AddComponent<BoxCollider2D>();
-        box.isTrigger = true;
-        box.size = new Vector2(20f, 400f);
+        Marker("StartItem", pattern, x, 20f).tag = "StartItem";
+        Coins<CoinPatternManager>(pattern, x + 200f, 5).coin = coin;
+        Marker("OverItem", pattern, x + 600f, 20f).tag = "OverItem";
     }
 
     // The fireman's fire: the flames after it burn him while it is not put out, and the last one kills him on duty.
@@ -94,14 +90,7 @@ public partial class MainScene
     {
         string[] flames = { "FIRSTFIRE", "SECONDFIRE", "THIRDFIRE", "DIEFIRE" };
         for (int k = 0; k < flames.Length; k++)
-        {
-            GameObject flame = Go(flames[k], pattern);
-            flame.transform.localPosition = new Vector3(2900f + 200f * k, Floor, 0f);
-            BoxCollider2D box = flame.AddComponent<BoxCollider2D>();
-            box.isTrigger = true;
-            box.size = new Vector2(40f, 400f);
-            flame.AddComponent<FireTurnOffCheck>().fireObj = fire;
-        }
+            Marker(flames[k], pattern, 2900f + 200f * k, 40f).AddComponent<FireTurnOffCheck>().fireObj = fire;
     }
 
     // The job events of each adult stage (Clerk, Doctor, Universe, Artist, SoccerPlayer, Singer, Worker, Police,
@@ -156,7 +145,8 @@ public partial class MainScene
         // job roulette (SchoolTileManager shows them by the childhood's counts).
         int[] studies = { IndexManager.아이템_독서, IndexManager.아이템_음악, IndexManager.아이템_운동, IndexManager.아이템_그림,
             IndexManager.아이템_청진기, IndexManager.아이템_독서, IndexManager.아이템_청진기, IndexManager.아이템_운동 };
-        GameObject[] studyItems = studies.Distinct().ToDictionary(t => t, ItemPrefab) is var byType ? studies.Select(t => byType[t]).ToArray() : null;
+        var byType = studies.Distinct().ToDictionary(t => t, ItemPrefab);
+        GameObject[] studyItems = studies.Select(t => byType[t]).ToArray();
         InteractionObject[] friends = EventPrefabs(true, IndexManager.상호작용_학생_친구1, IndexManager.상호작용_학생_친구2, IndexManager.상호작용_학생_친구3, IndexManager.상호작용_학생_친구4);
         InteractionObject[] schoolObjects = EventPrefabs(true, IndexManager.상호작용_일진, IndexManager.상호작용_자판기, IndexManager.상호작용_말뚝박기);
         Map.stages[2] = Stage("school_", 3, 12, (p, i) =>

@@ -41,12 +41,18 @@ public static class SceneKit
         return anim;
     }
 
-    /// <summary>Gives go a UIButton whose onClick calls target.method with args, as the scene's buttons do.</summary>
-    public static GameObject Wire(GameObject go, MonoBehaviour target, string method, params object[] args)
+    /// <summary>An EventDelegate that calls target.method with args, as a scene's delegates are set.</summary>
+    public static EventDelegate Call(MonoBehaviour target, string method, params object[] args)
     {
         var d = new EventDelegate(target, method);
         for (int i = 0; i < args.Length; i++) d.parameters[i].value = args[i];
-        (go.GetComponent<UIButton>() ?? go.AddComponent<UIButton>()).onClick.Add(d);
+        return d;
+    }
+
+    /// <summary>Gives go a UIButton whose onClick calls target.method with args, as the scene's buttons do.</summary>
+    public static GameObject Wire(GameObject go, MonoBehaviour target, string method, params object[] args)
+    {
+        (go.GetComponent<UIButton>() ?? go.AddComponent<UIButton>()).onClick.Add(Call(target, method, args));
         return go;
     }
 }
