@@ -344,8 +344,8 @@ public partial class MainScene
             dead.wifeObject = funeralWives.Select(o => o.gameObject).ToArray();
             dead.grandObject = grandChildren;
             Event(p, IndexManager.상호작용_노년종료모듈, 200f, false);
+            Event(p, IndexManager.상호작용_죽음맵트리거, 500f, false);   // the map stops; the player walks on to the funeral
             Event(p, IndexManager.상호작용_거지죽음, 800f, false);     // the funeral of every house
-            Event(p, IndexManager.상호작용_죽음맵트리거, 1300f, false);
         });
     }
 }

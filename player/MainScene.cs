@@ -471,8 +471,6 @@ public partial class MainScene
         Rewind.BlackCanvas = Go("BlackCanvas", ui, false);
         Rewind.blackTop = Go("BlackTop", ui, false);
         Rewind.blackBottom = Go("BlackBottom", ui, false);
-        Rewind.ownerDeadObj = Go("OwnerDead", ui, false);
-        Rewind.fadeBlack = Go("FadeBlack", ui, false);
         UI2DSpriteAnimation daily = Anim("DailyComplete", ui, 4, active: false);
         Rewind.dailyCtl = daily.gameObject.AddComponent<AcPopupTextCtl>();
         Rewind.dailyCtl.uILabel = Label("Text", daily.gameObject);
@@ -558,8 +556,8 @@ public partial class MainScene
         BuildHud();
     }
 
-    // The death screens: 0 black, 1-3 the smokers', 4 the end by unhappiness (animated), 5 the death on duty; the fade
-    // before them. The ending: a card per ending (job by house, hobby, friends, family, fame, happiness), each a button that fades.
+    // The death screens: 0 black, 1-3 the smokers', 4 the end by unhappiness (animated), 5 the death on duty (a button
+    // to the rewind, which hides it and the fade); the fade before them. The ending: a card per ending (job by house, hobby, friends, family, fame, happiness), each a button that fades.
     void BuildDeathAndEnding()
     {
         Die = Add<Die_Manager>("Die", UiRoot);
@@ -567,12 +565,14 @@ public partial class MainScene
         {
             var screen = Go("DieScreen" + i, Die.gameObject, false);
             screen.AddComponent<TweenAlpha>().enabled = false;
-            screen.AddComponent<BoxCollider>().enabled = false;
+            screen.AddComponent<BoxCollider>().enabled = i == 5;
         }
         Die.transform.GetChild(4).gameObject.AddComponent<UI2DSpriteAnimation>().frames = Sprites("die", 20);
         Die.fade = Add<UI2DSprite>("Fade", UiRoot).gameObject;
         TweenAlpha fade = Die.fade.AddComponent<TweenAlpha>();
         fade.from = 0; fade.to = 1; fade.enabled = false;
+        Rewind.ownerDeadObj = Wire(Die.transform.GetChild(5).gameObject, Rewind, "Rewind");     // once shown, a tap on it starts the rewind
+        Rewind.fadeBlack = Die.fade;
 
         Ending = Add<ClearDieManager>("Ending", UiRoot);
         Ending.ga_Obj = Go("EndingCards", UiRoot, false);
@@ -608,6 +608,7 @@ public partial class MainScene
         body.AddComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
         body.AddComponent<BoxCollider2D>().size = new Vector2(40f, 60f);
         Player = body.AddComponent<PlayerObjectManager>();
+        body.AddComponent<TopPlayer>();
         var move = body.AddComponent<PlayerMoveCtl>();
         move.playerObject = Player;
         for (int i = 0; i < 58; i++)

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -104,6 +105,7 @@ public static class Host
         string stage = null, job = null, companions = "hobby 0";
         bool dying = false, rewinding = false, chose = false, declined = false;
         int roulette = 0, gems = MainMenuManager.Instance.Jewelry;
+        Dictionary<string, double> reported = Reported();
         float start = Time.time;
         for (int i = 1; i <= frames; i++)
         {
@@ -111,6 +113,8 @@ public static class Host
             {
                 Out("[host] the run is over: Main loaded again");
                 if (!EngineHost.RunUntil(MainReady, 600) || !OpenLobby()) return false;
+                Out("[host] clear count " + GameStateManager.Instance.clearCount + ", achievements reported: "
+                    + string.Join(", ", Reported().Where(a => a.Value > reported.GetValueOrDefault(a.Key)).Select(a => a.Key)));
                 Out("[host] back in the lobby with " + MainMenuManager.Instance.Jewelry + " gems");
                 return true;
             }
@@ -140,6 +144,11 @@ public static class Host
             {
                 dying = Die_Manager.Instance.die;
                 Out(at + (dying ? "dying: " + Die_Manager.Instance.kind_die : "saved from dying") + "  " + state);
+            }
+            if (rewind.ownerDeadObj.activeInHierarchy && !game.IsRewind)    // the death on duty's screen
+            {
+                Out(at + "a tap on the death on duty");
+                EngineHost.Click(rewind.ownerDeadObj);
             }
             if (game.IsRewind && !rewinding)
             {
@@ -189,5 +198,13 @@ public static class Host
         }
         Out("[host] stopped after " + frames + " frames: stage " + life.playerAgeState);
         return false;
+    }
+
+    /// <summary>The achievements with the progress reported to Play Games so far.</summary>
+    static Dictionary<string, double> Reported()
+    {
+        var all = new Dictionary<string, double>();
+        Social.LoadAchievements(list => { foreach (var a in list) all[a.id] = a.percentCompleted; });
+        return all;
     }
 }

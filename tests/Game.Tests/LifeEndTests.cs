@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Kit;
@@ -28,7 +29,7 @@ public class LifeEndTests : RunWorld
         Assert.Equal(25, Saved().jewelry);
     }
 
-    // R13, the old-age ending.
+    // R13, the old-age ending: the death map's trigger stops the map and counts the life clear, the player walks on to the funeral.
     [Fact]
     public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
     {
@@ -39,10 +40,15 @@ public class LifeEndTests : RunWorld
         Life.fame = 30;
         Life.playerHp = 0.1f;
         Meet(60103);                          // too weak for another day: the funeral's tile is laid
-        InteractionObject funeral = Ahead(60107);
-        DeadTileManager tile = funeral.GetComponentInParent<DeadTileManager>();
+        DeadTileManager tile = Meet(60110).GetComponentInParent<DeadTileManager>();
+        InteractionObject funeral = tile.GetComponentsInChildren<InteractionObject>().Single(o => o.name.StartsWith("60107_"));
+        Assert.Equal(1, Game.clearCount);
+        Assert.True(Menu.list_state[0]);
+        Assert.Equal(0f, Game.entireMapSpeed.x);
+        Assert.False(funeral.isEnter);
 
-        Assert.True(EngineHost.RunUntil(() => tile.isEnd, 600), Errors());
+        Assert.True(EngineHost.RunUntil(() => tile.isEnd, 900), Errors());
+        Assert.False(Player.isPlayermapEnd);
 
         GameObject card = Ending.ga_Obj.transform.GetChild(31).gameObject;
         Assert.True(Ending.ga_Obj.activeSelf);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R7 coins and gems.
 public class RunItemTests : RunWorld
@@ -53,5 +54,21 @@ public class RunItemTests : RunWorld
         Assert.Equal(1, NewVariableManager.instance.tmpJewerly);
         Assert.False(gem.activeSelf);
         Assert.True(CashEffectPool.instance.poolGameObjects.Exists(o => o.activeSelf));
+    }
+
+    // The child's ninth piano item (20001) shows its effect at the player's top object (TopPlayer).
+    [Fact]
+    public void TheChildsNinthPianoItemShowsItsEffectAtThePlayer()
+    {
+        StartRun();
+        Meet(70000);
+        Life.childTileCoin = 8;
+        Items piano = ItemAhead(IndexManager.아이템_전구);
+        Assert.True(EngineHost.RunUntil(() => piano.isEat, 120), Errors());
+        EngineHost.Step();
+
+        Assert.Equal(9, Life.childTileCoin);
+        Assert.Single(TopUIRoot.instance.GetComponentsInChildren<Transform>(), t => t.name == "font3(Clone)");
+        NoErrors();
     }
 }

@@ -178,6 +178,35 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal(20, Player.playerActiveState);
     }
 
+    // A death on duty waits for the player (no curtain of its own): a tap on its screen starts the rewind, which hides it
+    // and the fade and runs back to the start's gate, the curtain, the gem offer and Main again (the lobby).
+    [Fact]
+    public void ATapOnTheDeathOnDutyStartsTheRewindThatEndsAsAnyOther()
+    {
+        int reloads = 0;
+        EngineHost.RegisterScene(2, "Main", () => reloads++);
+        StartRun();
+        Grown("FireWorker");
+        Player.playerAppearance = 56;
+        Ahead(60138, 400f);                    // the fire left burning
+        Scroll(Map.GetComponentsInChildren<FireTurnOffCheck>().Last(f => f.name == "DIEFIRE").transform, 100f);
+        GameObject screen = Die.transform.GetChild(5).gameObject;
+        Assert.True(EngineHost.RunUntil(() => screen.activeSelf, 120), Errors());
+        EngineHost.RunSeconds(11f);
+        Assert.False(Game.IsRewind);
+        Assert.False(Rewind.curtain.activeSelf);
+
+        EngineHost.Click(screen);
+        Assert.True(Game.IsRewind);
+        Assert.False(screen.activeSelf);
+        Assert.False(Die.fade.activeSelf);
+        GameObject offer = Rewind.advertisementWindow;
+        Assert.True(EngineHost.RunUntil(() => offer.activeSelf, 60 * 120), Errors());
+        Assert.True(Rewind.curtain.activeSelf);
+        Press(offer.transform.Find("No").gameObject);
+        Assert.True(EngineHost.RunUntil(() => reloads == 1, 600), Errors());
+    }
+
     [Fact]
     public void OldAgeGateMakesAnOldManWhoseHealthRunsDownUntilHeCanNoLongerJump()
     {
