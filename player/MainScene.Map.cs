@@ -185,8 +185,10 @@ public partial class MainScene
             Event(p, IndexManager.학생어른문, 600f, false);
         });
 
-        // The job tiles, young and middle-aged: wage coins, the job's events, the coins and gems; the middle-aged tile
-        // opens with the middle-age gate.
+        // The job tiles, young and middle-aged: wage coins, the job's events, the coins and gems (two patterns of 21 places
+        // after the wage coins, so a player who takes every item meets about 7 cigarettes by middle age, and the young
+        // tile's patterns, which run ahead of the map, reach him after its wage coins: the six coin effects suffice); the
+        // middle-aged tile opens with the middle-age gate.
         GameObject[] food = { money, ItemPrefab(IndexManager.아이템_역기), ItemPrefab(IndexManager.아이템_럭비), ItemPrefab(IndexManager.아이템_초밥),
             ItemPrefab(IndexManager.아이템_라면), ItemPrefab(IndexManager.아이템_치킨), ItemPrefab(IndexManager.아이템_담배) };
         GameObject[] decor = EventPrefabs(false, IndexManager.상호작용_회사원히어로, IndexManager.상호작용_안두인, IndexManager.상호작용_백의의천사, IndexManager.상호작용_늙은친구).Select(o => o.gameObject).ToArray();
@@ -201,7 +203,7 @@ public partial class MainScene
             for (int k = 0; k < events.Length; k++) Event(p, events[k], 1000f + 900f * k);
             for (int k = 0; k < 2; k++)
             {
-                AdultCoinPattern coins = Coins<AdultCoinPattern>(p, 3000f + 600f * k, 8);
+                AdultCoinPattern coins = Coins<AdultCoinPattern>(p, 2400f + 1020f * k, 21, 50f);
                 coins.coinsPrefabs = food;
                 coins.cash = gem;
             }

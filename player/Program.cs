@@ -88,10 +88,12 @@ public static class Host
         return true;
     }
 
-    /// <summary>Plays one life as a player would, for at most that many frames: Jump every second and a half, Choice
+    /// <summary>Plays one life as a player would, for at most that many frames: Jump every second and a half (and at a
+    /// cigarette just ahead once six are smoked), the hobby, friend and family skills every half second, Choice
     /// when the player stands in a choice event's box or the job roulette spins, a tap on each rewind text, a click on each
-    /// ending card, No on the gem offer. Prints each stage change, each event met and its outcome, the death or the
-    /// ending, the rewind and the gems after; true when the life ended and the lobby is open again.</summary>
+    /// ending card, a tap on the death on duty, No on the gem offer. Prints each stage change, each event met and its
+    /// outcome, the death or the ending, the rewind and the gems after, and back in the lobby the clear count and the
+    /// achievements reported; true when the life ended and the lobby is open again.</summary>
     public static bool Run(int frames)
     {
         var game = GameStateManager.Instance;
@@ -99,6 +101,7 @@ public static class Host
         var rewind = RewindManager.Ins;
         var player = PlayerObjectManager.ins;
         GameObject jump = GameObject.Find("UI Root/GameUI/Jump"), choice = GameObject.Find("UI Root/GameUI/Choice");
+        GameObject[] skills = { GameObject.Find("UI Root/Skills/Hobby"), GameObject.Find("UI Root/Skills/Friend"), GameObject.Find("UI Root/Skills/Family") };
         GameObject no = rewind.advertisementWindow.transform.Find("No").gameObject, root = GameObject.Find("UI Root");
         var seen = new Dictionary<InteractionObject, int>();
         var clicked = new HashSet<UIButton>();
@@ -119,8 +122,8 @@ public static class Host
                 return true;
             }
             string at = string.Format(System.Globalization.CultureInfo.InvariantCulture, "[host] {0,5:0.0}s ", Time.time - start);
-            string state = string.Format(System.Globalization.CultureInfo.InvariantCulture, "hp {0:0.00}  happiness {1:0.00}  money {2}  gems {3}",
-                life.playerHp, life.playerHappy, life.money, MainMenuManager.Instance.Jewelry);
+            string state = string.Format(System.Globalization.CultureInfo.InvariantCulture, "hp {0:0.00}  happiness {1:0.00}  money {2}  gems {3}  cigarettes {4}",
+                life.playerHp, life.playerHappy, life.money, MainMenuManager.Instance.Jewelry, life.aduleTabaco);
             if (life.playerAgeState != stage || life.playerJobName != job)
             {
                 stage = life.playerAgeState; job = life.playerJobName;
@@ -171,7 +174,12 @@ public static class Host
                 chose = true;
             }
             else chose = false;
-            if (i % 90 == 0 && jump.activeInHierarchy && !game.IsRewind) EngineHost.Click(jump);
+            if (i % 30 == 0 && !game.IsRewind && player.playerObjects[player.playerAppearance].gameObject.activeInHierarchy)
+                foreach (GameObject skill in skills)
+                    if (skill.activeInHierarchy) EngineHost.Click(skill);
+            bool cigarette = life.aduleTabaco >= 6 && root.GetComponentsInChildren<Items>().Any(item => item.ownType == IndexManager.아이템_담배
+                && item.transform.position.x > player.transform.position.x && item.transform.position.x < player.transform.position.x + 0.6f);
+            if ((i % 90 == 0 || cigarette) && jump.activeInHierarchy && !game.IsRewind) EngineHost.Click(jump);
             if (rewind.RewindLabel.gameObject.activeInHierarchy)
             {
                 Out(at + "rewind text: " + rewind.RewindLabel.text);

@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Kit;
 
 // R8 stat changes and death checks.
 public class RunStatTests : RunWorld
@@ -64,6 +65,37 @@ public class RunStatTests : RunWorld
         EngineHost.RunSeconds(1.5f);
         Assert.False(Die.die);
         Assert.True(Game.isGameStart);
+    }
+
+    /// <summary>The job tile's coin patterns ahead of the player, nearest first.</summary>
+    AdultCoinPattern[] PatternsAhead()
+    {
+        EngineHost.Step(2);
+        return Map.GetComponentsInChildren<AdultCoinPattern>().Where(p => p.transform.position.x > Player.transform.position.x).OrderBy(p => p.transform.position.x).ToArray();
+    }
+
+    // The job tiles offer enough cigarettes: a clerk who takes all their items, kept cheerful, smokes his seventh in middle age.
+    [Fact]
+    public void AClerkWhoTakesWhatTheJobTilesOfferSmokesHimselfToDeath()
+    {
+        Adult();
+        Life.playerHappy = 1f;
+        AdultCoinPattern[] young = PatternsAhead();
+        Transform last = young[1].GetComponentsInChildren<ItemPosition>().Last().transform;
+        Scroll(young[0].transform, 100f);
+        Assert.True(EngineHost.RunUntil(() => last.position.x < Player.transform.position.x - 0.3f, 60 * 25), Errors());
+        Assert.InRange(Life.aduleTabaco, 1, 6);
+        Assert.False(Die.die);
+
+        Meet(60078);
+        Meet(60079);
+        Meet(60085);                           // the middle-aged job tile
+        Life.playerHappy = 1f;
+        Scroll(PatternsAhead()[0].transform, 100f);
+        Assert.True(EngineHost.RunUntil(() => Die.die, 60 * 25), Errors());
+        Assert.StartsWith("담배중년", Die.kind_die);
+        Assert.Equal(7, Life.aduleTabaco);
+        NoErrors();
     }
 
     [Fact]
