@@ -131,7 +131,7 @@ public class OldTileForGameManager : MonoBehaviour
         tmpObj.transform.localPosition = detailPosition;
     }
     public void SettingPoorObjectEnable(bool tmpBool) {
-        GetComponentsInChildren<InteractionObject>()[2].isEnter = true;
+        listAdultObjectPosition[2].GetComponentInChildren<InteractionObject>().isEnter = true;
     }
     public void SetWifeDeadObject() {
         

@@ -207,6 +207,29 @@ public class RunLifeEventTests : RunWorld
         Assert.True(EngineHost.RunUntil(() => reloads == 1, 600), Errors());
     }
 
+    // The nurse's wheelchair takes an old man without old friends past the beggar's door, and his day's way on (60103)
+    // still lays the next one.
+    [Fact]
+    public void TheNursesWheelchairPassesTheBeggarByAndTheNextDayIsStillLaid()
+    {
+        StartRun();
+        GrowOld(0.5f);
+        Meet(60103);
+        InteractionObject nurse = Ahead(60125, 150f);
+        OldTileForGameManager day = nurse.GetComponentInParent<OldTileForGameManager>();
+        Assert.True(Choose(), Errors());
+
+        Assert.Equal(5, Player.playerActiveState);
+        Assert.True(day.GetComponentsInChildren<InteractionObject>().Single(o => o.interactionID == 60127).isEnter);
+        InteractionObject wayOn = day.GetComponentsInChildren<InteractionObject>().Single(o => o.interactionID == 60103);
+        Assert.False(wayOn.isEnter);
+        int days = Map.GetComponentsInChildren<OldTileForGameManager>().Length;
+        Meet(60103);
+        Assert.True(wayOn.isEnter);
+        EngineHost.Step(2);
+        Assert.Equal(days + 1, Map.GetComponentsInChildren<OldTileForGameManager>().Length);
+    }
+
     [Fact]
     public void OldAgeGateMakesAnOldManWhoseHealthRunsDownUntilHeCanNoLongerJump()
     {
