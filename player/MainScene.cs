@@ -557,7 +557,8 @@ public partial class MainScene
     }
 
     // The death screens: 0 black, 1-3 the smokers', 4 the end by unhappiness (animated), 5 the death on duty (a button
-    // to the rewind, which hides it and the fade); the fade before them. The ending: a card per ending (job by house, hobby, friends, family, fame, happiness), each a button that fades.
+    // to the rewind, which hides it and the fade); the fade before them. The ending: a card per ending (job by house,
+    // hobby, friends, family, fame, happiness), each a button that fades.
     void BuildDeathAndEnding()
     {
         Die = Add<Die_Manager>("Die", UiRoot);
