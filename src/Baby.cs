@@ -174,6 +174,7 @@ public class Baby : MonoBehaviour
 
         // Sizes are written on every frame the matching clip is current; BabyIdle and BabyJump
         // keep whatever size was set last.
+        string lastAnimeState = myAnimeState;
         myAnimeState = CurrentAni();
         if (myAnimeState == "BabyIdle")
         {
@@ -316,7 +317,7 @@ public class Baby : MonoBehaviour
             transform.GetComponent<UI2DSprite>().height = 260;
         }
         else
-        if (myAnimeState == "baby_slide_end")
+        if (myAnimeState == "baby_slide_end" && lastAnimeState != "baby_slide_end")
         {
             // Bottom-left pivot, reparenting under UI Root, unit scale and retunVec together put
             // the character back at a fixed spot however it was parented during the slide.
@@ -375,7 +376,7 @@ public class Baby : MonoBehaviour
             transform.GetComponent<UI2DSprite>().width = 160;
             transform.GetComponent<UI2DSprite>().height = 260;
         }
-        else if (myAnimeState == "StudentStudy_end")
+        else if (myAnimeState == "StudentStudy_end" && lastAnimeState != "StudentStudy_end")
         {
             // Turns physics back on for the Rigidbody2D so gravity and ground collisions apply
             // again after studying, then restores the child size of 71x93.
