@@ -8,7 +8,7 @@ public class CameraMoving : MonoBehaviour {
     private bool _isMoving;
     private const float tick = 0.01f;
 
-    private Quaternion quaternion = new Quaternion();
+    private Quaternion quaternion = Quaternion.identity;
     private Vector3 vector3 = new Vector3();
     private Coroutine movingCoroutine;
     // Use this for initialization
