@@ -1018,7 +1018,7 @@ public class ClearDieManager : MonoBehaviour
             ga_Obj.GetComponent<TweenAlpha>().PlayReverse();
             ga_Obj.GetComponent<TweenAlpha>().enabled = true;
             ga_Obj.GetComponent<TweenAlpha>().AddOnFinished(Dell);
-            Destroy(ga_Obj);
+            count_num = 0;
             off_Obj = ga_Obj;
             MainMenuManager.Instance.Jewelry += (MainMenuManager.Instance.jewelryCount * 10);
             RewindManager.Ins.Rewind();
