@@ -22,6 +22,7 @@ public class CoinEffectManager : MonoBehaviour
         a.x -= 0.1f;
 
         GameObject effect = CoinEffectPool.instance.GetPoorObject();
+        if (effect == null) return;
         effect.transform.position = new Vector2(a.x, a.y);
         effect.transform.SetParent(TopUIRoot.instance.transform);
         effect.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -34,6 +35,7 @@ public class CoinEffectManager : MonoBehaviour
         a.x -= 0.1f;
 
         GameObject effect = CashEffectPool.instance.GetPoorObject();
+        if (effect == null) return;
         effect.transform.position = new Vector2(a.x, a.y);
         effect.transform.SetParent(TopUIRoot.instance.transform);
         effect.transform.localScale = new Vector3(1f, 1f, 1f);
