@@ -99,7 +99,7 @@ public class Die_Manager : MonoBehaviour
             }
             fade.transform.GetComponent<TweenAlpha>().ResetToBeginning();
             fade.transform.GetComponent<TweenAlpha>().PlayForward();
-            fade.transform.GetComponent<TweenAlpha>().onFinished.Add(new EventDelegate(this, "Die"));
+            EventDelegate.Add(fade.transform.GetComponent<TweenAlpha>().onFinished, Die);
         }
     }
 

@@ -67,6 +67,27 @@ public class RunStatTests : RunWorld
         Assert.True(Game.isGameStart);
     }
 
+    // An end of life called off by cheering up and then taken counts once (achievement 26's counter).
+    [Fact]
+    public void AnEndOfLifeCalledOffAndThenTakenCountsOnce()
+    {
+        StartRun();
+        Grown("Clerk");
+        Meet(60078);
+        Meet(60079);
+        Life.playerHappy = 0.02f;
+        ItemAhead(IndexManager.아이템_시계);
+        Assert.True(EngineHost.RunUntil(() => Die.die, 60));
+        ItemAhead(IndexManager.아이템_럭비, 60f);
+        Assert.True(EngineHost.RunUntil(() => !Die.die, 30));
+
+        Life.playerHappy = 0f;                 // unhappy again at the next event's effect
+        UpdownEffect.ins.OccurEffect(60037);
+        Assert.True(EngineHost.RunUntil(() => Die.transform.GetChild(4).gameObject.activeSelf, 600), Errors());
+        EngineHost.Step();
+        Assert.Equal(1, Menu.list_data[26]);
+    }
+
     /// <summary>The job tile's coin patterns ahead of the player, nearest first.</summary>
     AdultCoinPattern[] PatternsAhead()
     {
