@@ -88,10 +88,17 @@ public class EVNENIADataManager : MonoBehaviour
         BinaryFormatter bf = new BinaryFormatter();
         bf.Binder = new SaveDataBinder();
         FileStream file = File.Open(filePath, FileMode.Open);
-        string data = (string)bf.Deserialize(file);
-        VELDEZADataClass veldezaDataClass = JsonUtility.FromJson<VELDEZADataClass>(data);
-        veldezaDataClass.ValuesSetting();
-        file.Close();
+        VELDEZADataClass veldezaDataClass;
+        try
+        {
+            string data = (string)bf.Deserialize(file);
+            veldezaDataClass = JsonUtility.FromJson<VELDEZADataClass>(data);
+            veldezaDataClass.ValuesSetting();
+        }
+        finally
+        {
+            file.Close();
+        }
         veldezaDataClass = null;
         MainButtonManager.Instance.BabyRoomInit();
     }
