@@ -1,7 +1,7 @@
 /*
  * Steps a scene object through the sprites of its child ResourceManager on a timed coroutine,
  * while the parent EventObjectManager decides which sibling is active. On each tick an active
- * object advances eventDoingState by its eventType rule and shows that frame. An inactive object
+ * object shows its current frame and then advances eventDoingState by its eventType rule. An inactive object
  * rewinds to frame 0 and clears its sprite.
  */
 using System.Collections;
@@ -46,8 +46,8 @@ public class EventObject : MonoBehaviour
         {
             if (isObjectActive)
             {
-                EventObjectRoutine();
                 SetSprite(resource.GetSprite(eventDoingState));
+                EventObjectRoutine();
             }
             else
             {

@@ -137,6 +137,8 @@ public class PrototypeTests : World
         Assert.Null(second.sprite2D);
 
         events.state = 1;
+        Assert.True(EngineHost.RunUntil(() => second.sprite2D != null, 60));
+        Assert.Same(secondFrames[0], second.sprite2D);     // it starts at its first frame
         EngineHost.RunSeconds(0.35f);
         Assert.Null(first.sprite2D);
         Assert.Contains(second.sprite2D, secondFrames);
