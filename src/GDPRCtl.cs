@@ -1,6 +1,6 @@
 /*
  * Drives the consent window. The link button opens the privacy text, and the accept checkbox
- * toggles the agreement flag and its checkmark. Ticking the box starts a one-second wait that
+ * toggles the agreement flag and its checkmark. Ticking the box starts a one-second wait that, if it is still ticked,
  * closes the window and saves local data.
  */
 using System.Collections;
@@ -47,6 +47,10 @@ public class GDPRCtl : MonoBehaviour
     IEnumerator WaitSecond(float time)
     {
         yield return new WaitForSeconds(time);
+        if (MainButtonManager.Instance.isGPGRAgree == false)
+        {
+            yield break;
+        }
         window.SetActive(false);
         // Sets the flag to true just before the save, so the stored data records agreement.
         MainButtonManager.Instance.isGPGRAgree = true;

@@ -415,6 +415,11 @@ public class ServiceJobTests : LobbyWorld
         EngineHost.RunSeconds(3f);
         Assert.True(Gdpr.window.activeSelf);
         Click("Services/GDPRWindow/Window/Accept", 2);
+        Click("Services/GDPRWindow/Window/Accept", 2);   // ticked and unticked within the second: no agreement
+        EngineHost.RunSeconds(1f);
+        Assert.True(Gdpr.window.activeSelf);
+        Assert.False(Buttons.isGPGRAgree);
+        Click("Services/GDPRWindow/Window/Accept", 2);
         Assert.True(Gdpr.checkButtonObj.activeSelf);
         EngineHost.RunSeconds(1f);
         Assert.False(Gdpr.window.activeSelf);
