@@ -98,6 +98,8 @@ public class GoogleAdMobManager : MonoBehaviour
     {
         isGameDoing = false;
         iosInterstitialAdShop = new InterstitialAd(AOS_ENTIREBANNER_ID);
+        if (firstAd != null)
+            firstAd.Destroy();
         firstAd = new InterstitialAd(AOS_ENTIREBANNER_ID);
         adRequest = new AdRequest.Builder().Build();
         iosInterstitialAdShop.LoadAd(adRequest);
@@ -204,6 +206,7 @@ public class GoogleAdMobManager : MonoBehaviour
     public void CloseInterstitialAd(object sender, EventArgs args)
     {
         Debug.Log("CloseInterstitialAd");
+        interstitialAd.Destroy();
         interstitialAd = null;
         InitInterstitialAd();
     }
@@ -243,6 +246,7 @@ public class GoogleAdMobManager : MonoBehaviour
         interstitialAd.LoadAd(request);
 
         interstitialAd.OnAdFailedToLoad += FailLoadInter_1;
+        interstitialAd.OnAdLoaded += SuccessLoadInter_1;
     }
 
     public void FailLoadInter_1(object sender, EventArgs args)
@@ -287,7 +291,7 @@ public class GoogleAdMobManager : MonoBehaviour
     {
         string adUnitId = string.Empty;
 
-        adUnitId = ios_entireBanner;
+        adUnitId = AOS_ENTIREBANNER_ID;
 
         interstitialAd3 = new InterstitialAd(adUnitId);
 
@@ -304,8 +308,9 @@ public class GoogleAdMobManager : MonoBehaviour
 
         AdRequest request = new AdRequest.Builder().Build();
 
-        interstitialAd = new InterstitialAd(ios_interstitial);
+        interstitialAd = new InterstitialAd(AOS_ENTIREBANNER_ID);
         interstitialAd.LoadAd(request);
+        interstitialAd.OnAdClosed += HandleOnInterstitialAdClosed;
 
     }
 
@@ -377,6 +382,7 @@ public class GoogleAdMobManager : MonoBehaviour
         {
             if (!interstitialAd3.IsLoaded())
             {
+                interstitialAd3.Destroy();
                 RequestInterstitialAd3();
             }
             else
