@@ -1086,7 +1086,7 @@ public class InteractionObject : MonoBehaviour
                                 PlayerStateManager.Instance.money += (PlayerStateManager.Instance.moneyIncreasement) * 2;
                                 ClearDieManager.Instance.money_accumulate += (PlayerStateManager.Instance.moneyIncreasement) * 2;
                             }
-                            else if (PlayerStateManager.Instance.money_kind_check[1] >= 1)
+                            else if (PlayerStateManager.Instance.money_kind_check[1] == 1)
                             {
                                 PlayerStateManager.Instance.money_kind_check[1]++;
                                 if (MainMenuManager.Instance.buy_State_2[14])
@@ -1853,7 +1853,6 @@ public class InteractionObject : MonoBehaviour
             isInterActive = false;
             SubObjectManager.ins.SetObject(8, true);
             PlayerSkillManager.instance.isFamilySkill = true;
-            PlayerStateManager.Instance.familyCount++;
             state = 3;
             UpdownEffect.ins.HappyIncreament(0.25f);
         }

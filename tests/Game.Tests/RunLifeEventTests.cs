@@ -63,13 +63,14 @@ public class RunLifeEventTests : RunWorld
 
     // The proposal (70006) to a girl of the city, accepted: she comes along (R17), and the newlyweds' house leads on to
     // middle age.
-    InteractionObject Married()
+    InteractionObject Married(int id = 0)
     {
         StartRun();
         Grown("Clerk");
         Meet(70006);
         Assert.Equal(9, Player.playerActiveState);
-        InteractionObject girl = Map.GetComponentInChildren<ProposeTileManager>().GetComponentsInChildren<InteractionObject>().First(o => o.interactionID >= 60066 && o.interactionID <= 60072);
+        InteractionObject girl = Map.GetComponentInChildren<ProposeTileManager>().GetComponentsInChildren<InteractionObject>()
+            .First(o => id == 0 ? o.interactionID >= 60066 && o.interactionID <= 60072 : o.interactionID == id);
         Ahead(girl.interactionID, 120f);
         SeedNextPercent(Life.marryPercent, true);
         Assert.True(Choose(), Errors());
@@ -96,6 +97,18 @@ public class RunLifeEventTests : RunWorld
         Meet(60085);
         Assert.Equal("Middle", Life.playerAgeState);
         Assert.True(Player.playerObjects[22].gameObject.activeSelf);
+    }
+
+    // The seventh girl of the city (60072), whom the proposal tile lays once achievements 3 and 16 are reached, counts once in
+    // the family, as every other wife does.
+    [Fact]
+    public void TheSeventhGirlOfTheCityCountsOnceInTheFamily()
+    {
+        Ready();
+        Menu.list_state[3] = Menu.list_state[16] = true;
+        Married(IndexManager.상호작용_부인7);
+        Assert.True(EngineHost.RunUntil(() => SubObjectManager.ins.subObjects.Any(o => o.gameObject.activeSelf), 300), Errors());
+        Assert.Equal(1, Life.familyCount);
     }
 
     // With a baby on the way the pregnant wife keeps the house and the stairs (60080) become a choice: up them the
