@@ -30,7 +30,7 @@ public class Items : MonoBehaviour
     private void Start()
     {
         iSpriteAnimation = GetComponent<UISpriteAnimation>();
-        quaternion = new Quaternion();
+        quaternion = Quaternion.identity;
         vector3 = new Vector3();
     }
     public void SettingAnimation(string value)
