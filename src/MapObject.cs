@@ -45,7 +45,7 @@ public class MapObject : MonoBehaviour
 
 			vector3.x = vector2.x;
 			vector3.y = vector2.y;
-			vector3.z = transform.position.z;
+			vector3.z = 0f;
 
 			transform.Translate(vector3);
 		}
@@ -62,6 +62,7 @@ public class MapObject : MonoBehaviour
         interactionObjectCar = carObj;
 		interactionObjectCar.ShowWheel();
 		carMovementIsOver = false;
+		carSpeed = 0f;
 		
 		carType = type;
 	    interactionObjectCar.transform.SetParent(GameUISectionRoot.instance.transform);
