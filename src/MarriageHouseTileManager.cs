@@ -21,11 +21,11 @@ public class MarriageHouseTileManager : MonoBehaviour {
         switch (PlayerStateManager.Instance.babyType) {
             case 0: CreateObject(cleaningWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[2].gameObject, new Vector2(0f, 5f)); break;
             case 1: CreateObject(pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[0].gameObject, new Vector2(0f, 8f));
-                pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].GetComponentInChildren<UI2DSprite>().depth = 3;
+                objectPositions[0].transform.GetChild(objectPositions[0].transform.childCount - 1).GetComponentInChildren<UI2DSprite>().depth = 3;
                 stairObject.isChoiceActive = true;
                 break;
             case 2: CreateObject(pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[0].gameObject, new Vector2(0f, 8f));
-                pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].GetComponentInChildren<UI2DSprite>().depth = 3;
+                objectPositions[0].transform.GetChild(objectPositions[0].transform.childCount - 1).GetComponentInChildren<UI2DSprite>().depth = 3;
                 stairObject.isChoiceActive = true;
                 break;
         }
