@@ -5,6 +5,7 @@ using UnityEngine;
 public class MoneyControll : MonoBehaviour {
     public UILabel moneyLabel;
     bool isEffect;
+    bool isRunning;
     int money;
     int effectIndex;
 
@@ -22,8 +23,9 @@ public class MoneyControll : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if (money != PlayerStateManager.Instance.money)
+        if (!isRunning && money != PlayerStateManager.Instance.money)
         {
+            isRunning = true;
             isEffect = false;
             effectIndex = 0;
             StartCoroutine(Effect());
@@ -59,5 +61,11 @@ public class MoneyControll : MonoBehaviour {
             }
             yield return new WaitForSeconds(effectGapTime);
         }
+        isRunning = false;
+    }
+
+    void OnDisable()
+    {
+        isRunning = false;
     }
 }
