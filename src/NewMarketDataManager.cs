@@ -184,7 +184,7 @@ public class NewMarketDataManager : MonoBehaviour
         if(index == 3)
             return;
 
-        // After the flip, entries 0 to 2 go through CheckPuppyCheck, which sets their final flags.
+        // After the flip, entries 0 to 2 that are now in use go through CheckPuppyCheck, which sets their final flags.
         if (newMarketDatas[index].isUsing == true) {
             newMarketDatas[index].isUsing = false;
         }
@@ -192,6 +192,7 @@ public class NewMarketDataManager : MonoBehaviour
             newMarketDatas[index].isUsing = true;    
         }
 
+        if (newMarketDatas[index].isUsing == true)
         switch (index) {
             case 0:
                 CheckPuppyCheck(index);

@@ -169,6 +169,9 @@ public class LobbyRuleTests : LobbyWorld
         Click("Services/Shelf/husky/Off");
         Assert.Equal(new[] { true, false, false, true, false, false }, Market.newMarketDatas.Select(d => d.isUsing));
         Assert.True(MarketItems[0].onObj.activeSelf && MarketItems[1].offObj.activeSelf);
+        Click("Services/Shelf/husky/On");                 // and off again
+        Assert.False(Market.newMarketDatas[0].isUsing);
+        Assert.True(MarketItems[0].offObj.activeSelf);
         Press(MarketItems[3].onObj);
         Assert.True(Market.newMarketDatas[3].isUsing);
         Menu.list_state[7] = true;
