@@ -264,6 +264,7 @@ public class PlayCloudDataManager : MonoBehaviour
         else
         {
             Debug.LogWarning("Error opening Saved Game" + status);
+            isProcessing = false;
         }
     }
 
@@ -280,6 +281,7 @@ public class PlayCloudDataManager : MonoBehaviour
         else
         {
             Debug.Log("cloud data not exist");
+            isProcessing = false;
         }
     }
 
