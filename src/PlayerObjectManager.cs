@@ -60,6 +60,7 @@ public class PlayerObjectManager : MonoBehaviour
     public Vector2 tmpMarriedPostion = new Vector2();
     public int fireEvent_1;
     public bool isItemCreated;
+    private Coroutine itemCoroutine;
 
     public Items[] items;
     public Items cashItem;
@@ -79,7 +80,7 @@ public class PlayerObjectManager : MonoBehaviour
             {
                 GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.None;
                 GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezePositionX;
-                GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezePositionY;
+                GetComponent<Rigidbody2D>().constraints |= RigidbodyConstraints2D.FreezePositionY;
             }
         }
     }
@@ -244,7 +245,7 @@ public class PlayerObjectManager : MonoBehaviour
         if(collision.tag == "MAPITEM" && !isItemCreated)
         {
             isItemCreated = true;
-            StartCoroutine(CreateItem());
+            itemCoroutine = StartCoroutine(CreateItem());
         }
     }
     void OnTriggerExit2D(Collider2D collision)
@@ -252,6 +253,11 @@ public class PlayerObjectManager : MonoBehaviour
         if(collision.tag == "MAPITEM" && isItemCreated)
         {
             isItemCreated = false;
+            if(itemCoroutine != null)
+            {
+                StopCoroutine(itemCoroutine);
+                itemCoroutine = null;
+            }
         }
     }
 
