@@ -1555,7 +1555,6 @@ public partial class PlayerObjects : MonoBehaviour
                         {
                             SoundManager.PlaySound("09_sfx_GoodEvent");
                         }
-                        SoundManager.PlaySound("09_sfx_GoodEvent");
                         PlayerStateManager.Instance.isClerkBIgSuccess = 1;
                         PlayerStateManager.Instance.money += 200;
                         UpdownEffect.ins.HappyIncreament(0.24f);
