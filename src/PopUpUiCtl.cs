@@ -7,6 +7,7 @@ public class PopUpUiCtl : MonoBehaviour
 {
     private static PopUpUiCtl s_instance;
     private bool state;
+    private bool quitting;
 
     public static PopUpUiCtl Instance
     {
@@ -37,11 +38,21 @@ public class PopUpUiCtl : MonoBehaviour
         }
     }
 
+    void OnApplicationQuit()
+    {
+        quitting = true;
+    }
+
     void OnDestroy()
     {
+        if (PopUpManager.Instance == null)
+        {
+            return;
+        }
+
         PopUpManager.Instance.list_str.RemoveAt(0);
 
-        if (PopUpManager.Instance.list_str.Count != 0)
+        if (PopUpManager.Instance.list_str.Count != 0 && !quitting && this.gameObject.scene.isLoaded)
         {
             GameObject tmpObj = Instantiate(PopUpManager.Instance.popup_Ui, PopUpManager.Instance.target.position, Quaternion.identity);
             tmpObj.transform.SetParent(PopUpManager.Instance.gameObject.transform);

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -26,6 +27,8 @@ namespace UnityEngine
 
         public Transform transform => m_Transform;
         public GameObject gameObject => this;
+        /// <summary>The active scene (objects that the host made before any load lie in a loaded untitled one); while a load destroys that scene's objects, not loaded (for an object kept by DontDestroyOnLoad it stays loaded).</summary>
+        public Scene scene => new Scene { index = World.activeScene.index, sceneName = World.activeScene.sceneName, unloading = World.unloading && !m_Transform.root.gameObject.dontDestroy };
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
         public bool CompareTag(string tag) => this.tag == tag;

@@ -58,7 +58,7 @@ namespace UnityEngine
         internal static int frame;
         internal static double time, unscaledTime, fixedAccumulator;
         internal static float timeScale = 1, deltaTime, fixedDeltaTime = 0.02f;
-        internal static bool inFixedStep;
+        internal static bool inFixedStep, unloading;
         internal const float FrameTime = 1f / 60f;
 
         /// <summary>Forgets every object without messages and puts the clock, lists and build list back to the start.</summary>
@@ -370,8 +370,10 @@ namespace UnityEngine
         /// <summary>Destroys every root not marked DontDestroyOnLoad, then builds the scene.</summary>
         internal static void LoadNow(int index)
         {
+            unloading = true;
             foreach (Transform r in roots.ToArray())
                 if (!r.destroyed && !r.gameObject.dontDestroy) DestroyNow(r.gameObject);
+            unloading = false;
             SceneEntry s = scenes[index];
             activeScene = new Scene { index = index, sceneName = s.name };
             try { s.build?.Invoke(); }

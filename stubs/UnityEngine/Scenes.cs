@@ -23,6 +23,8 @@ namespace UnityEngine.SceneManagement
         public string name => sceneName ?? "";
         public int buildIndex => index;
         public bool IsValid() => index >= 0;
+        internal bool unloading;
+        public bool isLoaded => !unloading;
     }
 
     /// <summary>Loads scenes of the build list that the host registered; a load happens at the end of the current frame.</summary>
