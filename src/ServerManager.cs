@@ -346,6 +346,10 @@ public class ServerManager : MonoBehaviour
                 ADDToJson("girlFriendType06_", GameStateManager.Instance.historyGirl[5]);
                 ADDToJson("girlFriendType07_", GameStateManager.Instance.historyGirl[6]);
                 ADDToJson("girlFriendType08_", GameStateManager.Instance.historyGirl[7]);
+                for (int i = 19; i <= 23; i++)
+                {
+                    MainMenuManager.Instance.list_data[i] = 0;
+                }
                 for (int i = 0; i < 8; i++)
                 {
                     if (GameStateManager.Instance.historyGirl[i] == 1)
@@ -861,6 +865,10 @@ public class ServerManager : MonoBehaviour
             ADDToJson("girlFriendType06_", GameStateManager.Instance.historyGirl[5]);
             ADDToJson("girlFriendType07_", GameStateManager.Instance.historyGirl[6]);
             ADDToJson("girlFriendType08_", GameStateManager.Instance.historyGirl[7]);
+            for (int i = 19; i <= 23; i++)
+            {
+                MainMenuManager.Instance.list_data[i] = 0;
+            }
             for (int i = 0; i < 8; i++)
             {
                 if (GameStateManager.Instance.historyGirl[i] == 1)
@@ -2693,8 +2701,8 @@ public class ServerManager : MonoBehaviour
                         break;
                 }
             }
-            //서버 연결 안됬을으로 인해 로그인한 계정에 어떻게든 데이터를 올려준다.
-            UserDataBackup();
+            //응답 처리 중 오류가 나면 서버 백업을 덮어쓰지 않는다.
+            Debug.Log("ResultGetUserData(int id, string resData)" + e.ToString());
 
             ShowProcessPopup(false);
         }//예외처리 Stop
@@ -3150,7 +3158,6 @@ public class ServerManager : MonoBehaviour
             {
                 Debug.Log("Fail Login :: " + debugMsg);
                 deviceID = SystemInfo.deviceUniqueIdentifier;
-                deviceID = Social.localUser.id;
                 userId.text = "USER ID : " + deviceID + string.Empty;
                 TestLiveOps.instance.initLiveOpsWithUserId(deviceID);
                 InitDataManager();
