@@ -157,10 +157,10 @@ public class VELDEZADataClass{
 
 
             //뉴마켓로드
-            for (int i = 0; i < NewMarketDataManager.instance.newMarketDatas.Length && i < newMarketDataSold.Length; i++)
+            for (int i = 0; i < NewMarketDataManager.instance.newMarketDatas.Length; i++)
             {
-                NewMarketDataManager.instance.newMarketDatas[i].isSoldout = newMarketDataSold[i];
-                NewMarketDataManager.instance.newMarketDatas[i].isUsing = newMarketDataUse[i];
+                if (newMarketDataSold != null && i < newMarketDataSold.Length) NewMarketDataManager.instance.newMarketDatas[i].isSoldout = newMarketDataSold[i];
+                if (newMarketDataUse != null && i < newMarketDataUse.Length) NewMarketDataManager.instance.newMarketDatas[i].isUsing = newMarketDataUse[i];
             }
             //일일미션
             if (dailyMissionClearTime == null) dailyMissionClearTime = new string[15];

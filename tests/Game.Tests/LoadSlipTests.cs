@@ -1,3 +1,4 @@
+using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
@@ -26,6 +27,26 @@ public class LoadSlipTests : LobbyWorld
         Assert.False(Market.newMarketDatas[3].isSoldout);
         Assert.Equal("1217", Goals.dailyMissionClearTime[0]);
         Assert.True(Buttons.isGPGRAgree);
+    }
+
+    // A save from before the pet market, without its lists, loads whole.
+    [Fact]
+    public void ASaveFromBeforeTheMarketLoadsWhole()
+    {
+        Ready();
+        Buttons.isGPGRAgree = true;
+        var data = new VELDEZADataClass();
+        data.SettingValues();
+        JsonObject json = JsonNode.Parse(JsonUtility.ToJson(data)).AsObject();
+        json.Remove("newMarketDataSold");
+        json.Remove("newMarketDataUse");
+        EVNENIADataManager.instance.SaveJsontoLocal(json.ToJsonString());
+
+        Buttons.isGPGRAgree = false;
+        Menu.isGameReady = false;
+        Server.LoadUserData();
+        Assert.True(Buttons.isGPGRAgree);
+        Assert.True(Menu.isGameReady);
     }
 
     [Fact]
