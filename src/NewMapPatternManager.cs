@@ -20,6 +20,7 @@ public class NewMapPatternManager : MonoBehaviour
         if (instance != null && instance != this)
         {
             Destroy(this.gameObject);
+            return;
         }
         instance = this;
     }

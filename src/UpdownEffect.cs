@@ -28,6 +28,7 @@ public class UpdownEffect : MonoBehaviour
         if (ins != null && ins != this)
         {
             Destroy(this.gameObject);
+            return;
         }
         ins = this;
     }
