@@ -5,6 +5,7 @@ using UnityEngine;
 public class CashControll : MonoBehaviour {
     UILabel cashLabel;
     bool isEffect;
+    bool isRunning;
     int cash;
     int effectIndex;
 
@@ -22,8 +23,9 @@ public class CashControll : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if (cash != MainMenuManager.Instance.Jewelry)
+        if (!isRunning && cash != MainMenuManager.Instance.Jewelry)
         {
+            isRunning = true;
             isEffect = false;
             effectIndex = 0;
             StartCoroutine(Effect());
@@ -59,5 +61,11 @@ public class CashControll : MonoBehaviour {
             }
             yield return new WaitForSeconds(effectGapTime);
         }
+        isRunning = false;
+    }
+
+    void OnDisable()
+    {
+        isRunning = false;
     }
 }
