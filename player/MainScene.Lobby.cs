@@ -8,7 +8,7 @@ using static SceneKit;
 
 public partial class MainScene
 {
-    /// <summary>Achievement entry → the end that the code checks (PlayerObjects.4.cs, PlayerObjects.5.cs/.6.cs, Die_Manager, Items, the ad managers); the others keep 5.</summary>
+    /// <summary>Achievement entry → the end that the code checks (PlayerObjects.EventTrigger.cs, PlayerObjects.ChoiceTrigger.cs/.Marriage.cs, Die_Manager, Items, the ad managers); the others keep 5.</summary>
     static readonly (int entry, int end)[] AchievementEnds = { (0, 1), (1, 2), (2, 5), (3, 10), (4, 20), (5, 50), (6, 100), (7, 200),
         (19, 4), (20, 4), (21, 2), (22, 2), (23, 8), (24, 5), (25, 5), (26, 5), (30, 50), (31, 10), (32, 30), (33, 50), (40, 4), (45, 5) };
 
