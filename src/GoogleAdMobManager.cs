@@ -491,9 +491,9 @@ public class GoogleAdMobManager : MonoBehaviour
             MainMenuManager.Instance.list_state[31] = true;
             string Temp = string.Empty;
 
-            int num_2221 = MainButtonManager.Instance.veldeza_language;
+            int language = MainButtonManager.Instance.veldeza_language;
 
-            switch (num_2221)
+            switch (language)
             {
                 case 0:
                     Temp = "TV 틀어 주세요...";
@@ -534,9 +534,9 @@ public class GoogleAdMobManager : MonoBehaviour
             MainMenuManager.Instance.list_state[32] = true;
             string Temp = string.Empty;
 
-            int num_22222 = MainButtonManager.Instance.veldeza_language;
+            int language = MainButtonManager.Instance.veldeza_language;
 
-            switch (num_22222)
+            switch (language)
             {
                 case 0:
                     Temp = "조금만 더...";
