@@ -321,7 +321,7 @@ public class GameStateManager : MonoBehaviour
     public void GameStart()
     {
         SoundManager.PlayMusic("03_bgm_Baby");
-        gameState = 2;
+        gameState = (int)GameState.Play;
         isGameDoingWithEvnenia = true;
         isGameStart = true;
 		GoogleAdMobManager.Instance.isGameDoing = true;

@@ -152,14 +152,14 @@ public class OptionButtonManager : MonoBehaviour
         slideMenu.SetActive(false);
 
 
-		if (GameStateManager.Instance.gameState == 2 && !PlayerStateManager.Instance.isCarProcessGoing)
+		if (GameStateManager.Instance.gameState == (int)GameState.Play && !PlayerStateManager.Instance.isCarProcessGoing)
         {
             SoundManager.PlaySound("17_sfx_Pause");
 
             this.gameDoingPauseUI.SetActive(true);
             
         }
-		if (GameStateManager.Instance.gameState == 0 || GameStateManager.Instance.gameState == 5)
+		if (GameStateManager.Instance.gameState == (int)GameState.Logo || GameStateManager.Instance.gameState == 5)
 		{
             if (ServerDataWithLogin.instance.evneniaNewisLogin)
             {
@@ -221,7 +221,7 @@ public class OptionButtonManager : MonoBehaviour
     }
 
 	public void Option_Exit(GameObject Bg){
-		if (GameStateManager.Instance.gameState == 2) {
+		if (GameStateManager.Instance.gameState == (int)GameState.Play) {
 			optionOn = false;
 
 			if (carStart) {
@@ -598,7 +598,7 @@ public class OptionButtonManager : MonoBehaviour
 
                     if (GameStateManager.Instance.gameState == 5 && GameStateManager.Instance.isGameStart)
                     {
-                        GameStateManager.Instance.gameState = 2;
+                        GameStateManager.Instance.gameState = (int)GameState.Play;
                     }
                 }
 
@@ -667,7 +667,7 @@ public class OptionButtonManager : MonoBehaviour
 
     public void SetClickNo()
     {
-        if (GameStateManager.Instance.gameState == 2)
+        if (GameStateManager.Instance.gameState == (int)GameState.Play)
         {
             optionOn = false;
 

@@ -5,7 +5,7 @@ public class PauseTimeScaler : MonoBehaviour
     void OnEnable()
     {
         OptionButtonManager.Instance.isGamePause = true;
-		if (GameStateManager.Instance.gameState == 2) {
+		if (GameStateManager.Instance.gameState == (int)GameState.Play) {
 			PlayerObjectManager.ins.SettingFreezePlayer (true);
 
 			// Player자체에도 있는 TweenPosition이 가끔 멈추는 오류가 있어서 실행시간에 껏다 켰다로 Hold

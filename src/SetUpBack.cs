@@ -39,7 +39,7 @@ public class SetUpBack : MonoBehaviour {
                     {
                         // For any other id the panel always closes, and in game state 2
                         // OptionButtonManager.CloseTheDoor runs first.
-                        if(GameStateManager.Instance.gameState == 2)
+                        if(GameStateManager.Instance.gameState == (int)GameState.Play)
                         {
                             OptionButtonManager.Instance.CloseTheDoor();
                         }

@@ -93,7 +93,7 @@ public class UserInputBackkey : MonoBehaviour
                     }
                 }
 
-                if(GameStateManager.Instance.gameState == 2)
+                if(GameStateManager.Instance.gameState == (int)GameState.Play)
                 {
                     if(GameStateManager.Instance.IsRewind == false)
                     {
