@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// L10: the end of a life (RewindManager.Rewind) clears the day's mission, saves it, and the mission window shows it.
+// The end of a life (RewindManager.Rewind) clears the day's mission, saves it, and the mission window shows it.
 public class DailyMissionTests : RunWorld
 {
     void EndLife(string job)

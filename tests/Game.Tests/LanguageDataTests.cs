@@ -13,7 +13,7 @@ public class LanguageDataTests : RunWorld
     static readonly string[] Personalities = { "기본", "외향", "내향", "분석", "감정" };
     static readonly string[] PersonalityFiles = { "A", "B", "C", "E", "D" }; // Analyst is E, Emotion is D
 
-    // L2, L3, L4, L6, L8: each screen fills its texts from its language's file when it is opened (OnEnable).
+    // Each screen fills its texts from its language's file when it is opened (OnEnable).
     void OpenScreens()
     {
         foreach (GameObject screen in new[] { AcGallery, AcGallery.transform.GetChild(1).gameObject, Shop, CharPanel, Server.pauseObject })
@@ -29,7 +29,7 @@ public class LanguageDataTests : RunWorld
         typeof(RewindManager).GetMethod("LoadTextFromJson", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Rewind, null);
     }
 
-    // R14 too: the rewind loads the texts of the life's personality, and every text of that personality is filled from its file.
+    // The rewind loads the texts of the life's personality, and every text of that personality is filled from its file.
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
@@ -65,7 +65,7 @@ public class LanguageDataTests : RunWorld
         Assert.All(Goals.goalContentDatas, g => Assert.False(string.IsNullOrEmpty(g.purpose)));
     }
 
-    // L13 and R14 in Portuguese: the screens show the Portuguese files' texts (the first achievement's title is the
+    // The screens show the Portuguese files' texts (the first achievement's title is the
     // one its unlock toast shows), and the rewind of an event the player took part in (the clerk's water-bottle
     // man, 60086) shows the Portuguese text of the life's personality.
     [Fact]

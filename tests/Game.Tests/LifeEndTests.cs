@@ -3,10 +3,10 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// R12-R15: early death, the old-age ending, the rewind of the life with its texts, the end of the run and the restart.
+// Early death, the old-age ending, the rewind of the life with its texts, the end of the run and the restart.
 public class LifeEndTests : RunWorld
 {
-    // R12, early death.
+    // Early death.
     [Fact]
     public void HappinessAtZeroEndsTheLifeAndSavesTheRunsJewels()
     {
@@ -29,7 +29,7 @@ public class LifeEndTests : RunWorld
         Assert.Equal(25, Saved().jewelry);
     }
 
-    // R13, the old-age ending: the death map's trigger stops the map and counts the life clear, the player walks on to the funeral.
+    // The old-age ending: the death map's trigger stops the map and counts the life clear, the player walks on to the funeral.
     [Fact]
     public void TheFuneralEndsAnOldLifeWithItsJobCardAndUnlocksItInTheGallery()
     {
@@ -64,7 +64,7 @@ public class LifeEndTests : RunWorld
         Assert.True(Ending.ga_Obj.transform.GetChild(7).gameObject.activeSelf);
     }
 
-    // R14, the rewind of the life with its texts.
+    // The rewind of the life with its texts.
     [Fact]
     public void TheRewindStopsAtTheEventThePlayerPlayedWithItsTextUntilATap()
     {
@@ -90,7 +90,7 @@ public class LifeEndTests : RunWorld
         Assert.Equal(GameStateManager.mapSpeedX_Rewind, Game.entireMapSpeed.x);
     }
 
-    // R14, the rewind of the life with its texts.
+    // The rewind of the life with its texts.
     [Fact]
     public void TheRewindTellsAChoiceThePlayerMade()
     {
@@ -109,7 +109,7 @@ public class LifeEndTests : RunWorld
         Assert.Empty(Rewind.stack);
     }
 
-    // R15, the end of the run and the restart.
+    // The end of the run and the restart.
     [Fact]
     public void TheRewindsLastGateClosesTheCurtainAndReloadsMain()
     {

@@ -2,7 +2,7 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
-// Loading the save back (issue 8): the local save after sign-in, an older save, the cloud save, the lobby texts.
+// Loading the save back: the local save after sign-in, an older save, the cloud save, the lobby texts.
 public class LoadSlipTests : LobbyWorld
 {
     [Fact]

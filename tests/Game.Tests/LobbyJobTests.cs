@@ -3,11 +3,11 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// The lobby jobs L1-L13, each reached through the scene's own buttons, taps and messages.
+// The lobby jobs, each reached through the scene's own buttons, taps and messages.
 public class LobbyJobTests : LobbyWorld
 {
     [Fact]
-    public void L1_TapOnTitleOpensTheLobby()
+    public void TapOnTitleOpensTheLobby()
     {
         Ready();
         Assert.False(Buttons.lobyUI.activeSelf);
@@ -22,7 +22,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L2_AchievementButtonShowsEachAchievementsProgress()
+    public void AchievementButtonShowsEachAchievementsProgress()
     {
         Ready();
         EnterLobby();
@@ -54,7 +54,7 @@ public class LobbyJobTests : LobbyWorld
     UILabel Count(int i) => Menu.list_obj[i].transform.GetChild(3).GetChild(2).GetComponent<UILabel>();
 
     [Fact]
-    public void L3_GalleryShowsUnlockedEndingsAndPlaysTheirFilm()
+    public void GalleryShowsUnlockedEndingsAndPlaysTheirFilm()
     {
         Ready();
         EnterLobby();
@@ -83,7 +83,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L4_BuyingAShopItemWithGemsMarksItOwnedAndSavesIt()
+    public void BuyingAShopItemWithGemsMarksItOwnedAndSavesIt()
     {
         Ready();
         EnterLobby();
@@ -113,7 +113,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L5_BuyingAPetInTheMarketShowsItSoldOutAndInUse()
+    public void BuyingAPetInTheMarketShowsItSoldOutAndInUse()
     {
         Ready();
         EnterLobby();
@@ -138,7 +138,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L6_PersonalityTestCostsThirtyGemsAndSavesTheResult()
+    public void PersonalityTestCostsThirtyGemsAndSavesTheResult()
     {
         Ready();
         EnterLobby();
@@ -168,7 +168,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L7_SharingGivesTenGemsOnce()
+    public void SharingGivesTenGemsOnce()
     {
         Ready();
         EnterLobby();
@@ -194,7 +194,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L8_OptionsMuteSoundAndKeepTheSettings()
+    public void OptionsMuteSoundAndKeepTheSettings()
     {
         Ready();
         EnterLobby();
@@ -225,7 +225,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L9_ReviewButtonOpensTheStorePageAndStopsAsking()
+    public void ReviewButtonOpensTheStorePageAndStopsAsking()
     {
         Game.clearCount = 1;
         Ready();
@@ -242,7 +242,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L10_DailyMissionWindowShowsEachMissionsState()
+    public void DailyMissionWindowShowsEachMissionsState()
     {
         Ready();
         EnterLobby();
@@ -262,7 +262,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L11_MarathonTakesTheServerDayAndOpens()
+    public void MarathonTakesTheServerDayAndOpens()
     {
         EngineHost.Settings["Server.Now"] = "2026-12-18T10:00:00";
         Ready();
@@ -274,7 +274,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L12_BabyRoomOpensBehindTheCurtainAndABabyReactsToATap()
+    public void BabyRoomOpensBehindTheCurtainAndABabyReactsToATap()
     {
         Ready();
         EnterLobby();
@@ -309,7 +309,7 @@ public class LobbyJobTests : LobbyWorld
     }
 
     [Fact]
-    public void L13_ScreensShowTheSystemLanguageOnFirstStart()
+    public void ScreensShowTheSystemLanguageOnFirstStart()
     {
         EngineHost.Settings["SystemLanguage"] = "Japanese";
         Ready();

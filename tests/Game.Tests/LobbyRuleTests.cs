@@ -7,7 +7,7 @@ using static Kit;
 public class LobbyRuleTests : LobbyWorld
 {
     [Fact]
-    public void L1_TapWaitsForTheDataAndTheLobbyFrameShowsWallpapersAndTheRewardCountdown()
+    public void TapWaitsForTheDataAndTheLobbyFrameShowsWallpapersAndTheRewardCountdown()
     {
         EngineHost.Step();
         Assert.True(Server.ProcessPopupObj.activeSelf);
@@ -33,7 +33,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L2_ReachedAchievementsLightTheirIconsToastsQueueAndHintsFollowTheLanguage()
+    public void ReachedAchievementsLightTheirIconsToastsQueueAndHintsFollowTheLanguage()
     {
         Ready();
         EnterLobby();
@@ -67,7 +67,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L3_FireEndingsUnlockTheirPhotosAndExitResetsTheGallery()
+    public void FireEndingsUnlockTheirPhotosAndExitResetsTheGallery()
     {
         Ready();
         EnterLobby();
@@ -91,7 +91,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L4_TooFewGemsBuyNothingAndOwnedItemsSwitchOnAndOff()
+    public void TooFewGemsBuyNothingAndOwnedItemsSwitchOnAndOff()
     {
         Ready();
         EnterLobby();
@@ -140,7 +140,7 @@ public class LobbyRuleTests : LobbyWorld
     GameObject Switch(int k) => Item(k).transform.GetChild(2).gameObject;
 
     [Fact]
-    public void L5_MarketRefusesTooFewGemsShowsSoldOutAndSwitchesPets()
+    public void MarketRefusesTooFewGemsShowsSoldOutAndSwitchesPets()
     {
         Ready();
         EnterLobby();
@@ -188,7 +188,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L6_PersonalityTestNeedsThirtyGemsAnAnswerEachPageAndEmotionWins()
+    public void PersonalityTestNeedsThirtyGemsAnAnswerEachPageAndEmotionWins()
     {
         Ready();
         EnterLobby();
@@ -215,7 +215,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L7_ShareOpensTheLanguagesPageAndNoClosesWithoutGems()
+    public void ShareOpensTheLanguagesPageAndNoClosesWithoutGems()
     {
         EngineHost.Settings["SystemLanguage"] = "Japanese";
         Ready();
@@ -236,7 +236,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L8_LoadAsksASecondMuteUnmutesAndExitQuits()
+    public void LoadAsksASecondMuteUnmutesAndExitQuits()
     {
         Ready();
         EnterLobby();
@@ -254,7 +254,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L9_LinksFollowTheLanguageAndTheStore()
+    public void LinksFollowTheLanguageAndTheStore()
     {
         EngineHost.Settings["SystemLanguage"] = "Korean";
         Ready();
@@ -270,7 +270,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L10_MissionTextsFollowTheLanguage()
+    public void MissionTextsFollowTheLanguage()
     {
         Ready();
         EnterLobby();
@@ -285,7 +285,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L12_BabiesSortByHeightPetsInUseShowAndBabiesLeaveWhenTheRunStarts()
+    public void BabiesSortByHeightPetsInUseShowAndBabiesLeaveWhenTheRunStarts()
     {
         Market.newMarketDatas[2].isUsing = true;
         Ready();
@@ -306,7 +306,7 @@ public class LobbyRuleTests : LobbyWorld
     }
 
     [Fact]
-    public void L13_ALanguageChangeRefreshesScreensOnTheirNextOpeningAndUnknownOnesFallBack()
+    public void ALanguageChangeRefreshesScreensOnTheirNextOpeningAndUnknownOnesFallBack()
     {
         Ready();
         EnterLobby();

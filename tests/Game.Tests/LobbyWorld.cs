@@ -1,5 +1,5 @@
 // The tests' world of the scene Main, built by the start's own builder (MainScene) after scene 0's sign-in object, which
-// is kept across loads; its first frame runs MainMenuManager.Start → ServerManager.InitSetting (S2). The lobby's
+// is kept across loads; its first frame runs MainMenuManager.Start → ServerManager.InitSetting. The lobby's
 // objects are named here as the tests use them, with the lobby's steps; RunWorld adds the run's.
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;

@@ -3,10 +3,10 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// Issue 5: the map pieces and the PlayerObjects rewind methods.
+// The map pieces and the PlayerObjects rewind methods.
 public class MapAndTextTests : RunWorld
 {
-    // R14: in the rewind, meeting the pregnancy (60000, kept without the player's own part) stops the map and
+    // In the rewind, meeting the pregnancy (60000, kept without the player's own part) stops the map and
     // shows the text of the personality, family-skill level and happiness; a tap closes it and the rewind goes on.
     [Fact]
     public void RewindShowsTheLabelThatRewindActionPicksForANonInteractiveEvent()
@@ -50,7 +50,7 @@ public class MapAndTextTests : RunWorld
         Assert.Empty(Rewind.stack);
     }
 
-    // R2: the map is built from each stage's patterns: its basic tile (GetMapTile()), the bought or chosen
+    // The map is built from each stage's patterns: its basic tile (GetMapTile()), the bought or chosen
     // variant (GetMapTile(i)), and at the old-age end the stage's last pattern (GetOldTileGameEnd), each placed
     // after the previous stage's basic tile.
     [Fact]

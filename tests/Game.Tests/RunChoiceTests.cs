@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// R4 choices at events.
+// Choices at events.
 public class RunChoiceTests : RunWorld
 {
     // The first school friend (60010-60013, SchoolTileManager seats them at random) of a student, reached.

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// R7 coins and gems.
+// Coins and gems.
 public class RunItemTests : RunWorld
 {
     /// <summary>The young job tile's wage coins: its StartItem mark brought distance units ahead, and its pattern.</summary>

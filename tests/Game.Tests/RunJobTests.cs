@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// R6 adult job selection.
+// Adult job selection.
 public class RunJobTests : RunWorld
 {
     [Fact]

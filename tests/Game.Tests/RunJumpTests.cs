@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// R3 jump and landing.
+// Jump and landing.
 public class RunJumpTests : RunWorld
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// R5 automatic life events on contact.
+// Automatic life events on contact.
 public class RunLifeEventTests : RunWorld
 {
     [Fact]
@@ -61,7 +61,7 @@ public class RunLifeEventTests : RunWorld
         Assert.Equal(3, Life.isPetalsState);
     }
 
-    // The proposal (70006) to a girl of the city, accepted: she comes along (R17), and the newlyweds' house leads on to
+    // The proposal (70006) to a girl of the city, accepted: she comes along, and the newlyweds' house leads on to
     // middle age.
     InteractionObject Married(int id = 0)
     {
@@ -156,7 +156,7 @@ public class RunLifeEventTests : RunWorld
     }
 
     // The fireman's road: the fire he puts out (60138, chosen) leaves its flames harmless; the flames of a fire left
-    // burning scorch him, flashing red, and the last of them kills him on duty (R12).
+    // burning scorch him, flashing red, and the last of them kills him on duty.
     [Fact]
     public void FlamesOfAFireLeftBurningScorchTheFiremanAndTheLastKillsHimOnDuty()
     {

@@ -1,10 +1,10 @@
 using UnityEngine;
 using Xunit;
 
-// R9 skills with cooldown.
+// Skills with cooldown.
 public class RunSkillTests : RunWorld
 {
-    // The hobby skill works, is refused while the cooldown runs, and works again after it (issue 4).
+    // The hobby skill works, is refused while the cooldown runs, and works again after it.
     [Fact]
     public void HobbySkillCheersUpLevelsUpAndWaitsForItsCooldown()
     {

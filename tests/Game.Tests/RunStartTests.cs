@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// R1 start a run, R2 map scroll and extension per life stage.
+// Start a run, map scroll and extension per life stage.
 public class RunStartTests : RunWorld
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Kit;
 
-// R8 stat changes and death checks.
+// Stat changes and death checks.
 public class RunStatTests : RunWorld
 {
     void Adult()

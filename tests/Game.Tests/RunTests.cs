@@ -4,10 +4,10 @@ using Xunit;
 using static Kit;
 using static SceneKit;
 
-// R10, R11, R16, R17: hobby choice, pause and fast-forward, the life-clear achievements, companions.
+// Hobby choice, pause and fast-forward, the life-clear achievements, companions.
 public class RunTests : RunWorld
 {
-    // R17, companions.
+    // Companions.
     [Fact]
     public void WalkingTheDogBringsItAlongAsACompanion()
     {
@@ -33,7 +33,7 @@ public class RunTests : RunWorld
         return progress;
     }
 
-    // R16, the life-clear achievements.
+    // The life-clear achievements.
     [Fact]
     public void TheEndOfARichLifeReportsTheMiserAchievementWithItsToast()
     {
@@ -55,7 +55,7 @@ public class RunTests : RunWorld
         Assert.Equal(1, Game.clearCount);
     }
 
-    // R16, the life-clear achievements.
+    // The life-clear achievements.
     [Fact]
     public void AQuietLifeEarnsTheNoJumpNoChoiceNoCoinAchievementsWithoutJewels()
     {
@@ -91,7 +91,7 @@ public class RunTests : RunWorld
 
     static int HobbyOf(InteractionObject o) => System.Array.IndexOf(Hobbies, o.interactionID) switch { 0 => 1, 1 => 2, 2 => 3, _ => 4 };
 
-    // R10, hobby choice.
+    // Hobby choice.
     [Fact]
     public void ChoosingTheHobbyInReachTakesItAndClosesTheOtherOffers()
     {
@@ -115,7 +115,7 @@ public class RunTests : RunWorld
         Assert.True(Player.isJumpAble);
     }
 
-    // R10, hobby choice.
+    // Hobby choice.
     [Fact]
     public void AfterTheNewHobbyAchievementAllFourAreOfferedAndAFourthNewOneMakesTheTalented()
     {
@@ -136,7 +136,7 @@ public class RunTests : RunWorld
         Assert.All(offered, o => Assert.False(o.isChoiceActive));
     }
 
-    // R11, pause during a run.
+    // Pause during a run.
     [Fact]
     public void ThePauseButtonFreezesTheRunUntilThePauseScreenCloses()
     {
@@ -159,7 +159,7 @@ public class RunTests : RunWorld
         Assert.True(Map.transform.position.x < x);
     }
 
-    // R11, fast-forward during a run.
+    // Fast-forward during a run.
     [Fact]
     public void HoldingTheScreenFastForwardsWithTheCouponButNotDuringTheRewind()
     {
@@ -182,7 +182,7 @@ public class RunTests : RunWorld
         Assert.Equal(3f, Time.timeScale);
     }
 
-    // R11, the HUD during a run: its bars and counters follow the life's values, the skill icons its levels.
+    // The HUD during a run: its bars and counters follow the life's values, the skill icons its levels.
     [Fact]
     public void TheHudShowsTheLifesValuesAndTheSkillLevels()
     {

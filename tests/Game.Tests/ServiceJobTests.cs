@@ -1,4 +1,4 @@
-// The start-up and service jobs S2 (its branches) to S12, each run from the handler, message or
+// The start-up and service jobs (the data init with its branches, and the rest), each run from the handler, message or
 // callback that the scene or the host calls, on the stand-in engine and the stand-in server.
 using System.IO;
 using System.Linq;
@@ -33,7 +33,7 @@ public class ServiceJobTests : LobbyWorld
         return Ui("Lobby/Shop/CouponPopup/Enter");
     }
 
-    // S2: with no save on the device, a new one is made and backed up when the server has none; later the
+    // With no save on the device, a new one is made and backed up when the server has none; later the
     // server's copy is restored, whether the current JSON or the earlier version's key/value text.
     [Theory]
     [InlineData(false)]
@@ -65,7 +65,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S2: a device that holds only a save of an earlier version (the key/value text of userData.gd or the
+    // A device that holds only a save of an earlier version (the key/value text of userData.gd or the
     // JSON of newUser.gd) has it moved into the current save and backed up.
     [Theory]
     [InlineData("userData.gd", 1)]
@@ -102,7 +102,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S3: the pause menu's save alert backs the state up to the server and says so.
+    // The pause menu's save alert backs the state up to the server and says so.
     [Fact]
     public void SavingFromThePauseMenuBacksTheStateUp()
     {
@@ -121,7 +121,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S3 and S2 from the pause menu: no network stops a backup; the load alert restores the server copy,
+    // From the pause menu: no network stops a backup; the load alert restores the server copy,
     // and when the server has none it says so and backs the device's state up instead.
     [Fact]
     public void PauseMenuBackupAndLoadFollowTheServer()
@@ -154,7 +154,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S4: the first tap on the title asks the server for the time: hot-time gems in a window, then the
+    // The first tap on the title asks the server for the time: hot-time gems in a window, then the
     // player's mail with its item, once.
     [Fact]
     public void FirstTapFetchesServerTimeMailAndHotTimeGems()
@@ -173,7 +173,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S4: hot-time gems come once a day in each window (6-8, 13-15, 19-21 o'clock), never outside them.
+    // Hot-time gems come once a day in each window (6-8, 13-15, 19-21 o'clock), never outside them.
     [Theory]
     [InlineData(18, 6, "2026-12-18 08:10", 0)]
     [InlineData(17, 7, "2026-12-18 07:10", 10)]
@@ -189,7 +189,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(gems, Menu.Jewelry);
     }
 
-    // S5: a server coupon gives its item once; entered again it is refused as used.
+    // A server coupon gives its item once; entered again it is refused as used.
     [Fact]
     public void ServerCouponGivesItsItemOnce()
     {
@@ -211,7 +211,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S5: the game's own codes are kept locally; an unknown or empty code is refused; server codes need a sign-in.
+    // The game's own codes are kept locally; an unknown or empty code is refused; server codes need a sign-in.
     [Theory]
     [InlineData("COUPON_CODE_3", true, "Coupon has been entered.")]
     [InlineData("UNKNOWN", true, "A coupon has already been used.")]
@@ -229,7 +229,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(code == "COUPON_CODE_3", Saved().localCoupon[2]);
     }
 
-    // S6: the free-reward panel's yes plays a rewarded video; its end pays the first tier's gems.
+    // The free-reward panel's yes plays a rewarded video; its end pays the first tier's gems.
     [Fact]
     public void FreeRewardVideoPaysGemsWhenItEnds()
     {
@@ -249,7 +249,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S6: with no video to show the player is told so; a skip ticket pays at once without a video.
+    // With no video to show the player is told so; a skip ticket pays at once without a video.
     [Theory]
     [InlineData(false, 0)]
     [InlineData(true, 4)]
@@ -266,7 +266,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(0, Menu.movie_skip_count);
     }
 
-    // S6 and S12: at the end of a run the curtain offers the run's gems for a video; yes pays them after the
+    // At the end of a run the curtain offers the run's gems for a video; yes pays them after the
     // video, no or the back key does not; either way Main is loaded again.
     [Theory]
     [InlineData("YesPlusAd", 3)]
@@ -287,7 +287,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(gems, Saved().jewelry);
     }
 
-    // S7: every third exit from the shop shows an interstitial (none once ads are removed); the counter
+    // Every third exit from the shop shows an interstitial (none once ads are removed); the counter
     // lives in PlayerPrefs.
     [Theory]
     [InlineData(false, 1)]
@@ -313,7 +313,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S7 and L8: restart from the pause menu backs up, shows an interstitial and reloads Main when it closes, past
+    // Restart from the pause menu backs up, shows an interstitial and reloads Main when it closes, past
     // the title; with ads removed it reloads at once.
     [Theory]
     [InlineData(false, 1)]
@@ -335,7 +335,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.True(Menu == null);
     }
 
-    // S8: the gem shop's packs are bought at the store: unpaid (the default) nothing is granted; paid, each pack
+    // The gem shop's packs are bought at the store: unpaid (the default) nothing is granted; paid, each pack
     // gives its gems (the fireman and police packs their job too, and no more interstitials), saved and backed up.
     [Fact]
     public void GemPacksAreGrantedOnlyWhenTheStoreAnswersPaid()
@@ -380,7 +380,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S8: the store refuses an unpaid purchase (the default) and nothing is granted; a paid police pack from
+    // The store refuses an unpaid purchase (the default) and nothing is granted; a paid police pack from
     // the lobby banner grants its gems, job and skip tickets.
     [Theory]
     [InlineData(false)]
@@ -403,7 +403,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal(paid, Buttons.noInterstitialAd);
     }
 
-    // S9: in an EU region the consent window opens three seconds after the title tap; accepting closes it
+    // In an EU region the consent window opens three seconds after the title tap; accepting closes it
     // and saves the agreement.
     [Fact]
     public void ConsentWindowInTheEuSavesTheAgreement()
@@ -427,7 +427,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S9: no window outside the listed regions, nor once the player has agreed.
+    // No window outside the listed regions, nor once the player has agreed.
     [Theory]
     [InlineData("US", false)]
     [InlineData("FR", true)]
@@ -441,7 +441,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.False(Gdpr.window.activeSelf);
     }
 
-    // S10: signing in from the options moves the player to the Play Games account; the next press syncs the
+    // Signing in from the options moves the player to the Play Games account; the next press syncs the
     // achievements earned in the game to every achievement Play Games lists; the cloud save is listed and loaded back.
     [Fact]
     public void SignInFromOptionsSyncsAchievementsAndSavesToTheCloud()
@@ -474,7 +474,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S10: a refused sign-in keeps the device id; signed in, the cloud load finds no saved game; signed out,
+    // A refused sign-in keeps the device id; signed in, the cloud load finds no saved game; signed out,
     // it is refused.
     [Fact]
     public void PlayGamesRefusedSignInCloudAndSignOut()
@@ -500,7 +500,7 @@ public class ServiceJobTests : LobbyWorld
         Assert.Equal("Google login failed.", Notice.text);
     }
 
-    // S11: the start registers the player with LiveOps and its notice pops up; background and foreground
+    // The start registers the player with LiveOps and its notice pops up; background and foreground
     // end and resume the session. Offline, nothing is sent.
     [Theory]
     [InlineData(true)]
@@ -518,7 +518,7 @@ public class ServiceJobTests : LobbyWorld
             EngineHost.Log.Where(l => l.StartsWith("IGAWorks:")).TakeLast(3));
     }
 
-    // S12: the back key in the lobby asks to quit, unless a popup is open (it closes that first); the exit question's no
+    // The back key in the lobby asks to quit, unless a popup is open (it closes that first); the exit question's no
     // closes it, its yes quits; in the shop it closes the coupon input (clearing it), then the shop (saved), before asking.
     [Fact]
     public void BackKeyInTheLobbyAndTheShop()
@@ -555,7 +555,7 @@ public class ServiceJobTests : LobbyWorld
         NoErrors();
     }
 
-    // S12: the gallery closes on the back key only once its caption is closed.
+    // The gallery closes on the back key only once its caption is closed.
     [Fact]
     public void BackKeyClosesTheGalleryCaptionFirst()
     {

@@ -6,7 +6,7 @@ using Xunit;
 using static Kit;
 using static SceneKit;
 
-// Slips of the first commit in the run, the ending and the lobby (issue 8).
+// Slips of the first commit in the run, the ending and the lobby.
 public class SlipTests : RunWorld
 {
     static int[] Arrows() => TopUIRoot.instance.GetComponentsInChildren<UpdownEffectDestroyer>().Select(d => d.id).ToArray();

@@ -4,7 +4,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
-// S1, S2: the start from scene 0 to a ready Main, as player/ runs it, and the save it creates or loads (with its coupons).
+// The start from scene 0 to a ready Main, as player/ runs it, and the save it creates or loads (with its coupons).
 public class StartTests : World
 {
     readonly List<string> printed = new List<string>();
