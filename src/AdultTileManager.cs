@@ -289,7 +289,7 @@ public class AdultTileManager : MonoBehaviour
         {
             if (PlayerStateManager.Instance.playerJobName == "Clerk")
             {
-                GameObject oc = Instantiate(obj) as GameObject;
+                GameObject oc = Instantiate(obj);
                 oc.transform.SetParent(positions.transform);
                 oc.transform.localScale = new Vector2(1f, 1f);
                 oc.transform.localPosition = new Vector2(positions.transform.localPosition.x + detailPosition.x, positions.transform.localPosition.y + detailPosition.y);
@@ -301,7 +301,7 @@ public class AdultTileManager : MonoBehaviour
             }
             else
             {
-                GameObject oc = Instantiate(obj) as GameObject;
+                GameObject oc = Instantiate(obj);
                 oc.transform.SetParent(positions.transform);
                 oc.transform.localScale = new Vector2(1f, 1f);
                 oc.transform.localPosition = new Vector2(positions.transform.localPosition.x + detailPosition.x, positions.transform.localPosition.y + detailPosition.y);
@@ -309,7 +309,7 @@ public class AdultTileManager : MonoBehaviour
         }
         else
         {
-            GameObject oc = Instantiate(obj) as GameObject;
+            GameObject oc = Instantiate(obj);
             oc.transform.SetParent(positions.transform);
             oc.transform.localScale = new Vector2(1f, 1f);
             oc.transform.localPosition = new Vector2(positions.transform.localPosition.x + detailPosition.x, positions.transform.localPosition.y + detailPosition.y);

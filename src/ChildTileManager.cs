@@ -28,7 +28,7 @@ public class ChildTileManager : MonoBehaviour
 
     void CreateObject(GameObject obj, GameObject positions, Vector2 detailPosition)
     {
-        GameObject oc = Instantiate(obj) as GameObject;
+        GameObject oc = Instantiate(obj);
         oc.transform.SetParent(positions.transform);
         oc.transform.localScale = new Vector2(1f, 1f);
         oc.transform.localPosition = new Vector2(positions.transform.localPosition.x + detailPosition.x, positions.transform.localPosition.y + detailPosition.y);

@@ -187,7 +187,7 @@ public class FlowerCarObjectManager : MonoBehaviour
 
     void CreateObject(GameObject obj, GameObject positions, Vector2 detailPosition)
     {
-        GameObject oc = Instantiate(obj) as GameObject;
+        GameObject oc = Instantiate(obj);
         tmpFlowerCarObjects.Add(oc.GetComponent<InteractionObject>());
         oc.transform.SetParent(positions.transform);
         oc.transform.localScale = new Vector2(1f, 1f);

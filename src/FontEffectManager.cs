@@ -35,7 +35,7 @@ public class FontEffectManager : MonoBehaviour
         a.x = a.x - 0.1f;
         int tmp;
         tmp = 80000;
-        GameObject obj = (GameObject)Instantiate(fontEffects[indexNumber - tmp]);
+        GameObject obj = Instantiate(fontEffects[indexNumber - tmp]);
         obj.transform.position = new Vector2(a.x, a.y);
         obj.transform.position = new Vector2(obj.transform.position.x + detailPosition.x, obj.transform.position.y + detailPosition.y);
         obj.transform.SetParent(TopUIRoot.instance.transform);

@@ -14,7 +14,7 @@ public class HearEffectManager : MonoBehaviour
 
     public void OccerEffect(Vector2 targetPosition)
     {
-        GameObject obj = (GameObject)Instantiate(targetObject);
+        GameObject obj = Instantiate(targetObject);
         targetPosition.x = targetPosition.x - 0.45f;
         targetPosition.y = targetPosition.y + 0.1f;
         obj.transform.position = new Vector2(targetPosition.x, targetPosition.y);
@@ -28,11 +28,11 @@ public class HearEffectManager : MonoBehaviour
         GameObject obj = null;
         if (i == 0)
         {
-            obj = (GameObject)Instantiate(loveTargetObject);
+            obj = Instantiate(loveTargetObject);
 
         }
         else {
-            obj = (GameObject)Instantiate(loveTargetObject_1);
+            obj = Instantiate(loveTargetObject_1);
 
         }
         targetPosition.x = targetPosition.x - 0.45f;

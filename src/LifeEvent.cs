@@ -160,7 +160,7 @@ public class LifeEvent : MonoBehaviour {
                         
                         if (eventItem != null)
                         {
-                            GameObject temp_item = Instantiate(eventItem, Vector3.zero, Quaternion.identity) as GameObject;
+                            GameObject temp_item = Instantiate(eventItem, Vector3.zero, Quaternion.identity);
                             temp_item.transform.SetParent(GameObject.Find("ItemSpawn").transform);
                             temp_item.transform.localScale = new Vector3(1, 1, 1);
                             temp_item.transform.localPosition = Vector3.zero;

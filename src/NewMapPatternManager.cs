@@ -98,7 +98,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
 
 
-                GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(dummy).gameObject) as GameObject;
+                GameObject item = Instantiate(stages[i].GetMapTile(dummy).gameObject);
                 item.transform.SetParent(this.transform);
                 item.transform.localScale = new Vector2(1f, 1f);
                 item.transform.localPosition = position;
@@ -107,7 +107,7 @@ public class NewMapPatternManager : MonoBehaviour
             {
                 if (MainMenuManager.Instance.buy_State_2[42])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(1).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(1).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -120,7 +120,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else if (MainMenuManager.Instance.buy_State_2[34])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(2).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(2).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -133,7 +133,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(0).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(0).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -150,7 +150,7 @@ public class NewMapPatternManager : MonoBehaviour
             {
                 if (MainMenuManager.Instance.buy_State_2[42])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(1).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(1).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -164,7 +164,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else if (MainMenuManager.Instance.buy_State_2[34])
                 {//서울의 경우
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(2).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(2).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -178,7 +178,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else if (MainMenuManager.Instance.buy_State_2[35])
                 {//런던의 경우
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(3).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(3).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -193,7 +193,7 @@ public class NewMapPatternManager : MonoBehaviour
                 else if (MainMenuManager.Instance.buy_State_2[36])
                 {
                     //뉴욕의 경우
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(4).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(4).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -207,7 +207,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else if (MainMenuManager.Instance.buy_State_2[37])
                 {//프랑스
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(7).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(7).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -221,7 +221,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else if (MainMenuManager.Instance.buy_State_2[39])
                 {//러시아
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(8).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(8).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -236,7 +236,7 @@ public class NewMapPatternManager : MonoBehaviour
 
                 else if (MainMenuManager.Instance.buy_State_2[41])
                 {//도쿄
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(6).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(6).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -251,7 +251,7 @@ public class NewMapPatternManager : MonoBehaviour
 
                 else if (MainMenuManager.Instance.buy_State_2[33])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(5).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(5).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -265,7 +265,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(0).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(0).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -280,7 +280,7 @@ public class NewMapPatternManager : MonoBehaviour
             }
             else
             {
-                GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(0).gameObject) as GameObject;
+                GameObject item = Instantiate(stages[i].GetMapTile(0).gameObject);
                 item.transform.SetParent(this.transform);
                 item.transform.localScale = new Vector2(1f, 1f);
 
@@ -299,7 +299,7 @@ public class NewMapPatternManager : MonoBehaviour
     {
         Vector2 position = new Vector2(-240.0f, 10.0f);
 
-        GameObject item = (GameObject)Instantiate(stages[0].GetMapTile(a).gameObject) as GameObject;
+        GameObject item = Instantiate(stages[0].GetMapTile(a).gameObject);
         item.transform.SetParent(this.transform);
         item.transform.localScale = new Vector2(1f, 1f);
         position = new Vector2(-240.0f, 10.0f);
@@ -335,7 +335,7 @@ public class NewMapPatternManager : MonoBehaviour
 
                 position = new Vector2(75.0f, 11f);
 
-                GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(dummy).gameObject) as GameObject;
+                GameObject item = Instantiate(stages[i].GetMapTile(dummy).gameObject);
                 item.transform.SetParent(this.transform);
                 item.transform.localScale = new Vector2(1f, 1f);
                 item.transform.localPosition = position;
@@ -344,7 +344,7 @@ public class NewMapPatternManager : MonoBehaviour
             {
                 if (MainMenuManager.Instance.buy_State_2[42])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(1).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(1).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -358,7 +358,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else if (MainMenuManager.Instance.buy_State_2[34])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(2).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(2).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -372,7 +372,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(0).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(0).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -392,7 +392,7 @@ public class NewMapPatternManager : MonoBehaviour
 
                 if (MainMenuManager.Instance.buy_State_2[42])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(1).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(1).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
                     int size = stages[i - 1].tilePattern[0].tiles.Length;
@@ -406,7 +406,7 @@ public class NewMapPatternManager : MonoBehaviour
                 else if (MainMenuManager.Instance.buy_State_2[34])
                 {//서울의 경우
                     Debug.Log("서울의 경우");
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(2).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(2).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -421,7 +421,7 @@ public class NewMapPatternManager : MonoBehaviour
                 else if (MainMenuManager.Instance.buy_State_2[35])
                 {//런던의 경우
                     Debug.Log("런던의 경우");
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(3).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(3).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -437,7 +437,7 @@ public class NewMapPatternManager : MonoBehaviour
                 {
                     //뉴욕의 경우
                     Debug.Log("뉴욕의 경우");
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(4).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(4).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -452,7 +452,7 @@ public class NewMapPatternManager : MonoBehaviour
                 else if (MainMenuManager.Instance.buy_State_2[37])
                 {//프랑스
                     Debug.Log("프랑스의 경우");
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(7).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(7).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -467,7 +467,7 @@ public class NewMapPatternManager : MonoBehaviour
                 else if (MainMenuManager.Instance.buy_State_2[39])
                 {//러시아
                     Debug.Log("러시아의 경우");
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(8).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(8).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -483,7 +483,7 @@ public class NewMapPatternManager : MonoBehaviour
                 else if (MainMenuManager.Instance.buy_State_2[41])
                 {//도쿄
                     Debug.Log("도쿄의 경우");
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(6).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(6).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -498,7 +498,7 @@ public class NewMapPatternManager : MonoBehaviour
 
                 else if (MainMenuManager.Instance.buy_State_2[33])
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(5).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(5).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -512,7 +512,7 @@ public class NewMapPatternManager : MonoBehaviour
                 }
                 else
                 {
-                    GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(0).gameObject) as GameObject;
+                    GameObject item = Instantiate(stages[i].GetMapTile(0).gameObject);
                     item.transform.SetParent(this.transform);
                     item.transform.localScale = new Vector2(1f, 1f);
 
@@ -527,7 +527,7 @@ public class NewMapPatternManager : MonoBehaviour
             }
             else
             {
-                GameObject item = (GameObject)Instantiate(stages[i].GetMapTile(0).gameObject) as GameObject;
+                GameObject item = Instantiate(stages[i].GetMapTile(0).gameObject);
                 item.transform.SetParent(this.transform);
                 item.transform.localScale = new Vector2(1f, 1f);
 
@@ -717,7 +717,7 @@ public class NewMapPatternManager : MonoBehaviour
     /// <param name="tmpPosition"></param>
     private void CreateAdultJobMaptileIndexing(MapPatternStage jobMaptile, Vector2 tmpPosition, int a)
     {
-        GameObject item = (GameObject)Instantiate(jobMaptile.GetMapTile(a).gameObject) as GameObject;
+        GameObject item = Instantiate(jobMaptile.GetMapTile(a).gameObject);
         item.transform.SetParent(this.transform);
         item.transform.localScale = new Vector2(1f, 1f);
         item.transform.localPosition = tmpPosition;
@@ -731,7 +731,7 @@ public class NewMapPatternManager : MonoBehaviour
     /// <param name="tmpPosition"></param>
     private void CreateAdultJobMaptile(MapPatternStage jobMaptile, Vector2 tmpPosition)
     {
-        GameObject item = (GameObject)Instantiate(jobMaptile.GetMapTile().gameObject) as GameObject;
+        GameObject item = Instantiate(jobMaptile.GetMapTile().gameObject);
         item.transform.SetParent(this.transform);
         item.transform.localScale = new Vector2(1f, 1f);
         item.transform.localPosition = tmpPosition;
@@ -740,7 +740,7 @@ public class NewMapPatternManager : MonoBehaviour
 
     private void CreateAdultJobMaptilePlaying(MapPatternStage jobMaptile, Vector2 tmpPosition, int i)
     {
-        GameObject item = (GameObject)Instantiate(jobMaptile.GetMapTile(i).gameObject) as GameObject;
+        GameObject item = Instantiate(jobMaptile.GetMapTile(i).gameObject);
         item.transform.SetParent(this.transform);
         item.transform.localScale = new Vector2(1f, 1f);
         item.transform.localPosition = tmpPosition;
@@ -749,7 +749,7 @@ public class NewMapPatternManager : MonoBehaviour
 
     private void CreateAdultJobMaptileEnding(MapPatternStage jobMaptile, Vector2 tmpPosition)
     {
-        GameObject item = (GameObject)Instantiate(jobMaptile.GetOldTileGameEnd().gameObject) as GameObject;
+        GameObject item = Instantiate(jobMaptile.GetOldTileGameEnd().gameObject);
         item.transform.SetParent(this.transform);
         item.transform.localScale = new Vector2(1f, 1f);
         item.transform.localPosition = tmpPosition;

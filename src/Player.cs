@@ -54,7 +54,7 @@ public class Player : MonoBehaviour
     // 셋팅 초기화
     private void SettingInit()
     {
-        nowCharacter = Instantiate(nowCharacterPrerfab, Vector3.zero, Quaternion.identity) as GameObject;
+        nowCharacter = Instantiate(nowCharacterPrerfab, Vector3.zero, Quaternion.identity);
         nowCharacter.transform.SetParent(UI_ROOT.transform);
         nowCharacter.transform.localPosition = new Vector3(-270f, -65f, 0f);
         nowCharacter.transform.localScale = new Vector3(1f, 1f, 1f);

@@ -127,7 +127,7 @@ public class ScenesManager : MonoBehaviour {
 	void CreatBackground(MapPatternManager map, Vector2 startPosition)
 	{
 	
-			GameObject newMapTile = Instantiate(map.GetTileType()) as GameObject;
+			GameObject newMapTile = Instantiate(map.GetTileType());
 			newMapTile.transform.SetParent(transform);
 			newMapTile.transform.localScale = new Vector3(1,1,1);
 			newMapTile.transform.localPosition = new Vector3(startPosition.x,startPosition.y,1);
@@ -153,7 +153,7 @@ public class ScenesManager : MonoBehaviour {
 	/// </summary>
 	void CreateGameObject(GameObject gameObj, GameObject parents)
 	{
-		GameObject newObj = Instantiate(gameObj, parents.transform.localPosition, Quaternion.identity) as GameObject;
+		GameObject newObj = Instantiate(gameObj, parents.transform.localPosition, Quaternion.identity);
 		newObj.transform.SetParent(parents.transform);
 		newObj.transform.localScale = new Vector3(1,1,1);
 		Vector2 pos = gameObj.GetComponent<EventObjectManager>().position;
@@ -166,7 +166,7 @@ public class ScenesManager : MonoBehaviour {
 	/// </summary>
 	void CreateItemObject(GameObject gameObj, GameObject parents)
 	{
-		GameObject newObj = Instantiate(gameObj) as GameObject;
+		GameObject newObj = Instantiate(gameObj);
 		newObj.transform.SetParent(UI_ROOT.transform);
 		newObj.transform.localScale = new Vector3(1,1,1);
 		newObj.transform.localPosition = new Vector3(800,0,0);
@@ -189,7 +189,7 @@ public class ScenesManager : MonoBehaviour {
 
 				if(sceneEssentialObject[i].name.Substring(0, 4) == "Menu")
 				{
-					GameObject newSceneObj = Instantiate(sceneEssentialObject[i], Vector3.zero, Quaternion.identity) as GameObject;
+					GameObject newSceneObj = Instantiate(sceneEssentialObject[i], Vector3.zero, Quaternion.identity);
 					// GameObject.Find searches by name, so an active object named "UI Root" must
 					// exist in the scene.
 					newSceneObj.transform.SetParent(GameObject.Find("UI Root").transform);
@@ -237,7 +237,7 @@ public class ScenesManager : MonoBehaviour {
 				
 				if(sceneEssentialObject[i].name.Substring(0, 6) == "Letter")
 				{
-					GameObject letter = Instantiate(sceneEssentialObject[i], Vector3.zero, Quaternion.identity) as GameObject;
+					GameObject letter = Instantiate(sceneEssentialObject[i], Vector3.zero, Quaternion.identity);
 					letter.transform.SetParent(GameObject.Find("UI Root").transform);
 					// Keeps the sprite's red, green and blue values and overrides only its alpha
 					// channel.

@@ -22,7 +22,7 @@ public class SchoolTileManager : MonoBehaviour
         int[] randomInt = GameStateManager.Instance.GetRandomInt(friendObjectPositions.Length, 0, friendObject.Length);
         for (int i = 0; i < friendObjectPositions.Length; i++)
         {
-            GameObject tmp = (GameObject)Instantiate(friendObject[randomInt[i]]);
+            GameObject tmp = Instantiate(friendObject[randomInt[i]]);
             tmp.transform.SetParent(friendObjectPositions[i].transform);
             tmp.transform.localScale = new Vector2(1f, 1f);
             tmp.transform.localPosition = friendObjectPositions[i].transform.localPosition;

@@ -1134,7 +1134,7 @@ public class UpdownEffect : MonoBehaviour
 
         pos.y = updownPrefabs[index].transform.localPosition.y + 30;
         resourceType -= 10009;
-        GameObject effect = (GameObject)Instantiate(updownPrefabs[index], TopUIRoot.instance.transform);
+        GameObject effect = Instantiate(updownPrefabs[index], TopUIRoot.instance.transform);
         effect.transform.localPosition = pos;
         effect.GetComponent<UI2DSprite>().sprite2D = resourceManager.GetSprite(resourceType);
         effect.GetComponent<UI2DSprite>().MakePixelPerfect();
