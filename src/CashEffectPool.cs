@@ -12,7 +12,7 @@ public class CashEffectPool : MonoBehaviour
         instance = this;
     }
 
-    public GameObject GetPoorObject()
+    public GameObject GetPoolObject()
     {
         for (int i = 0; i < 6; i++)
         {

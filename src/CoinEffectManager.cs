@@ -21,7 +21,7 @@ public class CoinEffectManager : MonoBehaviour
     {
         a.x -= 0.1f;
 
-        GameObject effect = CoinEffectPool.instance.GetPoorObject();
+        GameObject effect = CoinEffectPool.instance.GetPoolObject();
         if (effect == null) return;
         effect.transform.position = new Vector2(a.x, a.y);
         effect.transform.SetParent(TopUIRoot.instance.transform);
@@ -34,7 +34,7 @@ public class CoinEffectManager : MonoBehaviour
     {
         a.x -= 0.1f;
 
-        GameObject effect = CashEffectPool.instance.GetPoorObject();
+        GameObject effect = CashEffectPool.instance.GetPoolObject();
         if (effect == null) return;
         effect.transform.position = new Vector2(a.x, a.y);
         effect.transform.SetParent(TopUIRoot.instance.transform);
