@@ -20,12 +20,12 @@ public class MarriageHouseTileManager : MonoBehaviour {
     public void SetMarrageHouse() {
         switch (PlayerStateManager.Instance.babyType) {
             case 0: CreateObject(cleaningWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[2].gameObject, new Vector2(0f, 5f)); break;
-            case 1: CreateObject(pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[0].gameObject, new Vector2(0f, 8f));
-                objectPositions[0].transform.GetChild(objectPositions[0].transform.childCount - 1).GetComponentInChildren<UI2DSprite>().depth = 3;
+            case 1: CreateObject(pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[0].gameObject, new Vector2(0f, 8f))
+                    .GetComponentInChildren<UI2DSprite>().depth = 3;
                 stairObject.isChoiceActive = true;
                 break;
-            case 2: CreateObject(pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[0].gameObject, new Vector2(0f, 8f));
-                objectPositions[0].transform.GetChild(objectPositions[0].transform.childCount - 1).GetComponentInChildren<UI2DSprite>().depth = 3;
+            case 2: CreateObject(pragnentWifes[PlayerStateManager.Instance.girlFriendType - 1].gameObject, objectPositions[0].gameObject, new Vector2(0f, 8f))
+                    .GetComponentInChildren<UI2DSprite>().depth = 3;
                 stairObject.isChoiceActive = true;
                 break;
         }
@@ -42,10 +42,11 @@ public class MarriageHouseTileManager : MonoBehaviour {
         }
     }
 
-    private void CreateObject(GameObject obj, GameObject positions, Vector2 detailPosition) {
+    private GameObject CreateObject(GameObject obj, GameObject positions, Vector2 detailPosition) {
         GameObject tmpObj = Instantiate<GameObject>(obj);
         tmpObj.transform.SetParent(positions.transform);
         tmpObj.transform.localScale = new Vector2(1f, 1f);
         tmpObj.transform.localPosition = new Vector2(positions.transform.localPosition.x + detailPosition.x, positions.transform.localPosition.y + detailPosition.y);
+        return tmpObj;
     }
 }
