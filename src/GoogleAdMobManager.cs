@@ -254,7 +254,7 @@ public class GoogleAdMobManager : MonoBehaviour
         Debug.Log("FailLoadInter_1 :: " + args);
 
         interstitialAd.OnAdFailedToLoad -= FailLoadInter_1;
-        ReTryLoadInter_1();
+        Invoke("ReTryLoadInter_1", 30f);
     }
 
     public void SuccessLoadInter_1(object sender, EventArgs args)
